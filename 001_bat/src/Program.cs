@@ -152,6 +152,11 @@ namespace bat
             {
                 Console.WriteLine("Exception IPO-0x01: " + ex.Message);
             }
+            catch (InvalidOperationException)
+            {
+                // A process that exits while the list is read has no name any more: look again.
+                return IsProcessOpen(name);
+            }
             return false;
         }
 

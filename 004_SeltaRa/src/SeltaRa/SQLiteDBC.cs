@@ -15,7 +15,7 @@ using System.Diagnostics;
 
 namespace SeltaRa
 {
-    class SQLiteDBC
+    partial class SQLiteDBC
     {
 
         #region Main
@@ -870,7 +870,7 @@ namespace SeltaRa
         {
             try
             {
-                using (SQLiteConnection l_connection = new SQLiteConnection(ConnectionStringSQLite))
+                using (SQLiteConnection l_connection = new SQLiteConnection(string.IsNullOrEmpty(db_name) ? ConnectionStringSQLite : "data source=" + db_name))
                 {
                     l_connection.Open();
 
@@ -899,7 +899,7 @@ namespace SeltaRa
         {
             try
             {
-                using (SQLiteConnection l_connection = new SQLiteConnection(ConnectionStringSQLite))
+                using (SQLiteConnection l_connection = new SQLiteConnection(string.IsNullOrEmpty(db_name) ? ConnectionStringSQLite : "data source=" + db_name))
                 {
                     l_connection.Open();
 
@@ -1778,7 +1778,7 @@ namespace SeltaRa
 
         #region Table names
 
-        public class Tables
+        public partial class Tables
         {
             // ID Row in database
             public static string ID_Row_In_Database { get; set; }

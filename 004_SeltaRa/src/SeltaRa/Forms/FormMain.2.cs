@@ -753,43 +753,6 @@ namespace SeltaRa.Forms
         }
         #endregion Control Functions
         /// <summary>
-        /// Writes 500 fixed sample lines to a PDF in the working directory and opens it with the
-        /// shell's default viewer.
-        /// </summary>
-        private void XXX()
-        {
-            PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
-            document.Info.Title = "Created with PDFsharp";
-
-            // Create an empty page
-            PdfSharp.Pdf.PdfPage page = document.AddPage();
-
-            // Get an XGraphics object for drawing
-            PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
-
-            // Create a font
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Consolas", 10, PdfSharp.Drawing.XFontStyle.Regular);
-
-            string text = "C:01 B:00 P:000 Z:00 L:                     SN:00000 | DISPARO                | D:DISPARO AUTOMATICO     | 01/09/2016 00:02";
-            int Y_POS = 10;
-            int Increment = 10;
-            // Each line moves down 10 points and nothing starts a new page, so lines past the page
-            // height are drawn off the visible area of the single page.
-            for (int i = 0; i < 500; i++)
-            {
-                // Draw the text, the text is format using TopLeft as methode
-                PdfSharp.Drawing.XRect xrect = new PdfSharp.Drawing.XRect(10, Y_POS, page.Width, page.Height);
-                gfx.DrawString("line " + i.ToString("0000") + " " + text, font,
-                PdfSharp.Drawing.XBrushes.Black, xrect, PdfSharp.Drawing.XStringFormats.TopLeft);
-                Y_POS += Increment;
-            }
-
-            // Save the document...
-            document.Save("HelloWorld.pdf");
-            // ...and start a viewer.
-            Process.Start("HelloWorld.pdf");
-        }
-        /// <summary>
         /// Opens the configuration tree as a separate window docked to the left edge of the main
         /// form. When the main form moves, the tree follows it. When the tree is dragged back to
         /// within 20 pixels of its docked spot, or anywhere to the right of that, it snaps back.

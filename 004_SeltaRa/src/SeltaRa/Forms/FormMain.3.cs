@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using SeltaRa.Utilities;
 using System.Data;
-using SeltaRa.Functions;
 using System.Threading.Tasks;
-using SeltaRa.Logical;
 using System.Drawing;
 using System.Linq;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using SeltaRa.Forms.Receive_Settings;
-using SeltaRa.Forms.Reports;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -9,15 +9,10 @@ using System.Management;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using SeltaRa.Algorithms;
 using SeltaRa.Properties;
-using SeltaRa.Reports;
-using SeltaRa.RS232;
 using SeltaRa.Themes;
 using SeltaRa.Forms;
 using SeltaRa.Forms.Others;
-using XceedButton;
-using SQLite;
 namespace SeltaRa.Forms
 {
     public partial class FormMain : FormThemes

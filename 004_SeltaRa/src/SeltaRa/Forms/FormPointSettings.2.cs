@@ -301,6 +301,8 @@ namespace SeltaRa.Forms
             string CenterNumber = GlobalFunctions.GetComboBoxSelectedText(CenterNumber_Input);
             // GET NUMBER OF LOOPS
             var GetRow = SQLiteDBC.Tables.Centrals.AsEnumerable().Where(x => x.Field<string>("user_id") == GlobalVariables.UserID).Where(x => x.Field<string>("central_number") == CenterNumber).Distinct().FirstOrDefault();
+            // The list was emptied (CleanUp): no central is chosen.
+            if (GetRow == null) { return; }
             string loop_number = GetRow["loop_number"].ToString();
             int Loop = GlobalFunctions.string_to_int(loop_number);
             NumberOfLoops_Input.CleanUP();

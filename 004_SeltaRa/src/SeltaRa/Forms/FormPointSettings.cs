@@ -1,24 +1,12 @@
-using SeltaRa.Constants;
-using SeltaRa.Controls;
-using SeltaRa.Helper;
 using SeltaRa.Themes;
-using MSHC.Forms;
-using MSHC.Lang;
-using MSHC.Lang.TreeViews;
-using MSHC.Util.Helper.GlobalVariable;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using SeltaRa.Contracts;
-using static SeltaRa.Constants.Utilities;
 using System.Threading;
-using MSHC.Trace;
 using ModernFramework.Controls;
-using PMBD.SQLite;
-using MSHC.Lang.ulits;
 
 namespace SeltaRa.Forms
 {
@@ -157,7 +145,7 @@ namespace SeltaRa.Forms
 
                 // A non-numeric or empty entry is expected to come back as 0, which the next check
                 // treats as a missing value.
-                int programming_number = ProgrammingNumber_Input.ToINT();
+                int programming_number = ProgrammingNumber_Input.Text.ToINT();
 
                 string label_name = LabelName_Input_049.Text;
                 string point_type = Label_Point_Type.Text;
@@ -462,6 +450,9 @@ namespace SeltaRa.Forms
 
                 GlobalFunctions.OnDebug("GetPointNumber: " + GetPointNumber + " | Data[point_number]: " + Data["point_number"], true);
 
+                // Loop of the row as stored before this change: point numbers repeat on every loop.
+                string GetLoopNumber = SQLiteDBC.Tables.Points.Select("id=" + long.Parse(ID_Row_In_Database)).Select(r => r["loop_number"].ToString()).FirstOrDefault();
+
                 //--------------------------------------------------------------- 
 
                 bool is_Renaming = false;
@@ -526,7 +517,7 @@ namespace SeltaRa.Forms
                     // Relays are matched on user, panel and the old point number, with no loop
                     // condition. The new point number and the point type are copied into each
                     // matched relay as its relay_type.
-                    string query_relay = "UPDATE " + SQLiteDBC.Tables.Name.Relays + " SET point_number='" + EscapeSql(Data["point_number"]) + "', relay_type='" + EscapeSql(Data["points_type"]) + "' WHERE user_id='" + EscapeSql(GlobalVariables.UserID) + "' AND central_number='" + EscapeSql(Data["central_number"]) + "' AND point_number='" + EscapeSql(GetPointNumber) + "'";
+                    string query_relay = "UPDATE " + SQLiteDBC.Tables.Name.Relays + " SET point_number='" + EscapeSql(Data["point_number"]) + "', relay_type='" + EscapeSql(Data["points_type"]) + "' WHERE user_id='" + EscapeSql(GlobalVariables.UserID) + "' AND central_number='" + EscapeSql(Data["central_number"]) + "' AND loop_number='" + EscapeSql(GetLoopNumber) + "' AND point_number='" + EscapeSql(GetPointNumber) + "'";
 
                     GlobalFunctions.OnDebug("query_relay: " + query_relay, true);
 
@@ -610,7 +601,9 @@ namespace SeltaRa.Forms
 
                     string query1 = "DELETE FROM " + DataBaseTablePoints + " WHERE id=" + long.Parse(ID_Row_In_Database) + "";
 
-                    string query2 = "DELETE FROM " + DataBaseTableRelaies + " WHERE user_id='" + EscapeSql(GlobalVariables.UserID) + "' AND central_number='" + EscapeSql(GetCentralNumber) + "' AND point_number='" + EscapeSql(GetPointNumber) + "'";
+                    string GetLoopNumber = SQLiteDBC.Tables.Points.Select("id=" + long.Parse(ID_Row_In_Database)).Select(r => r["loop_number"].ToString()).FirstOrDefault();
+
+                    string query2 = "DELETE FROM " + DataBaseTableRelaies + " WHERE user_id='" + EscapeSql(GlobalVariables.UserID) + "' AND central_number='" + EscapeSql(GetCentralNumber) + "' AND loop_number='" + EscapeSql(GetLoopNumber) + "' AND point_number='" + EscapeSql(GetPointNumber) + "'";
 
                     //--------------------------------------------------------------- 
 
@@ -936,6 +929,12 @@ namespace SeltaRa.Forms
                 if (SelectedText_SearchByCentralNumber == "MAX" && string.IsNullOrEmpty(SelectedText_SearchByLoopNumber) && string.IsNullOrEmpty(SelectedText_SearchByPointNumber))
                 {
                     Query = "";
+                }
+
+                // Central and loop both "MAX" with a point chosen leave nothing before the first " AND ".
+                if (Query.StartsWith(" AND "))
+                {
+                    Query = Query.Substring(5);
                 }
 
 

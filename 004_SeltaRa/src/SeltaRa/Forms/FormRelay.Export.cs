@@ -2,27 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SQLite;
-using SeltaRa.ColorManager;
 using System.Drawing;
-using SeltaRa.ToolTipManager;
-using SeltaRa.ThreadManager;
 using ModernFramework.Controls;
 using System.Linq;
-using SeltaRa.Charts;
-using SeltaRa.Constans;
-using SeltaRa.Options;
-using SeltaRa.PacketManager;
 using System.Data;
-using SeltaRa.Managager;
-using GenericSorting;
-using FastColoredTextBoxNS;
-using DIF.Native;
-using DIF.Native.Widgets;
 using System.Net.NetworkInformation;
 using System.Management;
 using System.Management.Instrumentation;
-using DIF.Util.PropertyWatcher;
-using DIF.Native.Util;
 
 namespace SeltaRa.Forms
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
-using SeltaRa.Views;
 using SeltaRa.Forms.Receive;
 using ModernFramework.Controls;
 

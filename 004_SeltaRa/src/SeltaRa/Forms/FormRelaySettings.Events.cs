@@ -7,8 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using SeltaRa.Classes;
-using ModernFramework.DropDowns.Listview;
-using ModernFramework.DropDowns.BootstrapListView;
 
 namespace SeltaRa.Forms
 {

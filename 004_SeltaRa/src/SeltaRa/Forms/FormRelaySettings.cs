@@ -1,9 +1,4 @@
-using I_Link;
-using I_Link.Gestures;
-using I_Link.Options;
-using I_Link.Structures;
 using Microsoft.Win32;
-using PEFREDSReport;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -137,7 +132,7 @@ namespace SeltaRa.Forms
                 // The zone lookup runs whatever activation is chosen. Its result is used only when
                 // activation by zone is selected.
                 string byzone_number = kernel.GetComboBoxSelected(ByZone_Input);
-                DataRow[] rows = SQLiteDBC.Tables.Zones.Select("zone_number='" + byzone_number + "'");
+                DataRow[] rows = SQLiteDBC.Tables.Zones.Select("zone_number='" + byzone_number + "' AND central_number='" + central_number + "'");
                 // The eight loop and point ranges are copied from the first zone row with that
                 // number. If activation is not by zone, or the zone is not found, they stay at "0"
                 // and are never used.
@@ -580,7 +575,7 @@ namespace SeltaRa.Forms
                     (!(string.IsNullOrEmpty(central_number)) ? "central_number='" + central_number + "'" : "") +
                     (!string.IsNullOrEmpty(central_number) && !string.IsNullOrEmpty(loop_number) && loop_number != "MAX" ? " AND " : "") +
                     ((!string.IsNullOrEmpty(loop_number) && loop_number != "MAX") ? "loop_number='" + loop_number + "'" : "") +
-                    (!string.IsNullOrEmpty(loop_number) && !string.IsNullOrEmpty(relay_number) && relay_number != "MAX" ? " AND " : "") +
+                    (!string.IsNullOrEmpty(loop_number) && (loop_number != "MAX" || !string.IsNullOrEmpty(central_number)) && !string.IsNullOrEmpty(relay_number) && relay_number != "MAX" ? " AND " : "") +
                     (!string.IsNullOrEmpty(central_number) && !string.IsNullOrEmpty(relay_number) && relay_number != "MAX"
                     && string.IsNullOrEmpty(loop_number)
                         ? " AND " : "") +

@@ -9,8 +9,6 @@ namespace SeltaRa.Forms
 
         using SeltaRa.Properties;
         using SeltaRa.Classes;
-        using SeltaRa.Configurations;
-        using SeltaRa.Licensing;
 
         using SeltaRa.Themes;
 
@@ -342,7 +340,7 @@ namespace SeltaRa.Forms
 
                 index_selected = Current_Row_GetIndex;
 
-                int SelectCountCells = ShowInDataGridView.GetCellCount(DataGridViewElementStates.Selected);
+                int SelectCountCells = ShowInDataGridView.SelectedCells.Count;
                 if (SelectCountCells > 0)
                 {
                     for (int i = 0; i < SelectCountCells; i++)
@@ -698,7 +696,7 @@ namespace SeltaRa.Forms
                     GlobalFunctions.OnDebug("Entra", true);
                     SelectedByIndex(false);          
                 }
-                else if (RadioButton_Modify_034.Checked == true)
+                else if (RadioButton_Modify_034.Checked == true || RadioButton_Delete_035.Checked == true)
                 {
                     SelectedByIndex(false);
                 }

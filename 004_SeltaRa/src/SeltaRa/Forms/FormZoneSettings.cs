@@ -831,7 +831,7 @@ namespace SeltaRa.Forms
                     whereID += ",date_of_creation='" + DateSave + "'";
 
                     UpdateData = "UPDATE " + SQLiteDBC.Tables.Name.Relays + " SET "
-                               + whereID + " WHERE activation_id=" + dictionary["zone_number"] + "";
+                               + whereID + " WHERE activation_id=" + dictionary["zone_number"] + " AND central_number=" + dictionary["central_number"] + "";
 
                      res = SQLiteDBC.Update(UpdateData, "");
                 }

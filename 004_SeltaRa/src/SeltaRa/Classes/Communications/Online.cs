@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SeltaRa;
-using Fit_Function_Library;
 using System.IO;
 using SeltaRa.Forms.Online;
 using SeltaRa.Classes;
-using SeltaRa.Classes.Camera;
 using SeltaRa.Forms.Camera;
 using SeltaRa.Properties;
 namespace SeltaRa.Classes.Communications
@@ -1679,7 +1677,7 @@ namespace SeltaRa.Classes.Communications
             }
             catch (Exception e)
             {
-                SeltaRa.Classes.GlobalFunctions.OnDebug("Exception ON-SETL: " + e.Message, true);
+                SeltaRa.GlobalFunctions.OnDebug("Exception ON-SETL: " + e.Message, true);
             }
         }
 

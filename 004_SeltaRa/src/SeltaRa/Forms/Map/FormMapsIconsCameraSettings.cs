@@ -1,7 +1,6 @@
 using SeltaRa;
 using SeltaRa.Forms.Camera;
 using SeltaRa.Themes;
-using I_Link.kernel;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,0 +1,6 @@
+namespace SeltaRa.Forms
+{
+    partial class FormPointSettings
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace SeltaRa.Printer
+{
+    using System.Drawing;
+
+    public class PrintClass
+    {
+        /// <summary>
+        /// One entry of a report: a section header, or a text of PerLines lines; BGInfo is the
+        /// colour of its band.
+        /// </summary>
+        public class PrintInfo
+        {
+            public string TextLikeHeader { get; set; }
+            public string TextLines { get; set; }
+            public int PerLines { get; set; }
+            public Color BGInfo { get; set; }
+        }
+    }
+}

@@ -1,0 +1,3 @@
+using System;
+
+namespace SeltaRa { static class Program { [STAThread] static void Main() { } } }
