@@ -27,14 +27,22 @@
 //   looks at it once a second), else ACK '0'+cid. A sent event frame moves to the cid's history.
 // - ACK '0'+cid or NAK '0'+cid from the PC -> ACK '0'+cid.
 // - Anything else is an order or a configuration frame. Envelope read: [SOH] ['0'+cid] payload [CR LF]; the
-//   bracketed parts may be missing. The payload starts with 'R' (0x52); with no cid byte before it, the cid is 0.
+//   bracketed parts may be missing. The payload starts with 'R' (0x52); with no cid byte before it, the cid is 0,
+//   except for the point, zone and relay records (BuildCommandByCID with invertedCid), whose cid byte comes after the
+//   payload: SOH payload '0'+cid CR LF.
 //   A payload that does not start with 'R' -> NAK '0'+cid.
-// - Configuration payloads (Kinds below: zones, relays, relay labels, central settings) -> stored per cid, keyed by
-//   their first KeyLength bytes (header + record number), so a re-upload replaces the record; reply ACK '0'+cid.
-//   The point upload has no frame layout in the code yet: add its header to Kinds when it has one.
-// - Other orders ('R','e','1', 'R','d','8', ...) -> logged, ACK '0'+cid.
-// - Download request: payload 'R' 0x43 (INI_SND_CNF) followed by a header prefix, e.g. 'R' 0x43 0x9B 0x30 for zones,
-//   'R' 0x43 '8' '9' for relays ('R' 0x43 alone: everything stored). The stand-in queues, for that cid, every
+// - Configuration payloads (Kinds below: points, zones, relays, relay labels, central settings) -> stored per cid,
+//   keyed by their first KeyLength bytes (header + record number), so a re-upload replaces the record; reply
+//   ACK '0'+cid. Point records (FormPointSettings.BuildPointConfig) are 'R' 0x48 (CONF_PUN) '0'+central loop point
+//   NSH NSL '0'+type '0'+len label[20], sent like the zone and relay records (cid after the payload).
+// - Central settings queries (CentralConfiguration.Receive; they carry no cid): 'R' 2E 3F -> the stored day/night
+//   schedule record ('R' 2E 30 ...), 'R' 2F 32 -> the siren time ('R' 2F 30 ...), 'R' 2F 34 -> the avers-output time
+//   ('R' 2F 31 ...), answered at once as SOH '0'+cid record CR LF. A query without a cid is answered for the one cid
+//   that holds such a record (a link to one panel); none or several -> NAK.
+// - 'R' 0x51 (the delete-relays order) -> the cid's stored relay records and relay labels are forgotten; ACK '0'+cid.
+// - Other orders ('R','e','1', 'R','d','8', 'R' 0x30 / 0x31 begin / end of an upload, ...) -> logged, ACK '0'+cid.
+// - Download request: payload 'R' 0x43 (INI_SND_CNF) followed by a header prefix, e.g. 'R' 0x43 0x48 for points,
+//   'R' 0x43 0x9B 0x30 for zones, 'R' 0x43 '8' '9' for relays ('R' 0x43 alone: everything stored). The stand-in queues, for that cid, every
 //   stored payload that starts with 'R' + prefix, in upload order, each wrapped as SOH '0'+cid payload CR LF
 //   (the layout the upload built), then the end marker SOH '0'+cid 'R' 0x44 (FI_SND_CNF) prefix CR LF.
 // - History request: 'R' 0x43 'V' -> the cid's history (the event frames it sent, as they were sent), then the end
@@ -58,15 +66,20 @@ namespace panel
         const byte EVENT = 0x56;        // 'V', GLB_TIPMIS_EVENT
         const byte INI_SND_CNF = 0x43;  // GLB_BUS_ORDEN_INI_SND_CNF: download / history request
         const byte FI_SND_CNF = 0x44;   // GLB_BUS_ORDEN_FI_SND_CNF: end of the download / history
+        const byte CONF_PUN = 0x48;     // GLB_BUS_ORDEN_CONF_PUN: point record
+        const byte DELETE_RELAYS = 0x51; // the order FormMain sends to delete the relays
         const int EventGapMs = 1100;
 
         /// <summary>Configuration payloads the pages upload: header bytes and how many leading bytes name the record.</summary>
         static readonly (string Name, byte[] Head, int KeyLength)[] Kinds =
         {
+            ("point", new byte[] { ORDER, CONF_PUN }, 5),          // R 48 central loop point ...  (FormPointSettings)
             ("zone", new byte[] { ORDER, 0x9B, 0x30 }, 4),        // R 9B 30 zone ...          (FormZoneSettings.3.cs)
             ("relay", new byte[] { ORDER, 0x38, 0x39 }, 4),       // R '8' '9' relay ...        (FormRelay.Export.cs)
             ("relay label", new byte[] { ORDER, 0x38, 0x30 }, 4), // R '8' '0' relay len label
             ("siren time", new byte[] { ORDER, 0x2F, 0x30 }, 3),  // R 2F '0' M M S S           (CentralConfiguration.cs)
+            ("day/night", new byte[] { ORDER, 0x2E, 0x30 }, 3),   // R 2E '0' hhmm hhmm Sun..Sat
+            ("date and time", new byte[] { ORDER, 0x56 }, 2),     // R 56 DDMMYYHHmm
             ("avers time", new byte[] { ORDER, 0x2F, 0x31 }, 3),
             ("evacuation delay", new byte[] { ORDER, 0x2F, 0x33 }, 3),
             ("welcome text", new byte[] { ORDER, NAK }, 2),
@@ -81,6 +94,14 @@ namespace panel
             public readonly List<byte[]> Config = new List<byte[]>();
             public DateTime LastEvent = DateTime.MinValue;
         }
+
+        /// <summary>The central settings queries and the header of the record each is answered with.</summary>
+        static readonly (byte[] Query, byte[] Record)[] Queries =
+        {
+            (new byte[] { ORDER, 0x2E, 0x3F }, new byte[] { ORDER, 0x2E, 0x30 }),
+            (new byte[] { ORDER, 0x2F, 0x32 }, new byte[] { ORDER, 0x2F, 0x30 }),
+            (new byte[] { ORDER, 0x2F, 0x34 }, new byte[] { ORDER, 0x2F, 0x31 }),
+        };
 
         static readonly Dictionary<int, Cid> cids = new Dictionary<int, Cid>();
         static readonly object gate = new object();
@@ -307,6 +328,37 @@ namespace panel
                 return first;
             }
 
+            foreach (var query in Queries)
+            {
+                if (payload.SequenceEqual(query.Query))
+                {
+                    int[] holders;
+                    byte[] record = null;
+                    lock (gate)
+                    {
+                        holders = cids.Where(c => (id == 0 || c.Key == id) && c.Value.Config.Any(p => StartsWith(p, query.Record))).Select(c => c.Key).ToArray();
+                        if (holders.Length == 1)
+                        {
+                            record = cids[holders[0]].Config.First(p => StartsWith(p, query.Record));
+                        }
+                    }
+                    byte[] answer = record == null ? Reply(NAK, id) : Wrap(holders[0], record);
+                    Log("query cid " + id + ": " + Hex(payload) + " -> " + Hex(answer));
+                    return answer;
+                }
+            }
+
+            if (payload.Length == 2 && payload[1] == DELETE_RELAYS)
+            {
+                int removed;
+                lock (gate)
+                {
+                    removed = Get(id).Config.RemoveAll(p => Kinds.Any(k => k.Name.StartsWith("relay") && StartsWith(p, k.Head)));
+                }
+                Log("delete relays cid " + id + ": " + removed + " record(s) forgotten -> ACK");
+                return Reply(ACK, id);
+            }
+
             foreach (var kind in Kinds)
             {
                 if (payload.Length >= kind.KeyLength && StartsWith(payload, kind.Head))
@@ -334,7 +386,10 @@ namespace panel
             return Reply(ACK, id);
         }
 
-        /// <summary>Strips the envelope [SOH] ['0'+cid] payload [CR LF]; with no cid byte before 'R' the cid is 0.</summary>
+        /// <summary>
+        /// Strips the envelope [SOH] ['0'+cid] payload [CR LF]; with no cid byte before 'R' the cid is 0, or the byte after
+        /// a point, zone or relay record.
+        /// </summary>
         static void Unwrap(byte[] m, out int cid, out byte[] payload)
         {
             int a = 0, z = m.Length;
@@ -353,6 +408,12 @@ namespace panel
             {
                 cid = m[a] - 48;
                 a++;
+            }
+            else if (z - a > 3 && Kinds.Any(k => (k.Name == "point" || k.Name == "zone" || k.Name == "relay") && StartsWith(m.Skip(a).ToArray(), k.Head)))
+            {
+                // A point, zone or relay record: the cid follows it.
+                z--;
+                cid = m[z] - 48;
             }
             payload = m.Skip(a).Take(z - a).ToArray();
         }

@@ -57,6 +57,15 @@ namespace SeltaRa
             GlobalVariables.ShowReceivedData = show != 0;
         }
 
+        /// <summary>
+        /// Poll speed of the online window (its 100/250/500/1000 ms buttons): how often it looks
+        /// for a received frame to show.
+        /// </summary>
+        public static void SetPingTimer(Forms.FormOnline owner, int ms)
+        {
+            owner.wait_sleep = ms;
+        }
+
         #endregion
 
         #region Languages

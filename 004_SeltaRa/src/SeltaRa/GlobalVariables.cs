@@ -127,6 +127,9 @@ namespace SeltaRa
         public static int ConnectionType = 0;
         public static List<int> ControlPanelsAlreadyConnected = new List<int>();
 
+        /// <summary>The serial link FormMain sends the panel orders over (issue 6).</summary>
+        public static RS232.SerialComPort SerialComPort = new RS232.SerialComPort();
+
         public static bool PortReady = false;
         public static bool PortStatus = false;
 
@@ -155,6 +158,8 @@ namespace SeltaRa
         /// <summary>Framed orders waiting to be sent by the upload dialog.</summary>
         public static List<byte[]> upload_relays = new List<byte[]>();
         public static List<byte[]> upload_zones = new List<byte[]>();
+        public static List<byte[]> upload_points = new List<byte[]>();
+        public static List<byte[]> upload_centrals = new List<byte[]>();
 
         #endregion
 
@@ -174,8 +179,16 @@ namespace SeltaRa
             public static Forms.FormOnline OnlineMode;
             public static Forms.Online.FormWaitEvents WaitEvents;
             public static Forms.Online.FormOnlineDebug OnlineDebug;
+            public static Forms.Online.FormEventFilters EventFilters;
+            public static Forms.Online.FormTestMode TestMode;
+            public static Forms.Online.FormAddRemoveServiceToZonePoint InOutService;
+            public static Forms.Online.FormActivateRelay ActivateRelay;
 
             // The windows FormMain opens (issue 6).
+            public static Forms.FormLogin Login;
+            public static Forms.FormPointSettings PointSettings;
+            public static Forms.FormRelaySettings RelaySettings;
+            public static Forms.FormZoneSettings ZoneSettings;
             public static Forms.FormOptions Options;
             public static Forms.FormCreateAccounts CreateAccounts;
             public static Forms.FormNewFileDatabase NewFileDatabase;
@@ -186,12 +199,16 @@ namespace SeltaRa
             public static Forms.FormActiveList ActiveList;
             public static Forms.FormSingleMultiplayerConnection SingleMultiplayerConnection;
             public static Forms.FormSerialPortSingleMultiplayerConnection SerialPortSingleMultiplayerConnection;
-            public static Forms.FormConnectDisconnectMultiplayer EthernetMultiplayerConnection;
+            public static Forms.Communications.FormConnectDisconnectMultiplayer EthernetMultiplayerConnection;
             public static Forms.FormApplicationUpdate FormApplicationUpdate;
             public static Forms.Receive_Settings.FormGraphSmokeDetector GraphSmokeDetector;
             public static Forms.Camera.FormCameraSettings CameraSettings;
             public static Forms.Camera.FormCameraMultipleViewer CameraMultipleViewer;
             public static FirmwareUpdate.FormFirmwareUpdate FirmwareUpdate;
+            public static Forms.FormBeginEndUpload BeginEndUpload;
+            public static Forms.Receive.FormReceivePointSettings ReceivePointSettings;
+            public static Forms.Receive.FormReceiveRelaySettings ReceiveRelaySettings;
+            public static Forms.Receive_Settings.FormReceiveZoneSettings ReceiveZoneSettings;
         }
 
         #endregion

@@ -1642,6 +1642,32 @@ namespace SeltaRa
             return "";
         }
 
+        /// <summary>
+        /// Runs one statement on db_connection (a whole connection string) with its values given as
+        /// SQLite parameters; returns the number of rows changed (0 after an error, which is shown).
+        /// </summary>
+        public static int ExecuteParameters(string query, List<SQLiteParameter> GetParameters, string db_connection)
+        {
+            try
+            {
+                using (SQLiteConnection sqliteConnection = new SQLiteConnection(db_connection))
+                {
+                    sqliteConnection.Open();
+
+                    using (SQLiteCommand sqliteCommand = new SQLiteCommand(query, sqliteConnection))
+                    {
+                        sqliteCommand.Parameters.AddRange(GetParameters.ToArray());
+                        return sqliteCommand.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Exception SQL-EP 0x00000001: " + ex.Message);
+            }
+            return 0;
+        }
+
         #endregion
 
 

@@ -256,6 +256,16 @@ namespace SeltaRa
             {
                 GlobalFunctions.OnDebug("Exception K-GHSN 0x00000001: " + e.Message);
             }
+            // Where WMI does not exist (Mono on Linux) the kernel lists the disks and their serials.
+            if (Directory.Exists("/sys/block"))
+            {
+                var serials = Directory.GetDirectories("/sys/block").OrderBy(d => d)
+                    .Where(d => !Path.GetFileName(d).StartsWith("loop") && !Path.GetFileName(d).StartsWith("zram"))
+                    .Select(d => new[] { "serial", "device/serial" }.Select(f => Path.Combine(d, f))
+                        .Where(File.Exists).Select(f => File.ReadAllText(f).Trim()).FirstOrDefault(t => t != ""))
+                    .Where(t => t != null).ToList();
+                if (index < serials.Count) return serials[index];
+            }
             return "";
         }
 

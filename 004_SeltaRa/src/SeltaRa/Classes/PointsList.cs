@@ -28,6 +28,16 @@ namespace SeltaRa.Classes
                 return null;
             }
         }
+
+        /// <summary>Small pictures of the point types, for the point icons on the floor plans.</summary>
+        public static class GetIconMap
+        {
+            public static Image ToImage(string type)
+            {
+                Image image = GetImage.ToImage(type);
+                return (image == null) ? null : new Bitmap(image, 32, 32);
+            }
+        }
     }
 
     /// <summary>Pictures of the relay models, shown with relay events.</summary>

@@ -27,7 +27,7 @@ CREATE TABLE zone_settings (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, 
   loop_number_8 TEXT, start_point_number_8 TEXT, end_point_number_8 TEXT, date_of_creation TEXT);
 CREATE TABLE list_settings (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, central_number TEXT, list_number TEXT,
   label_name TEXT, date_of_creation TEXT);
-CREATE TABLE com_port_settings (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, date_of_creation TEXT);
+CREATE TABLE com_port_settings (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, cid TEXT, port_name TEXT, baud_rate TEXT, date_of_creation TEXT);
 CREATE TABLE map_image (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, image_name TEXT, file_path TEXT, date_of_creation TEXT);
 CREATE TABLE icon_map (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, image_id TEXT, point_id TEXT, camera_id_01 TEXT,
   camera_id_02 TEXT, camera_id_03 TEXT, camera_autoplay TEXT, original_x TEXT, original_y TEXT, date_of_creation TEXT);
@@ -36,5 +36,5 @@ CREATE TABLE icon_camera_map (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT
 CREATE TABLE camera_settings (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, lable TEXT, ip TEXT, port TEXT, fps TEXT,
   username TEXT, pass TEXT, image_base64 TEXT, date_of_creation TEXT);
 CREATE TABLE camera_multiple_viewer (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, date_of_creation TEXT);
-CREATE TABLE serial_port_connection_panels (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, date_of_creation TEXT);
-CREATE TABLE tcp_ip_connection_panels (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, date_of_creation TEXT);
+CREATE TABLE serial_port_connection_panels (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, cid TEXT, port_name TEXT, baud_rate TEXT, date_of_creation TEXT);
+CREATE TABLE tcp_ip_connection_panels (id INTEGER PRIMARY KEY AUTOINCREMENT, user_id TEXT, cid TEXT, ip TEXT, port TEXT, date_of_creation TEXT);

@@ -306,3 +306,8 @@ CREATE TABLE menuprog (id INTEGER PRIMARY KEY, esp TEXT);
 CREATE TABLE rebreenviarconf (id INTEGER PRIMARY KEY, esp TEXT);
 CREATE TABLE switchboard_items (id INTEGER PRIMARY KEY, esp TEXT);
 CREATE TABLE histtip (id INTEGER PRIMARY KEY, esp TEXT);
+INSERT INTO languages (id, esp) VALUES (2, 'Modelo de central');
+INSERT INTO languages (id, esp) VALUES (10570, 'Cámaras'), (10571, 'Etiqueta'), (10572, 'Puerto'), (10573, 'Usuario'),
+  (10574, 'Contraseña'), (10575, 'Instantánea'), (10576, 'Ya está colocado en un mapa'), (10577, 'Reproducción automática'),
+  (10578, 'Ninguna'), (10579, 'Elija un punto o una cámara y pulse en el mapa para colocarlo');
+INSERT INTO languages (id, esp) VALUES (10580, 'Buscar');

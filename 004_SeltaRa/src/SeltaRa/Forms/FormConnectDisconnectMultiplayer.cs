@@ -1,13 +1,19 @@
-namespace SeltaRa.Forms
+namespace SeltaRa.Forms.Communications
 {
     /// <summary>
-    /// The Ethernet connection to the panels. Declared with what its callers use; a later issue gives it its work.
+    /// The Ethernet connection to the panels: one row per panel of tcp_ip_connection_panels (cid, ip, port).
     /// </summary>
-    public class FormConnectDisconnectMultiplayer : System.Windows.Forms.Form
+    public class FormConnectDisconnectMultiplayer : ConnectionWindow
     {
-        /// <summary>
-        /// While true, closing the window only hides it.
-        /// </summary>
-        public bool OnlyHide { get; set; }
+        public FormConnectDisconnectMultiplayer()
+        {
+            Text = "Ethernet connection";
+            AddRows(SQLiteDBC.Tables.TCP_IP_Connection_Panels, row => new TCPConnectionPanel
+            {
+                CID = row["cid"].ToINT(),
+                IP = row["ip"].ToString(),
+                Port = row["port"].ToINT()
+            });
+        }
     }
 }

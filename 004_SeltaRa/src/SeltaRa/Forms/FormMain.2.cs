@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using ZXing;
 using ZXing.QrCode;
 using ZXing.QrCode.Internal;
+using SeltaRa.Forms.Communications;
 
 namespace SeltaRa.Forms
 {
@@ -1052,6 +1053,7 @@ namespace SeltaRa.Forms
         }
         private void ButtonGeneralReset_Click(object sender, EventArgs e)
         {
+            GeneralReset();
         }
         /// <summary>
         /// Returns the trimmed text between the first and second occurrence of the separator. For

@@ -18,11 +18,10 @@ namespace SeltaRa.Forms
 				return null;
 			}
 
+			// The stream is left open: GDI+ reads it for as long as the image lives.
 			Image image = null;
-			using (MemoryStream ms = new MemoryStream(bytes))
-			{
-				image = Image.FromStream(ms);
-			}
+			MemoryStream ms = new MemoryStream(bytes);
+			image = Image.FromStream(ms);
 
 			return image;
 		}
@@ -41,7 +40,7 @@ namespace SeltaRa.Forms
 				{
 					foreach (DataRow r in tbl.Rows)
 					{
-						byte[] b = (byte[])r["image"] ;
+						byte[] b = r["image"] as byte[];
 
 						if (b == null) {
 							PictureBoxLogo.Image = image;
@@ -147,7 +146,11 @@ namespace SeltaRa.Forms
 			using (GlobalVariables.Form.FormApplicationUpdate = new FormApplicationUpdate())
 			{
 				GlobalVariables.Form.FormApplicationUpdate.IsManual = true;
-				GlobalVariables.Form.FormApplicationUpdate.ShowDialog();
+				// OK: update.exe was started; the program closes so that its files can be replaced.
+				if (GlobalVariables.Form.FormApplicationUpdate.ShowDialog() == DialogResult.OK)
+				{
+					Close();
+				}
 			}
 		}
 

@@ -61,6 +61,7 @@ namespace SeltaRa.Forms
             read_logo();
             FillTreeView();
             Disable_Buttons();
+            SetUploadGeneralMenu();
 
             // Controls.Add order docks the bottom bar and the top bars first, and the main panel
             // fills what is left.
@@ -123,8 +124,41 @@ namespace SeltaRa.Forms
             CloseIT();
         }
 
+        /// <summary>
+        /// Offers the language columns of the languages table under the button.
+        /// </summary>
         private void button_language_Click(object sender, EventArgs e)
         {
+            if (SQLiteDBC.Tables.ApplicationLanguages == null) return;
+            var menu = new ContextMenuStrip();
+            foreach (System.Data.DataColumn column in SQLiteDBC.Tables.ApplicationLanguages.Columns)
+            {
+                if (column.ColumnName == "id") continue;
+                var item = (ToolStripMenuItem)menu.Items.Add(column.ColumnName);
+                item.Checked = column.ColumnName == GlobalVariables.LanguageGUI;
+                item.Click += (s, a) => ChangeLanguage(((ToolStripItem)s).Text);
+            }
+            menu.Show(button_language, new Point(0, 0), ToolStripDropDownDirection.AboveLeft);
+        }
+
+        /// <summary>
+        /// Shows the texts in that language and keeps it as the user's language (users.language).
+        /// </summary>
+        private void ChangeLanguage(string language)
+        {
+            GlobalVariables.LanguageGUI = language;
+            GlobalVariables.UserLanguage = language;
+            if (!string.IsNullOrEmpty(GlobalVariables.UserID))
+            {
+                SQLiteDBC.ExecuteParameters("UPDATE " + SQLiteDBC.Tables.Name.Users + " SET language=@language WHERE id=@id",
+                    new List<System.Data.SQLite.SQLiteParameter>
+                    {
+                        new System.Data.SQLite.SQLiteParameter("@language", language),
+                        new System.Data.SQLite.SQLiteParameter("@id", GlobalVariables.UserID)
+                    }, SQLiteDBC.ConnectionStringSQLiteGetSettings);
+            }
+            LanguageSet.SetLanguage();
+            LabelWelcomeUser.Text = welcome + GlobalVariables.UserName;
         }
     }
 }

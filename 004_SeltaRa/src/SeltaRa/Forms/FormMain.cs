@@ -10,6 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using SeltaRa.Properties;
+using SeltaRa.RS232;
 using SeltaRa.Themes;
 using SeltaRa.Forms;
 using SeltaRa.Forms.Others;
@@ -511,7 +512,12 @@ namespace SeltaRa.Forms
             // reference is left pointing at the disposed form.
             using (GlobalVariables.Form.Options = new FormOptions())
             {
-                GlobalVariables.Form.Options.ShowDialog();
+                // Saved options are read back from settings.config and applied.
+                if (GlobalVariables.Form.Options.ShowDialog() == DialogResult.OK)
+                {
+                    OpenLoadSelectSettingsTablesBD(SQLiteDBC.ConnectionStringSQLiteGetSettings);
+                    GetApplicationOptions();
+                }
             }
         }
         /// <summary>

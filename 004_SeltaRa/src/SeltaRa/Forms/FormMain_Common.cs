@@ -301,22 +301,7 @@ namespace SeltaRa.Forms
                         }
                         else
                         {
-                            GlobalVariables.DataBaseName = directory_path;
-                            PublicFileName = Path.GetFileName(directory_path);
-
-                            // The label shows the name without ".config", cut to 30 characters.
-                            // Note that the cut is taken from the full name, extension included.
-                            // For example, a 40-character name shows its first 30 characters plus
-                            // "...".
-                            string file_name = PublicFileName.Replace(".config", "");
-
-                            if (file_name.Length >= 30)
-                            {
-                                file_name = PublicFileName.Substring(0, 30) + "...";
-                            }
-                            
-                            LFileName.Text = file_name;
-                            GlobalFunctions.OnDebug(directory_path);
+                            OpenDataFile(directory_path);
                         }
                     }
                     else
@@ -330,19 +315,48 @@ namespace SeltaRa.Forms
                     return;
                 }
 
-                // This is reached only after a valid file was chosen. Every other branch returns
-                // before this point. The software update and language buttons stay disabled while
-                // a file is open.
-                GlobalVariables.FileOpened = true;
-                button_software_update_089.Enabled = false;
-                button_language.Enabled = false;
-                LoadDBTree(true);
-
             }
             catch (Exception err)
             {
                 MessageBox.Show("Exception FM-ONF 0x00000001: " + err.Message);
             }
+        }
+
+        /// <summary>
+        /// Opens the data file at directory_path: ButtonOpenDataBase calls it with the file picked,
+        /// FormNewFileDatabase with the file it has just made.
+        /// </summary>
+        public void OpenDataFile(string directory_path)
+        {
+            GlobalVariables.DataBaseName = directory_path;
+            PublicFileName = Path.GetFileName(directory_path);
+
+            // The label shows the name without ".config", cut to 30 characters.
+            // Note that the cut is taken from the full name, extension included.
+            // For example, a 40-character name shows its first 30 characters plus
+            // "...".
+            string file_name = PublicFileName.Replace(".config", "");
+
+            if (file_name.Length >= 30)
+            {
+                file_name = PublicFileName.Substring(0, 30) + "...";
+            }
+            
+            LFileName.Text = file_name;
+            GlobalFunctions.OnDebug(directory_path);
+
+            // The hidden search panel has no window yet. Under Mono the loader thread that shows
+            // it would make that window on its own thread, whose messages nobody reads, and every
+            // later Invoke on the panel would wait for ever. So the window is made here, once the
+            // tree panel that holds it is shown.
+            DoShowHideTreeList(true);
+            IntPtr search_panel_window = PanelTreeViewSearch.Handle;
+
+            // The software update and language buttons stay disabled while a file is open.
+            GlobalVariables.FileOpened = true;
+            button_software_update_089.Enabled = false;
+            button_language.Enabled = false;
+            LoadDBTree(true);
         }
         
         /// <summary>
@@ -827,23 +841,11 @@ namespace SeltaRa.Forms
 
         private void ButtonExportDBFile_Click(object sender, EventArgs e)
         {
-            //DELETE RELAYS
-            int cid = 1;
-
-            byte[] delet_relays = CommunicationManager.BuildCommandByCID(new byte[] { 0x52, 0x51 }, cid, false);
-            GlobalFunctions.OnDebug("delet_relays: " + kernel.BytesAsHex(delet_relays));
-
-            bool status = false;
-            status = CommunicationManager.Send(cid, delet_relays, 1000);
-            GlobalFunctions.OnDebug("status: " + status);
-            if (status == false)
-            {
-                GlobalFunctions.OnDebug("status: " + status);
-            }
-
+            // The "delete relays" order that stood here is sent by the general delete item
+            // (DeleteGeneral_Click), not by the export.
             if (!GlobalVariables.FileOpened)
             {
-                MessageBox.Show(close_multiple);
+                MessageBox.Show(open_file);
                 return;
             }
 
@@ -1055,6 +1057,12 @@ namespace SeltaRa.Forms
                 MessageBox.Show(select_items);
                 return;
             }
+
+            // The inputs are typed zero-padded like their placeholders ("01"), while the nodes
+            // are matched by the plain number ("1").
+            _cid = _cid.ToINT().ToString();
+            _loop = _loop.ToINT().ToString();
+            _ptv = _ptv.ToINT().ToString();
 
             if (SearchByPTV_10126.Checked)
             {

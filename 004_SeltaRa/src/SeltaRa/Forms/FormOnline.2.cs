@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using SeltaRa.CameraSource.ManagedPrimitives;
 using SeltaRa.Classes;
 using SeltaRa.Themes;
 using SeltaRa.Forms.Receive_Settings;

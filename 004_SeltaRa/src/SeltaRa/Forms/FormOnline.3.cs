@@ -9,6 +9,7 @@ using System.Media;
 using System.Reflection;
 using System.Windows.Forms;
 using SeltaRa.Properties;
+using SeltaRa.Classes;
 using SeltaRa.Forms.Camera;
 using SeltaRa.Themes;
 

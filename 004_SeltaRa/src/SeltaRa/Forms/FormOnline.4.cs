@@ -4,18 +4,14 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Threading;
 
-using kernel = SeltaRa.GlobalFunctions;
 using GF = SeltaRa.Classes.Communications.Online;
 using SOVER = SeltaRa.Classes.Communications.SendOver;
-using MFE = GL_EventArgs.MyFormEvents;
 
-using kernel2 = I_Link_App.GlobalFunctions;
-using ZL = I_Link_App.GlobalLists;
 
 using ModernFramework.Controls;
 
 using System.Drawing;
-using Win32;
+using NativeMethods = SeltaRa.Win32.NativeMethods;
 
 using System.Resources;
 using System.Data;
@@ -702,6 +698,13 @@ namespace SeltaRa.Forms
                StartThread();
 
                OpenOnlineAt(sender, led.ID);
+               // OpenOnlineAt lights the LED only when the panel has a connection; without one
+               // the panel does not go online, and closing the wait window gives this one back.
+               if (!led.IsOn)
+               {
+                  GlobalVariables.Form.WaitEvents.Close();
+                  return;
+               }
                AddCID(led.ID);
                RefreshCIDToCBox();
                #endregion

@@ -1,11 +1,8 @@
-using iLinkSDK_NS_net;
-using Microsoft.Web.Services3.Messaging;
 using System.Collections.Generic;
 using System.Drawing.Text;
 using System.IO.Ports;
 using System.ServiceModel;
 using System.Windows.Forms;
-using WindowsFormsApp2;
 
 
 namespace SeltaRa.Forms

@@ -7,14 +7,11 @@ using System.Threading;
 using System.Drawing;
 using SeltaRa.Themes;
 using SeltaRa.Classes;
-using SeltaRa.Classes.LogHelper;
-using ExtendedMessageBox;
 using SeltaRa.Forms.Camera;
 using SeltaRa.Properties;
 using ModernFramework.Controls;
 using SeltaRa.Forms.Online;
 using SeltaRa.Forms.Map;
-using SeltaRa.Classes.Data_Convert;
 
 namespace SeltaRa.Forms
 {
@@ -706,7 +703,7 @@ namespace SeltaRa.Forms
                     return;
                 }
 
-                foreach (int item in GlobalVariables.CIDList)
+                foreach (int item in GlobalVariables.CIDListIsConnectedAsOnline)
                 {
                     byte[] cmds = CommunicationManager.BuildCommandByCID(cmd, item, false);
 

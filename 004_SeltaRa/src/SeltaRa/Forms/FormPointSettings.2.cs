@@ -38,7 +38,7 @@ namespace SeltaRa.Forms
                         if (SelectedIndex >= 0)
                         {
                             // Colums Selected
-                            int ColumsSelected = ShowInDataGridView.GetCellCount(DataGridViewElementStates.Selected);
+                            int ColumsSelected = ShowInDataGridView.SelectedCells.Count;
                             RowIndex = ShowInDataGridView.CurrentCell.RowIndex;
                             if (ColumsSelected > 0)
                             {

@@ -1028,7 +1028,7 @@ namespace SeltaRa.Forms
             int cid = -1;
             try
             {
-                int count_of_selected_row = ShowInDataGridView.GetCellCount(DataGridViewElementStates.Selected);
+                int count_of_selected_row = ShowInDataGridView.SelectedCells.Count;
                 if (count_of_selected_row > 0)
                 {
                     int rowIndex = ShowInDataGridView.CurrentCell.RowIndex;
@@ -1050,7 +1050,7 @@ namespace SeltaRa.Forms
         {
             try
             {
-                int count_of_selected_row = ShowInDataGridView.GetCellCount(DataGridViewElementStates.Selected);
+                int count_of_selected_row = ShowInDataGridView.SelectedCells.Count;
                 if (count_of_selected_row > 0)
                 {
                     int rowIndex = ShowInDataGridView.CurrentCell.RowIndex;

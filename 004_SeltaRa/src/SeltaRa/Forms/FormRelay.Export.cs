@@ -581,6 +581,16 @@ namespace SeltaRa.Forms
         }
 
 		  /// <summary>
+		  /// The relays given framed into GlobalVariables.upload_relays (the general upload): the
+		  /// grid shows them, then GetMessages frames its rows.
+		  /// </summary>
+		  internal bool GetAllMessages(DataTable relays)
+		  {
+		      ShowAsView(relays);
+		      return GetMessages(0);
+		  }
+
+		  /// <summary>
 		  /// Each row of the grid is turned into one configuration command, in row order. Returns
 		  /// false if the grid is empty or any row fails.
 		  /// </summary>

@@ -42,7 +42,7 @@ namespace SeltaRa.Forms
                 index_selected = row_index;
 
                 //Get the current selected cell rows count
-                int cell_count = ShowInDataGridView.GetCellCount(DataGridViewElementStates.Selected);
+                int cell_count = ShowInDataGridView.SelectedCells.Count;
                 // The loop walks every selected cell, not only the cells of the first row. If
                 // several rows are selected, later cells overwrite the values written by earlier
                 // ones.

@@ -1,9 +1,10 @@
 namespace SeltaRa.Forms
 {
     /// <summary>
-    /// Saves the open data file under another name. Declared with what its callers use; a later issue gives it its work.
+    /// Saves the open data file under another name: the export dialog (ButtonSaveDataFile_Click,
+    /// which no button carries).
     /// </summary>
-    public class FormSaveDataBase : System.Windows.Forms.Form
+    public class FormSaveDataBase : FormExportSaveDatabase
     {
     }
 }

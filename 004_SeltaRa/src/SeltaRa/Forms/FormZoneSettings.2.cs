@@ -96,7 +96,6 @@ namespace SeltaRa.Forms
                 ShowAsView(dtDest);
 
                 RefreshTree();
-                GlobalVariables.Form.Main.LoadDBTree(false);
                 // The relay settings form may never have been opened or may already be closed.
                 // Only a live instance is refreshed, after the relay table has been reloaded.
                 if (GlobalVariables.Form.RelaySettings != null && !GlobalVariables.Form.RelaySettings.IsDisposed)

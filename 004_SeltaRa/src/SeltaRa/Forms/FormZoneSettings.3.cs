@@ -127,6 +127,15 @@ namespace SeltaRa.Forms {
             return false;
         }
 
+        /// <summary>
+        /// The zones given framed into GlobalVariables.upload_zones (the general upload): the grid
+        /// shows them, then GetMessages frames its rows.
+        /// </summary>
+        internal bool GetAllMessages(DataTable zones) {
+            ShowAsView(zones);
+            return GetMessages();
+        }
+
         private object GetCellsSelected(string column_name) {
             try {
                 int _SelectedCellCount_ = ShowInDataGridView.GetCellCount(DataGridViewElementStates.Selected);

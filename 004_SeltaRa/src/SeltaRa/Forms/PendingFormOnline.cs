@@ -20,11 +20,15 @@ namespace SeltaRa.Forms
         public ListBox ListLogger;
         public OnlineEvents OnlineEventsList;
         public CameraPanelViewer CameraPanelViewer;
+        /// <summary>FormMain sets it before closing the window (issue 6).</summary>
+        public bool CloseAnyWhere { get; set; }
 
         public void OpenMap(string ID, int class_name) { }
 
         public void RemoveIntoMapAt(string ID) { }
 
         public void AddState(int key, int cid, bool on) { }
+
+        public int wait_sleep;
     }
 }

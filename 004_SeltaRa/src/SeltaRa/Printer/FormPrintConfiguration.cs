@@ -135,6 +135,10 @@ namespace SeltaRa.Printer
             check_relay_settings_042.Checked = false;
             check_zone_settings_044.Checked = false;
 
+            // GetLoops selected "MAX", which filled the points section; an unticked box has no
+            // loop selected and no points, as its CheckedChanged leaves it.
+            NumberOfLoops_Input.SelectedIndex = -1;
+            label_points_count.Text = "0";
 
         }
 

@@ -5,8 +5,8 @@ namespace SeltaRa.Printer
     public class PrintClass
     {
         /// <summary>
-        /// One entry of a report: a section header, or a text of PerLines lines; BGInfo is the
-        /// colour of its band.
+        /// One line of a report: a section header (TextLikeHeader), or a line of a record of PerLines
+        /// lines (TextLines); BGInfo is the colour of its band.
         /// </summary>
         public class PrintInfo
         {

@@ -585,6 +585,8 @@ namespace SeltaRa.Classes.Communications
                 string ID = "";
                 SeltaRa.Forms.Online.OnlineEvents.EventInfo event_info = new SeltaRa.Forms.Online.OnlineEvents.EventInfo();
                 event_info.ID = ID;
+                event_info.CID = CID;
+                event_info.ClassName = class_name;
                 event_info.ItemImage = Resources.zone_has_cancelled;
                 event_info.Event = GetPointInfoAsEvent.Event;
                 event_info.EventType = GetPointInfoAsEvent.EventType;
@@ -2792,7 +2794,7 @@ namespace SeltaRa.Classes.Communications
                                 break;
                             case MessagesOnline.GLB_BUS_EVENT_NO_INCE_NS_PRU://0x9B
                                 GlobalFunctions.OnDebug("R-----------------------------GLB_BUS_EVENT_NO_INCE_NS_PRU-----------------------------", ShowDebug);
-                                ToPointsNotConfigured(AddRemove.Remove, GetClassName.GLB_CLASSE_ALARMES_NS);
+                                ToPointsNotConfigured(AddRemove.Remove, GetClassName.GLB_CLASSE_ALARMES_EN_PROVES_NS);
                                 break;
                             case MessagesOnline.GLB_BUS_ORDEN_DIA_NOCHE:
                                 GlobalFunctions.OnDebug("R-----------------------------GLB_BUS_ORDEN_DIA_NOCHE-----------------------------", ShowDebug);

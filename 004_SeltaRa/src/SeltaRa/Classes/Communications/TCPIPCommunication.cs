@@ -95,7 +95,7 @@ namespace SeltaRa.Classes.Communications
                             GlobalVariables.LastStatus = "NAK";
 
                             // LED's effects
-                            if (!GlobalVariables.Form.ConnectDisconnect.IsDisposed)
+                            if (GlobalVariables.Form.ConnectDisconnect != null && !GlobalVariables.Form.ConnectDisconnect.IsDisposed)
                             {
                                 GlobalVariables.Form.ConnectDisconnect.LedLight_ComTxD_Status.Color = ColorList.Led_Red;
                                 GlobalVariables.Form.ConnectDisconnect.LedLight_ComTxD.Color = ColorList.Led_Default;
@@ -106,7 +106,7 @@ namespace SeltaRa.Classes.Communications
                             GlobalVariables.LastStatus = "ACK";
 
                             // LED's effects
-                            if (!GlobalVariables.Form.ConnectDisconnect.IsDisposed)
+                            if (GlobalVariables.Form.ConnectDisconnect != null && !GlobalVariables.Form.ConnectDisconnect.IsDisposed)
                             {
                                 GlobalVariables.Form.ConnectDisconnect.LedLight_ComTxD_Status.Color = ColorList.Led_Orange;
                                 GlobalVariables.Form.ConnectDisconnect.LedLight_ComTxD.Color = ColorList.Led_Orange;
@@ -237,13 +237,13 @@ namespace SeltaRa.Classes.Communications
                         // Read may return fewer bytes than the panel sent, and blocks for up to 1
                         // s before throwing.
                         int bytes = network_stream.Read(data, 0, data.Length);
+                        // Only the bytes read go on, so a 2-byte ACK/NAK reaches its branch.
+                        Array.Resize(ref data, bytes);
 
                         if (bytes > 0)
                         {
                             GlobalFunctions.OnDebug("-----***-----", true);
-                            // The whole 64-byte buffer is logged and passed on, so the bytes after
-                            // the reply are zeros. ReceiveHandler never sees the 2-byte ACK/NAK
-                            // form because of this.
+                            // The reply is logged and passed on as it came.
                             GlobalFunctions.OnDebug("-------Data: " + kernel.BytesAsHex(data) + " | " +
                             data.Length, true);
                             ReceiveHandler(server, port, data, cid);
@@ -255,9 +255,8 @@ namespace SeltaRa.Classes.Communications
                     tcp_client.Close();
                 }
 
-                // This returns GlobalVariables.DataReceived, not the ReceivedData set by
-                // ReceiveHandler.
-                return GlobalVariables.DataReceived;
+                // The reply (empty when the panel closed without one).
+                return data;
             }
             catch (Exception ex)
             {

@@ -31,6 +31,8 @@ namespace SeltaRa.Forms.Camera
             // OwnerDrawVariable makes the control raise MeasureItem for each entry, so every row
             // gets the height and width set below.
             this.DrawMode = DrawMode.OwnerDrawVariable;
+            // Mono sizes the open list by ItemHeight, not by the measured rows.
+            this.ItemHeight = set_item_heigh;
             // Sized to show three full rows plus a 5 pixel margin, e.g. 3 * 75 + 5 = 230. This is
             // computed once here, so a later change to SetItemHeight does not resize the
             // drop-down.

@@ -56,6 +56,8 @@ namespace SeltaRa.Forms.Map
             // Variable draw mode is needed so OnMeasureItem can set a custom item height and
             // width.
             this.DrawMode = DrawMode.OwnerDrawVariable;
+            // Mono sizes the open list by ItemHeight, not by the measured rows.
+            this.ItemHeight = this.set_item_heigh;
             this.DropDownHeight = 3 * this.set_item_heigh + 5;
             // Only the constructor applies the width; changing SetItemWidth later does not update
             // DropDownWidth.

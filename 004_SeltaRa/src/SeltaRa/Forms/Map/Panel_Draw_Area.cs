@@ -39,7 +39,7 @@ namespace SeltaRa.Forms.Map
         public bool ShowCrossLines
         {
             get { return this.show_cross_lines; }
-            set { this.show_cross_lines = value; }
+            set { this.show_cross_lines = value; this.Invalidate(); }
         }
 
         public Color LineColor
@@ -137,10 +137,11 @@ namespace SeltaRa.Forms.Map
             int centerW = this.Width / 2;
             int centerH = this.Height / 2;
 
+            // The cross marks X, Y in LineColor (the online window sets them to the shown point).
             if (show_cross_lines)
             {
-                e.Graphics.DrawLine(new Pen(ColorList.Zallavan, 1), new Point(centerW, 0), new Point(centerW, this.Height));
-                e.Graphics.DrawLine(new Pen(ColorList.Zallavan, 1), new Point(0, centerH), new Point(this.Width, centerH));
+                e.Graphics.DrawLine(new Pen(line_color, 1), new Point(x, 0), new Point(x, this.Height));
+                e.Graphics.DrawLine(new Pen(line_color, 1), new Point(0, y), new Point(this.Width, y));
             }
         }
     }

@@ -129,16 +129,16 @@ namespace SeltaRa.Forms.Map
                         DataRow dr0 = drs.FirstOrDefault();
                         dr0["image_name"] = this.text_rename.Text;
                     }
-                }
-                // Only the first open form named FormMaps receives the new name.
-                FormCollection fc = Application.OpenForms;
-                foreach (Form frm in fc)
-                {
-                    if (frm.Name == "FormMaps")
+                    // Only the first open form named FormMaps receives the new name.
+                    FormCollection fc = Application.OpenForms;
+                    foreach (Form frm in fc)
                     {
-                        FormMaps fm = frm as FormMaps;
-                        fm.RenameItemList(this.text_rename.Text);
-                        break;
+                        if (frm.Name == "FormMaps")
+                        {
+                            FormMaps fm = frm as FormMaps;
+                            fm.RenameItemList(this.text_rename.Text);
+                            break;
+                        }
                     }
                 }
             }

@@ -1,21 +1,26 @@
 namespace SeltaRa.Forms.Online
 {
-    using System.Collections.Generic;
-    using System.Windows.Forms;
-
     /// <summary>
-    /// Log window of the frames received in online mode. Declared with the member the event
-    /// reader uses; the window belongs to the online issue.
+    /// Log window of the frames received in online mode: one hex line per frame the event reader
+    /// handles, numbered.
     /// </summary>
-    public partial class FormOnlineDebug : Form
+    public partial class FormOnlineDebug : SeltaRa.Themes.FormStyle
     {
-        private readonly List<string> log = new List<string>();
+        public FormOnlineDebug()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>Each value set is appended to the log as a line.</summary>
         public string TextLog
         {
-            get { return string.Join("\r\n", log); }
-            set { log.Add(value); }
+            get { return TextBoxLog.Text; }
+            set { TextBoxLog.AppendText(value + "\r\n"); }
+        }
+
+        private void ButtonClear_Click(object sender, System.EventArgs e)
+        {
+            TextBoxLog.Clear();
         }
     }
 }

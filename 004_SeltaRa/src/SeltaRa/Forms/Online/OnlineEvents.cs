@@ -6,11 +6,46 @@ namespace SeltaRa.Forms.Online
     using System.Windows.Forms;
 
     /// <summary>
-    /// The list of the events the panels report in online mode. Declared with the members the
-    /// event reader uses; drawing, sorting and filtering belong to the online issue.
+    /// The list of the events the panels report in online mode; each entry is an EventInfo, drawn
+    /// on the colour of its class with its picture. EventListSortBy shows the rows of one class
+    /// first (100: all, in arrival order); every row stays in Items, so ListEventInfo and Items
+    /// are always in the same order.
     /// </summary>
     public class OnlineEvents : ListBox
     {
+        private int set_item_heigh = 40;
+        private int sort_class = 100;
+        /// <summary>The events in the order they arrived.</summary>
+        private readonly List<EventInfo> arrived = new List<EventInfo>();
+
+        public OnlineEvents()
+        {
+            this.DoubleBuffered = true;
+            this.DrawMode = DrawMode.OwnerDrawVariable;
+        }
+
+        protected override void OnMeasureItem(MeasureItemEventArgs e)
+        {
+            base.OnMeasureItem(e);
+            e.ItemHeight = this.set_item_heigh;
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (this.DesignMode || e == null || e.Index < 0 || e.Index >= this.Items.Count)
+            {
+                return;
+            }
+            EventInfo event_info = this.Items[e.Index] as EventInfo;
+            if (event_info == null)
+            {
+                return;
+            }
+            bool selected = (e.State & DrawItemState.Selected) == DrawItemState.Selected;
+            event_info.DrawItem(e.Graphics, e.Bounds, this.Font, selected);
+        }
+
         /// <summary>One event of a panel.</summary>
         public class EventInfo
         {
@@ -59,6 +94,63 @@ namespace SeltaRa.Forms.Online
                     && other.Relay_Input_A == Relay_Input_A && other.Relay_Input_B == Relay_Input_B
                     && other.ToString() == ToString();
             }
+
+            /// <summary>The colour of the event class (GetClassName numbers).</summary>
+            public Color ClassColor()
+            {
+                switch (ClassName)
+                {
+                    case 0:
+                    case 4: return ColorList.GLB_CLASSE_ALARMES;
+                    case 1: return ColorList.GLB_CLASSE_AVERIES;
+                    case 2: return ColorList.GLB_CLASSE_ANULADES;
+                    case 3: return ColorList.GLB_CLASSE_DISPAROS;
+                    case 5:
+                    case 6:
+                    case 7: return ColorList.GLB_CLASSE_EN_PROVES;
+                }
+                return ColorList.GLB_CLASS_ALL;
+            }
+
+            /// <summary>
+            /// The picture on the left, then two lines: the class and type of the event, and the
+            /// panel, loop, point, serial number, label and zone.
+            /// </summary>
+            public void DrawItem(Graphics graphics, Rectangle bounds, Font font, bool selected)
+            {
+                using (SolidBrush back = new SolidBrush(ClassColor()))
+                {
+                    graphics.FillRectangle(back, bounds);
+                }
+                if (selected)
+                {
+                    using (Pen pen = new Pen(ColorList.Zallavan, 2))
+                    {
+                        graphics.DrawRectangle(pen, bounds.Left + 1, bounds.Top + 1, bounds.Width - 3, bounds.Height - 3);
+                    }
+                }
+                int space = 3;
+                int size = bounds.Height - (2 * space);
+                if (ItemImage != null)
+                {
+                    graphics.DrawImage(ItemImage, new Rectangle(bounds.Left + space, bounds.Top + space, size, size));
+                }
+                Rectangle text = new Rectangle(bounds.Left + size + (2 * space), bounds.Top, bounds.Width - size - (2 * space), bounds.Height);
+                string line1 = string.IsNullOrEmpty(JustText) ? (Event + ": " + EventType) : JustText;
+                string line2 = "C: " + Central + "  B: " + Loop + "  P: " + Point + "  NS: " + ProgrammingNumber + "  " + Label
+                    + (string.IsNullOrEmpty(Zone) ? "" : "  Z: " + Zone);
+                using (StringFormat format = new StringFormat())
+                {
+                    format.LineAlignment = StringAlignment.Center;
+                    format.Trimming = StringTrimming.EllipsisCharacter;
+                    format.FormatFlags = StringFormatFlags.NoWrap;
+                    using (Font bold = new Font(font, FontStyle.Bold))
+                    {
+                        graphics.DrawString(line1, bold, Brushes.Black, new Rectangle(text.Left, text.Top, text.Width, text.Height / 2), format);
+                    }
+                    graphics.DrawString(line2, font, Brushes.Black, new Rectangle(text.Left, text.Top + text.Height / 2, text.Width, text.Height / 2), format);
+                }
+            }
         }
 
         /// <summary>The events, in the order of Items.</summary>
@@ -72,8 +164,18 @@ namespace SeltaRa.Forms.Online
         {
             ThreadingHandle.SafeInvoke(this, () =>
             {
-                if (!ListEventInfo.Any(e => e.SameEvent(event_info)))
+                if (ListEventInfo.Any(e => e.SameEvent(event_info)))
+                    return;
+                arrived.Add(event_info);
+                if (sort_class == 100 || event_info.ClassName != sort_class)
+                {
                     Items.Add(event_info);
+                }
+                else
+                {
+                    // The rows of the chosen class stay on top.
+                    Items.Insert(ListEventInfo.Count(e => e.ClassName == sort_class), event_info);
+                }
             });
         }
 
@@ -82,8 +184,38 @@ namespace SeltaRa.Forms.Online
             ThreadingHandle.SafeInvoke(this, () =>
             {
                 if (index >= 0 && index < Items.Count)
+                {
+                    arrived.Remove(Items[index] as EventInfo);
                     Items.RemoveAt(index);
+                }
             });
+        }
+
+        /// <summary>
+        /// Shows the events of class_name first, the others after them, each group in arrival
+        /// order; 100 shows all in arrival order. The second value is not used.
+        /// </summary>
+        public void EventListSortBy(int class_name, int sub_class)
+        {
+            sort_class = class_name;
+            // Rows cleared straight through Items are dropped here.
+            arrived.RemoveAll(e => !Items.Contains(e));
+            List<EventInfo> events = arrived.ToList();
+            BeginUpdate();
+            Items.Clear();
+            Items.AddRange(events.Where(e => e.ClassName == class_name).Concat(events.Where(e => e.ClassName != class_name)).ToArray());
+            EndUpdate();
+        }
+
+        public int CountEvents()
+        {
+            return Items.Count;
+        }
+
+        public void ClearList()
+        {
+            arrived.Clear();
+            Items.Clear();
         }
     }
 }

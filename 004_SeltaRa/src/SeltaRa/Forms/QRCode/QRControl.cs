@@ -173,6 +173,12 @@ namespace SeltaRa.Forms.QRCode
         /// </summary>
         private bool Stopped = true;
 
+        /// <summary>
+        /// Stand-in picture source for a machine with no camera: a picture file, from the setting
+        /// QRPictureSource. With no capture window every frame is read from it.
+        /// </summary>
+        public static string PictureSource = System.Configuration.ConfigurationManager.AppSettings["QRPictureSource"];
+
 
         /// <summary>
         /// QRControl public 
@@ -278,7 +284,13 @@ namespace SeltaRa.Forms.QRCode
                 iData = Clipboard.GetDataObject();
                 // GetData yields null when the clipboard holds no bitmap. That case clears the
                 // label further down.
-                Image img = (System.Drawing.Bitmap)(iData.GetData(DataFormats.Bitmap));
+                Image img = (System.Drawing.Bitmap)(iData?.GetData(DataFormats.Bitmap));
+                // An empty clipboard gives no data object under Mono. With no camera (no capture
+                // window) the frame comes from the stand-in picture source, when one is set.
+                if (img == null && Image_CapHwnd == 0 && System.IO.File.Exists(PictureSource))
+                {
+                    img = new Bitmap(PictureSource);
+                }
 
                 ImageCam.Image = img;
                 ImageCam.Refresh();

@@ -1,0 +1,60 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using SeltaRa;
+using SeltaRa.Forms.QRCode;
+using Xunit;
+using ZXing;
+
+namespace Tests.SeltaRa
+{
+    public class QRCodeAndWebServerTests
+    {
+        const string Text = "CID-01 Loop-02 Point-005";
+
+        static Bitmap QR() => new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = { Width = 200, Height = 200 } }.Write(Text);
+
+        [Fact]
+        public void QRImageToTextDecodesACodeAndGivesEmptyForNone()
+        {
+            Assert.Equal(Text, GlobalFunctions.QRImageToText(QR()));
+            Assert.Equal("", GlobalFunctions.QRImageToText(new Bitmap(200, 200)));
+            Assert.Equal("", GlobalFunctions.QRImageToText(null));
+        }
+
+        [Fact]
+        public void QRReadShowsTheTextOfThePictureSourceWhenThereIsNoCamera()
+        {
+            string picture = System.IO.Path.Combine(Runner.TempFolder(), "qr.png");
+            QR().Save(picture);
+            QRControl.PictureSource = picture;
+            using (var form = new FormQRRead())
+            {
+                form.Show();
+                Control label = form.Controls.Find("label1", true).Single();
+                for (int i = 0; i < 100 && label.Text != Text; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal(Text, label.Text);
+            }
+        }
+
+        [Fact]
+        public void WebServerAnswersWithTheResponderText()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+
+            new WebServer(request => "<HTML><BODY>" + request.Url.AbsolutePath + "</BODY></HTML>", "http://127.0.0.1:" + port + "/").Run();
+            using (var client = new WebClient())
+                Assert.Equal("<HTML><BODY>/read_central</BODY></HTML>", client.DownloadString("http://127.0.0.1:" + port + "/read_central"));
+        }
+    }
+}
