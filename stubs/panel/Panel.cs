@@ -1,6 +1,7 @@
 // Stand-in fire panel. This is NOT a real panel: it is a small console program that plays the panel's side of the
 // link, so the main program's communication code can be run and tested on a machine with no panel. It takes the
-// part of one or more panels (CIDs) and answers only from what it was sent and what it was told to raise.
+// part of one or more panels (CIDs) and answers only from what it was sent and what it was told (events to raise,
+// detector readings).
 //
 // Command line:
 //   mono panel.exe --tcp 127.0.0.1:PORT [--events FILE]    listen on a loopback TCP port (one connection per message
@@ -8,7 +9,8 @@
 //   mono panel.exe --serial /dev/pts/N [--events FILE]     serve one end of a pty pair made by
 //                                                          socat -d -d pty,raw,echo=0 pty,raw,echo=0
 //                                                          (the program under test opens the other end)
-// --events FILE: each line is an event to raise (format below). Lines typed on the console are the same.
+// --events FILE: each line is an event to raise or a reading line (formats below). Lines typed on the console are
+// the same.
 // Every message received is logged on stdout, one line each, with the reply.
 //
 // Event line (blank lines and text after '#' are ignored):
@@ -20,6 +22,8 @@
 //   [10] LOOP  [11] POINT  [12] TYPE  [13] NSH  [14] NSL  [15] 0  [16] CR  [17] LF
 // Examples: "1 V 0x55 1 5 0x26 2" smoke alarm at panel 1 loop 1 point 5 zone 2; "1 R 0x56 1 5 0x26 2" clears it;
 //           "1 V 0x68 L" low battery; "1 R 0x9E" end of the initial event burst (AUTOEV).
+// Reading line: "reading CID LOOP POINT VALUE [VALUE ...]" gives the analog readings (0..255) of one detector:
+//   each monitor request takes the next value, the last one stays. A new line for the detector replaces its values.
 //
 // Protocol rules of the stand-in (control bytes SOH 01, ENQ 05, ACK 06, NAK 15; a CID travels as '0'+cid):
 // - Poll  ENQ '0'+cid  -> the cid's next queued reply frame (download/history) if any, else its next raised
@@ -40,6 +44,18 @@
 //   ('R' 2F 31 ...), answered at once as SOH '0'+cid record CR LF. A query without a cid is answered for the one cid
 //   that holds such a record (a link to one panel); none or several -> NAK.
 // - 'R' 0x51 (the delete-relays order) -> the cid's stored relay records and relay labels are forgotten; ACK '0'+cid.
+// - Orders of the online window's dialogs (every number in them is '0'+value) -> ACK '0'+cid, and the event the
+//   panel reports for it is queued like a raised one (sent at a poll):
+//   'R' 0x4C / 0x4D zone (zone out of / back in service) -> V 0x82 (ANULADA), ZONE zone, TYPE 0x4C / 0x4D;
+//   'R' 0x40 / 0x41 loop point (point out of / back in service) -> V 0x82, LOOP, POINT, TYPE 0x40 / 0x41, NSH NSL of
+//   the stored point record of that loop and point (0 0 without one);
+//   'R' 0x93 sub [zone] (test mode: 0x94 / 0x95 general on / off, 0x96 / 0x97 zone on / off) -> R 0x93, TYPE sub,
+//   ZONE zone. While the general test or a zone's test is on, its alarms and their clearing (V 0x55, R 0x56, V 0x78,
+//   R 0x79 with that ZONE) are sent as test alarms (V 0x98, R 0x99, V 0x9A, R 0x9B);
+//   'R' 0x3E / 0x3F relay loop (relay on / off): loop 0, a general relay -> V 0x70 / 0x71 (ACT / DESACT), ADR relay;
+//   else V 0x3E / 0x3F, ADR relay, LOOP, TYPE the model of the stored relay record of that relay (0 without one).
+// - Monitor request 'R' 0x33 loop point -> at once SOH '0'+cid 'R' 0x33 LOOP POINT value CR LF (LOOP, POINT raw),
+//   value from the reading line of that detector; NAK '0'+cid when none was given. 'R' 0x34 (end of monitor) -> ACK.
 // - Other orders ('R','e','1', 'R','d','8', 'R' 0x30 / 0x31 begin / end of an upload, ...) -> logged, ACK '0'+cid.
 // - Download request: payload 'R' 0x43 (INI_SND_CNF) followed by a header prefix, e.g. 'R' 0x43 0x48 for points,
 //   'R' 0x43 0x9B 0x30 for zones, 'R' 0x43 '8' '9' for relays ('R' 0x43 alone: everything stored). The stand-in queues, for that cid, every
@@ -68,6 +84,8 @@ namespace panel
         const byte FI_SND_CNF = 0x44;   // GLB_BUS_ORDEN_FI_SND_CNF: end of the download / history
         const byte CONF_PUN = 0x48;     // GLB_BUS_ORDEN_CONF_PUN: point record
         const byte DELETE_RELAYS = 0x51; // the order FormMain sends to delete the relays
+        const byte MONITOR = 0x33, RELE_ON = 0x3E, RELE_OF = 0x3F, PUNT_OF = 0x40, PUNT_ON = 0x41, ZONANU = 0x4C, ZONASERV = 0x4D;
+        const byte ACT = 0x70, DESACT = 0x71, ANULADA = 0x82, MOD_PRU = 0x93, PRU_GEN_ON = 0x94, PRU_ZON_ON = 0x96, PRU_ZON_OFF = 0x97;
         const int EventGapMs = 1100;
 
         /// <summary>Configuration payloads the pages upload: header bytes and how many leading bytes name the record.</summary>
@@ -93,7 +111,16 @@ namespace panel
             public readonly List<byte[]> History = new List<byte[]>();
             public readonly List<byte[]> Config = new List<byte[]>();
             public DateTime LastEvent = DateTime.MinValue;
+            public bool TestAll;
+            public readonly HashSet<byte> TestZones = new HashSet<byte>();
+            public readonly Dictionary<(byte, byte), Queue<byte>> Readings = new Dictionary<(byte, byte), Queue<byte>>();
         }
+
+        /// <summary>Alarm codes (message type, code) and the test alarm codes they become while in test mode.</summary>
+        static readonly Dictionary<(byte, byte), byte> TestCodes = new Dictionary<(byte, byte), byte>
+        {
+            { (EVENT, 0x55), 0x98 }, { (ORDER, 0x56), 0x99 }, { (EVENT, 0x78), 0x9A }, { (ORDER, 0x79), 0x9B },
+        };
 
         /// <summary>The central settings queries and the header of the record each is answered with.</summary>
         static readonly (byte[] Query, byte[] Record)[] Queries =
@@ -359,6 +386,11 @@ namespace panel
                 return Reply(ACK, id);
             }
 
+            if (payload.Length > 1 && Dialog(id, payload, out byte[] told))
+            {
+                return told;
+            }
+
             foreach (var kind in Kinds)
             {
                 if (payload.Length >= kind.KeyLength && StartsWith(payload, kind.Head))
@@ -384,6 +416,69 @@ namespace panel
 
             Log("order cid " + id + ": " + Hex(payload) + " -> ACK");
             return Reply(ACK, id);
+        }
+
+        /// <summary>
+        /// The orders of the online window's dialogs and the monitor request (see the top comment); false for any other
+        /// payload. The numbers in them are '0'+value.
+        /// </summary>
+        static bool Dialog(int id, byte[] payload, out byte[] answer)
+        {
+            byte code = payload[1];
+            byte[] n = payload.Skip(2).Select(b => (byte)(b - 48)).Concat(new byte[3]).ToArray();
+            byte[] v = null; // the event to report: CID MSG COD LOOP POINT TYPE ZONE ADR NSH NSL, as an event line
+            answer = Reply(ACK, id);
+            lock (gate)
+            {
+                Cid c = Get(id);
+                if (code == ZONANU || code == ZONASERV)
+                {
+                    v = new byte[] { (byte)id, EVENT, ANULADA, 0, 0, code, n[0], (byte)'0', 0, 0 };
+                }
+                else if (code == PUNT_OF || code == PUNT_ON)
+                {
+                    byte[] point = c.Config.FirstOrDefault(p => p.Length > 6 && p[1] == CONF_PUN && p[3] == n[0] && p[4] == n[1]) ?? new byte[7];
+                    v = new byte[] { (byte)id, EVENT, ANULADA, n[0], n[1], code, 0, (byte)'0', point[5], point[6] };
+                }
+                else if (code == MOD_PRU && payload.Length > 2)
+                {
+                    byte sub = payload[2];
+                    if (sub == PRU_ZON_ON || sub == PRU_ZON_OFF)
+                    {
+                        if (sub == PRU_ZON_ON) c.TestZones.Add(n[1]); else c.TestZones.Remove(n[1]);
+                    }
+                    else
+                    {
+                        c.TestAll = sub == PRU_GEN_ON;
+                    }
+                    v = new byte[] { (byte)id, ORDER, MOD_PRU, 0, 0, sub, sub == PRU_ZON_ON || sub == PRU_ZON_OFF ? n[1] : (byte)0, (byte)'0', 0, 0 };
+                }
+                else if (code == RELE_ON || code == RELE_OF)
+                {
+                    byte relay = payload.Length > 2 ? payload[2] : (byte)'0';
+                    byte[] record = c.Config.FirstOrDefault(p => p.Length > 4 && p[1] == 0x38 && p[2] == 0x39 && p[3] == relay);
+                    v = n[1] == 0
+                        ? new byte[] { (byte)id, EVENT, code == RELE_ON ? ACT : DESACT, 0, 0, 0, 0, relay, 0, 0 }
+                        : new byte[] { (byte)id, EVENT, code, n[1], 0, record == null ? (byte)0 : (byte)(record[4] - 48), 0, relay, 0, 0 };
+                }
+                else if (code == MONITOR)
+                {
+                    byte loop = n[0], point = n[1];
+                    answer = c.Readings.TryGetValue((loop, point), out Queue<byte> values)
+                        ? Wrap(id, new[] { ORDER, MONITOR, loop, point, values.Count > 1 ? values.Dequeue() : values.Peek() })
+                        : Reply(NAK, id);
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            Log("order cid " + id + ": " + Hex(payload) + " -> " + Hex(answer));
+            if (v != null)
+            {
+                Enqueue(v);
+            }
+            return true;
         }
 
         /// <summary>
@@ -441,6 +536,10 @@ namespace panel
                 if (c.Events.Count > 0 && (DateTime.Now - c.LastEvent).TotalMilliseconds >= EventGapMs)
                 {
                     byte[] frame = c.Events.Dequeue();
+                    if ((c.TestAll || c.TestZones.Contains(frame[6])) && TestCodes.TryGetValue((frame[8], frame[9]), out byte test))
+                    {
+                        frame[9] = test;
+                    }
                     c.History.Add(frame);
                     c.LastEvent = DateTime.Now;
                     return frame;
@@ -459,6 +558,27 @@ namespace panel
                 return;
             }
             string[] t = text.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            if (t[0] == "reading")
+            {
+                try
+                {
+                    byte[] r = t.Skip(1).Select(Value).ToArray();
+                    if (r.Length < 4)
+                    {
+                        throw new FormatException("4 or more values");
+                    }
+                    lock (gate)
+                    {
+                        Get(r[0]).Readings[(r[1], r[2])] = new Queue<byte>(r.Skip(3));
+                    }
+                    Log("readings cid " + r[0] + " loop " + r[1] + " point " + r[2] + ": " + string.Join(" ", r.Skip(3)));
+                }
+                catch (Exception ex)
+                {
+                    Log("bad reading line \"" + line + "\": " + ex.Message + " (reading CID LOOP POINT VALUE [VALUE ...])");
+                }
+                return;
+            }
             var v = new byte[10];
             v[7] = (byte)'0';
             try
@@ -478,6 +598,12 @@ namespace panel
                 return;
             }
 
+            Enqueue(v);
+        }
+
+        /// <summary>Queues, for its cid, the event frame of the values of an event line.</summary>
+        static void Enqueue(byte[] v)
+        {
             int cid = v[0];
             byte id = (byte)(cid + 48);
             //              0    1   2  3  4 LOAD 5 CEN 6 ZONE 7 ADR 8 MSG 9 COD 10 LOOP 11 POINT 12 TYPE 13 NSH 14 NSL 15 16 17

@@ -85,6 +85,8 @@ namespace Tests.SeltaRa
             answer.Dispose();
             host.Dispose();
             GlobalVariables.Form.RelaySettings = null;
+            File.Delete(file);
+            File.Delete(file + ".languages");
         }
 
         static void SetTable(string name, DataTable table) => Tables.GetProperty(name).SetValue(null, table);

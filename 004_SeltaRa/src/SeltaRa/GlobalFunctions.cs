@@ -58,11 +58,12 @@ namespace SeltaRa
         }
 
         /// <summary>
-        /// Poll speed of the online window (its 100/250/500/1000 ms buttons): how often it looks
-        /// for a received frame to show.
+        /// Poll speed of the online window (its 100/250/500/1000 ms buttons): how often the
+        /// connected panels are polled and the window looks for a received frame to show.
         /// </summary>
         public static void SetPingTimer(Forms.FormOnline owner, int ms)
         {
+            Forms.Communications.ConnectionPanel.PingInterval = ms;
             owner.wait_sleep = ms;
         }
 

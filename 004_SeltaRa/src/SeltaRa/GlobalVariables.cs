@@ -133,8 +133,8 @@ namespace SeltaRa
         public static bool PortReady = false;
         public static bool PortStatus = false;
 
-        /// <summary>The last frame received from a panel.</summary>
-        public static byte[] ReceivedData = new byte[0];
+        /// <summary>The last frame received from a panel; null when there is none (the online loop reads [0] of any other).</summary>
+        public static byte[] ReceivedData = null;
         public static byte[] DataReceived = new byte[0];
         /// <summary>"ACK" or "NAK": the last status answer of a panel.</summary>
         public static string LastStatus = "";

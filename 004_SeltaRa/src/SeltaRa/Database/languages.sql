@@ -311,3 +311,9 @@ INSERT INTO languages (id, esp) VALUES (10570, 'Cámaras'), (10571, 'Etiqueta'),
   (10574, 'Contraseña'), (10575, 'Instantánea'), (10576, 'Ya está colocado en un mapa'), (10577, 'Reproducción automática'),
   (10578, 'Ninguna'), (10579, 'Elija un punto o una cámara y pulse en el mapa para colocarlo');
 INSERT INTO languages (id, esp) VALUES (10580, 'Buscar');
+INSERT INTO languages (id, esp) VALUES (56, 'No'), (57, 'Sí'), (60, 'Tipo de actuación'), (67, 'Activación del relé'),
+  (10498, 'Se ha alcanzado el número máximo de relés del bucle'), (10499, 'Se ha alcanzado el número máximo de relés de la central'),
+  (10500, 'Seleccione un relé'), (10501, 'No se ha podido modificar el relé'), (10502, '¿Eliminar el relé?'), (10503, 'Añada primero los puntos');
+INSERT INTO histtipus (id, esp) VALUES (1, 'Detector de humo'), (2, 'Detector de temperatura'), (3, 'Pulsador'),
+  (4, 'Alarma técnica'), (5, 'Detector esclavo'), (6, 'Pulsador esclavo'), (14, 'Tensión de batería alta'),
+  (15, 'Tensión de batería baja'), (106, 'Relé activado');

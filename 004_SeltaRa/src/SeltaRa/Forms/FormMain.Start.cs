@@ -83,7 +83,22 @@ namespace SeltaRa.Forms
             {
                 GlobalFunctions.OnDebug("Exception FM-START 0x00000001: " + ex.Message, true);
             }
-            new Thread(CPUUsage) { IsBackground = true }.Start();
+            CPUThread = new Thread(CPUUsage) { IsBackground = true };
+            CPUThread.Start();
+            FormClosed += FormMain_FormClosed;
+        }
+
+        private Thread CPUThread;
+
+        /// <summary>
+        /// Ends the counters' thread and any tree load before the process ends, so that no thread
+        /// is cut off in the middle of its work.
+        /// </summary>
+        private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            GlobalVariables.cancel_all_thread = true;
+            cancel_load = true;
+            CPUThread.Join(2000);
         }
 
         /// <summary>

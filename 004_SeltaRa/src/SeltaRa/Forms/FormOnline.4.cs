@@ -746,9 +746,12 @@ namespace SeltaRa.Forms
 
       private void OfflineForAllCIDS()
       {
+         // The LEDs are taken now: the window is closed and its controls disposed while the
+         // thread still sends.
+         var leds = PanelLeds.Controls.OfType<SeltaRa.Themes.LedLight>().ToList();
          Thread ths = new Thread(delegate ()
          {
-            foreach (SeltaRa.Themes.LedLight led in PanelLeds.Controls)
+            foreach (SeltaRa.Themes.LedLight led in leds)
             {
                if (led.IsOn)
                {

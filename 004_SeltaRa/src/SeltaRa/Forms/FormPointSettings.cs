@@ -235,9 +235,9 @@ namespace SeltaRa.Forms
 
         /// <summary>
         /// Rebuilds the main tree on a background thread so the settings form stays responsive.
-        /// Nothing happens when the main form is closed or disposed.
+        /// Nothing happens when the main form is closed or disposed. The zone page uses it too.
         /// </summary>
-        private void RefreshTree()
+        internal static void RefreshTree()
         {
             //--------------------------------------------------------------------
             if (GlobalVariables.Form.Main != null && !GlobalVariables.Form.Main.IsDisposed)

@@ -138,7 +138,7 @@ namespace SeltaRa.Forms {
 
         private object GetCellsSelected(string column_name) {
             try {
-                int _SelectedCellCount_ = ShowInDataGridView.GetCellCount(DataGridViewElementStates.Selected);
+                int _SelectedCellCount_ = ShowInDataGridView.SelectedCells.Count;
                 if (_SelectedCellCount_ > 0) {
                     int _CurrentIndex_ = ShowInDataGridView.CurrentCell.RowIndex;
                     DataGridViewRow _GridViewRow_ = ShowInDataGridView.Rows[_CurrentIndex_];

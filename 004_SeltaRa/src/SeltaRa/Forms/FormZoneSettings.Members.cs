@@ -206,23 +206,8 @@ namespace SeltaRa.Forms
             }
         }
 
-        /// <summary>
-        /// Rebuilds the main tree on a background thread so the settings form stays responsive.
-        /// Nothing happens when the main form is closed or disposed.
-        /// </summary>
-        private void RefreshTree()
-        {
-            if (GlobalVariables.Form.Main != null && !GlobalVariables.Form.Main.IsDisposed)
-            {
-                Thread RT = new Thread(() =>
-                {
-                    GlobalFunctions.Start();
-                    GlobalVariables.Form.Main.TestTree(true, false);
-                    GlobalFunctions.OnDebuging(GlobalFunctions.End(), true);
-                });
-                RT.Start();
-            }
-        }
+        /// <summary>The same rebuild as the point page's.</summary>
+        private void RefreshTree() => FormPointSettings.RefreshTree();
 
         /// <summary>Add and Modify: every input can be changed.</summary>
         private void enable()

@@ -234,7 +234,8 @@ namespace SeltaRa.Classes.Communications
                 else if (add_remove == AddRemove.Remove)
                 {
                     GlobalFunctions.OnDebug("----------RemoveEvent-----", true);
-                    RemoveEvent(CID, GetPointInfoAsEvent.Central, GetPointInfoAsEvent.Loop, GetPointInfoAsEvent.Point, ListIndex, message_by_number, Tip, GetPointInfoAsEvent.SerialNumberHigh, GetPointInfoAsEvent.SerialNumberLow, false, "", "", class_name);
+                    // The frame's own serial (NSH, NSL) is compared with the point's programming number.
+                    RemoveEvent(CID, GetPointInfoAsEvent.Central, GetPointInfoAsEvent.Loop, GetPointInfoAsEvent.Point, ListIndex, message_by_number, Tip, NSH, NSL, false, "", "", class_name);
                 }
                 SetEventsToLabels();
                 ClassMessage = string.Empty;

@@ -25,6 +25,16 @@ namespace SeltaRa.Forms.Online
             this.Text = GlobalFunctions.GetByID(10235, "");
         }
 
+        /// <summary>
+        /// The online window sets TopLevel before ShowDialog; Mono shows a form when TopLevel is set
+        /// to true, and ShowDialog then refuses it, so only a change is passed on.
+        /// </summary>
+        public new bool TopLevel
+        {
+            get { return base.TopLevel; }
+            set { if (value != base.TopLevel) base.TopLevel = value; }
+        }
+
         /// <summary>The class number of the checked choice (GetClassName; 100 for all).</summary>
         private int GetClass()
         {

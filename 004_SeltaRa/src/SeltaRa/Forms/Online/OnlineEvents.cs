@@ -136,19 +136,22 @@ namespace SeltaRa.Forms.Online
                     graphics.DrawImage(ItemImage, new Rectangle(bounds.Left + space, bounds.Top + space, size, size));
                 }
                 Rectangle text = new Rectangle(bounds.Left + size + (2 * space), bounds.Top, bounds.Width - size - (2 * space), bounds.Height);
-                string line1 = string.IsNullOrEmpty(JustText) ? (Event + ": " + EventType) : JustText;
-                string line2 = "C: " + Central + "  B: " + Loop + "  P: " + Point + "  NS: " + ProgrammingNumber + "  " + Label
-                    + (string.IsNullOrEmpty(Zone) ? "" : "  Z: " + Zone);
+                Rectangle top = new Rectangle(text.Left, text.Top, text.Width, text.Height / 2);
+                Rectangle bottom = new Rectangle(text.Left, text.Top + text.Height / 2, text.Width, text.Height / 2);
                 using (StringFormat format = new StringFormat())
+                using (Font bold = new Font(font, FontStyle.Bold))
                 {
                     format.LineAlignment = StringAlignment.Center;
                     format.Trimming = StringTrimming.EllipsisCharacter;
-                    format.FormatFlags = StringFormatFlags.NoWrap;
-                    using (Font bold = new Font(font, FontStyle.Bold))
+                    if (!string.IsNullOrEmpty(JustText))
                     {
-                        graphics.DrawString(line1, bold, Brushes.Black, new Rectangle(text.Left, text.Top, text.Width, text.Height / 2), format);
+                        graphics.DrawString(JustText, bold, Brushes.Black, text, format);
+                        return;
                     }
-                    graphics.DrawString(line2, font, Brushes.Black, new Rectangle(text.Left, text.Top + text.Height / 2, text.Width, text.Height / 2), format);
+                    format.FormatFlags = StringFormatFlags.NoWrap;
+                    graphics.DrawString(Event + ": " + EventType, bold, Brushes.Black, top, format);
+                    graphics.DrawString("C: " + Central + "  B: " + Loop + "  P: " + Point + "  NS: " + ProgrammingNumber + "  " + Label
+                        + (string.IsNullOrEmpty(Zone) ? "" : "  Z: " + Zone), font, Brushes.Black, bottom, format);
                 }
             }
         }
