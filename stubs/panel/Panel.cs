@@ -56,7 +56,9 @@
 //   else V 0x3E / 0x3F, ADR relay, LOOP, TYPE the model of the stored relay record of that relay (0 without one).
 // - Monitor request 'R' 0x33 loop point -> at once SOH '0'+cid 'R' 0x33 LOOP POINT value CR LF (LOOP, POINT raw),
 //   value from the reading line of that detector; NAK '0'+cid when none was given. 'R' 0x34 (end of monitor) -> ACK.
-// - Other orders ('R','e','1', 'R','d','8', 'R' 0x30 / 0x31 begin / end of an upload, ...) -> logged, ACK '0'+cid.
+// - 'R','e','1' (the online window switches the panel on) -> ACK '0'+cid, and the end-of-burst event R 0x9E (AUTOEV) is
+//   queued after the events already queued for that cid.
+// - Other orders ('R','e','0', 'R','d','8', 'R' 0x30 / 0x31 begin / end of an upload, ...) -> logged, ACK '0'+cid.
 // - Download request: payload 'R' 0x43 (INI_SND_CNF) followed by a header prefix, e.g. 'R' 0x43 0x48 for points,
 //   'R' 0x43 0x9B 0x30 for zones, 'R' 0x43 '8' '9' for relays ('R' 0x43 alone: everything stored). The stand-in queues, for that cid, every
 //   stored payload that starts with 'R' + prefix, in upload order, each wrapped as SOH '0'+cid payload CR LF
@@ -414,6 +416,11 @@ namespace panel
                 }
             }
 
+            if (payload.SequenceEqual(new[] { ORDER, (byte)'e', (byte)'1' }))
+            {
+                // The panel goes online: what is queued for it comes first, then the end of the initial burst.
+                Enqueue(new byte[] { (byte)id, ORDER, 0x9E, 0, 0, 0, 0, (byte)'0', 0, 0 });
+            }
             Log("order cid " + id + ": " + Hex(payload) + " -> ACK");
             return Reply(ACK, id);
         }

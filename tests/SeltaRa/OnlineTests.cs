@@ -194,7 +194,6 @@ namespace Tests.SeltaRa
             Assert.True(Log("order cid " + cid + ": 52 65 31 -> ACK"));
             Assert.False(online.Enabled);
             Assert.True(GlobalVariables.Form.WaitEvents.Visible);
-            Raise(cid + " R 0x9E");
             Wait(() => online.Enabled && GlobalVariables.Form.WaitEvents.IsDisposed);
             Assert.True(Led(cid).IsOn);
             Assert.Equal(ColorList.Led_Green, Led(cid).Color);
