@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using SeltaRa.Themes;
 
 namespace SeltaRa.Forms
 {
@@ -9,40 +8,21 @@ namespace SeltaRa.Forms
     /// Export: asks for a name and saves a copy of the open data file as &lt;name&gt;.config in the
     /// workspace. The open file stays the one open.
     /// </summary>
-    public class FormExportSaveDatabase : FormStyle
+    public class FormExportSaveDatabase : FormNewFileDatabase
     {
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label LabelWorkSpace;
-        private System.Windows.Forms.TextBox FileName_Input;
-        private System.Windows.Forms.Button ButtonSave_10080;
-        private System.Windows.Forms.Button ButtonCancel_10079;
-        private System.ComponentModel.IContainer components = null;
-
         public FormExportSaveDatabase()
         {
-            InitializeComponent();
             Text = FormMain.export;
-            LabelWorkSpace.Text = FormMain.workspace + ": " + GlobalVariables.GetWorkSpace;
-            ButtonSave_10080.Text = GlobalFunctions.GetByID(10080);
-            ButtonCancel_10079.Text = GlobalFunctions.GetByID(10079);
+            Name = "FormExportSaveDatabase";
+            pictureBox1.Image = SeltaRa.Properties.Resources.export_32;
         }
 
         /// <summary>
-        /// An empty name, one no file can have, or the name of the settings or languages file is
-        /// refused with a message. An existing file is replaced only when the user answers Yes.
-        /// Otherwise the dialog stays open.
+        /// An existing file is replaced only when the user answers Yes; otherwise the dialog stays
+        /// open.
         /// </summary>
-        private void ButtonSave_Click(object sender, EventArgs e)
+        protected override void Save(string name, string file)
         {
-            string name = FileName_Input.Text.Trim();
-            string file = Path.Combine(GlobalVariables.GetWorkSpace, name + ".config");
-
-            if (name.Length == 0 || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0
-                || file.Contains("settings.config") || file.Contains("languages.config"))
-            {
-                MessageBox.Show(GlobalFunctions.GetByID(10381));
-                return;
-            }
             if (File.Exists(file) && MessageBox.Show(name + ".config " + GlobalFunctions.GetByID(10426), GlobalFunctions.GetByID(10331),
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
@@ -59,120 +39,6 @@ namespace SeltaRa.Forms
             {
                 MessageBox.Show("Exception FESD-S 0x00000001: " + ex.Message);
             }
-        }
-
-        private void ButtonCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.LabelWorkSpace = new System.Windows.Forms.Label();
-            this.FileName_Input = new System.Windows.Forms.TextBox();
-            this.ButtonSave_10080 = new System.Windows.Forms.Button();
-            this.ButtonCancel_10079 = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // pictureBox1
-            // 
-            this.pictureBox1.Image = SeltaRa.Properties.Resources.export_32;
-            this.pictureBox1.Location = new System.Drawing.Point(12, 48);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(32, 32);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox1.TabIndex = 0;
-            this.pictureBox1.TabStop = false;
-            // 
-            // LabelWorkSpace
-            // 
-            this.LabelWorkSpace.AutoEllipsis = true;
-            this.LabelWorkSpace.Location = new System.Drawing.Point(54, 44);
-            this.LabelWorkSpace.Name = "LabelWorkSpace";
-            this.LabelWorkSpace.Size = new System.Drawing.Size(325, 18);
-            this.LabelWorkSpace.TabIndex = 1;
-            this.LabelWorkSpace.Text = "Workspace";
-            // 
-            // FileName_Input
-            // 
-            this.FileName_Input.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.FileName_Input.Location = new System.Drawing.Point(57, 66);
-            this.FileName_Input.MaxLength = 50;
-            this.FileName_Input.Name = "FileName_Input";
-            this.FileName_Input.Size = new System.Drawing.Size(322, 20);
-            this.FileName_Input.TabIndex = 2;
-            // 
-            // ButtonSave_10080
-            // 
-            this.ButtonSave_10080.BackColor = System.Drawing.Color.FromArgb(239, 239, 242);
-            this.ButtonSave_10080.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.ButtonSave_10080.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.ButtonSave_10080.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ButtonSave_10080.ForeColor = System.Drawing.Color.Black;
-            this.ButtonSave_10080.Image = SeltaRa.Properties.Resources.save_as_32;
-            this.ButtonSave_10080.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ButtonSave_10080.Location = new System.Drawing.Point(218, 100);
-            this.ButtonSave_10080.Name = "ButtonSave_10080";
-            this.ButtonSave_10080.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
-            this.ButtonSave_10080.Size = new System.Drawing.Size(161, 43);
-            this.ButtonSave_10080.TabIndex = 3;
-            this.ButtonSave_10080.Text = "Save";
-            this.ButtonSave_10080.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ButtonSave_10080.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.ButtonSave_10080.UseVisualStyleBackColor = false;
-            this.ButtonSave_10080.Click += new System.EventHandler(this.ButtonSave_Click);
-            // 
-            // ButtonCancel_10079
-            // 
-            this.ButtonCancel_10079.BackColor = System.Drawing.Color.FromArgb(239, 239, 242);
-            this.ButtonCancel_10079.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.ButtonCancel_10079.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.ButtonCancel_10079.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ButtonCancel_10079.ForeColor = System.Drawing.Color.Black;
-            this.ButtonCancel_10079.Image = SeltaRa.Properties.Resources.cancel;
-            this.ButtonCancel_10079.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ButtonCancel_10079.Location = new System.Drawing.Point(57, 100);
-            this.ButtonCancel_10079.Name = "ButtonCancel_10079";
-            this.ButtonCancel_10079.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
-            this.ButtonCancel_10079.Size = new System.Drawing.Size(155, 43);
-            this.ButtonCancel_10079.TabIndex = 4;
-            this.ButtonCancel_10079.Text = "Cancel";
-            this.ButtonCancel_10079.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ButtonCancel_10079.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.ButtonCancel_10079.UseVisualStyleBackColor = false;
-            this.ButtonCancel_10079.Click += new System.EventHandler(this.ButtonCancel_Click);
-            // 
-            // FormExportSaveDatabase
-            // 
-            this.AcceptButton = this.ButtonSave_10080;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(395, 155);
-            this.ControlMaximizeRestore = false;
-            this.ControlMinimize = false;
-            this.Controls.Add(this.ButtonCancel_10079);
-            this.Controls.Add(this.ButtonSave_10080);
-            this.Controls.Add(this.FileName_Input);
-            this.Controls.Add(this.LabelWorkSpace);
-            this.Controls.Add(this.pictureBox1);
-            this.Name = "FormExportSaveDatabase";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Export";
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
     }
 }

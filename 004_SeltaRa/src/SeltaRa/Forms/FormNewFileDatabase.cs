@@ -12,11 +12,11 @@ namespace SeltaRa.Forms
     /// </summary>
     public class FormNewFileDatabase : FormStyle
     {
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label LabelWorkSpace;
-        private System.Windows.Forms.TextBox FileName_Input;
-        private System.Windows.Forms.Button ButtonSave_10080;
-        private System.Windows.Forms.Button ButtonCancel_10079;
+        protected System.Windows.Forms.PictureBox pictureBox1;
+        protected System.Windows.Forms.Label LabelWorkSpace;
+        protected System.Windows.Forms.TextBox FileName_Input;
+        protected System.Windows.Forms.Button ButtonSave_10080;
+        protected System.Windows.Forms.Button ButtonCancel_10079;
         private System.ComponentModel.IContainer components = null;
 
         public FormNewFileDatabase()
@@ -29,9 +29,8 @@ namespace SeltaRa.Forms
         }
 
         /// <summary>
-        /// An empty name, one no file can have, or one whose file exists already is refused with a
-        /// message and the dialog stays open. Otherwise the file is made, the dialog closes and the
-        /// main window opens the file.
+        /// An empty name, one no file can have, or the name of the settings or languages file is
+        /// refused with a message and the dialog stays open; otherwise Save does the work.
         /// </summary>
         private void ButtonSave_Click(object sender, EventArgs e)
         {
@@ -46,6 +45,15 @@ namespace SeltaRa.Forms
                 MessageBox.Show(GlobalFunctions.GetByID(10381));
                 return;
             }
+            Save(name, file);
+        }
+
+        /// <summary>
+        /// A name whose file exists already is refused. Otherwise the file is made, the dialog
+        /// closes and the main window opens the file.
+        /// </summary>
+        protected virtual void Save(string name, string file)
+        {
             if (File.Exists(file))
             {
                 MessageBox.Show(name + ".config " + GlobalFunctions.GetByID(10426));
