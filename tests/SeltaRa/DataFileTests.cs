@@ -12,6 +12,7 @@ using SeltaRa;
 using SeltaRa.Forms;
 using SeltaRa.Forms.Others;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -23,9 +24,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class DataFileTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string before = Environment.CurrentDirectory;
         readonly string folder_path = GlobalVariables.FileFolder.Path;
         readonly string folder_workspace = GlobalVariables.FileFolder.WORKSPACE;
@@ -34,53 +32,29 @@ namespace Tests.SeltaRa
         readonly FormMain main;
         readonly List<string> boxes = new List<string>();
         readonly List<string> opened = new List<string>();
-        readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer answer;
 
         public DataFileTests()
         {
             // Message boxes are read and answered "Yes" (or closed); the login is closed as nobody
             // logs in; the dialog shown after opening a file with data is read and closed.
-            answer.Tick += (s, e) =>
+            answer = AnswerBoxes(boxes, f => Press(f), form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                if (form is FormLogin)
                 {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        boxes.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
-                        Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                        if (yes != null) yes.PerformClick(); else form.Close();
-                    }
-                    else if (form is FormLogin)
-                    {
-                        form.Close();
-                    }
-                    else if (form is OpenSaveOver over)
-                    {
-                        opened.Add(over.GetFileName);
-                        form.Close();
-                    }
+                    form.Close();
                 }
-            };
-            answer.Start();
+                else if (form is OpenSaveOver over)
+                {
+                    opened.Add(over.GetFileName);
+                    form.Close();
+                }
+            });
 
-            string sql = Path.Combine(work, "Database");
-            Directory.CreateDirectory(sql);
-            foreach (string f in Directory.GetFiles(Runner.Output("Database"), "*.sql"))
-                File.Copy(f, Path.Combine(sql, Path.GetFileName(f)));
-            Environment.CurrentDirectory = work;
-            // GetWorkSpace is home + Path + WORKSPACE: "/home/.." + "<work>/WorkSpace".
-            GlobalVariables.FileFolder.Path = "/..";
-            GlobalVariables.FileFolder.WORKSPACE = Path.Combine(work, "WorkSpace");
-            GlobalVariables.LanguageGUI = "esp";
-
-            main = new FormMain();
-            main.Show();
-            Application.DoEvents();
-            GlobalVariables.UserID = "1";
-            GlobalVariables.UserLevel = GlobalVariables.AccountLevel.Administrator;
+            main = StartMain(work);
             GlobalVariables.GlobalOptions.ControlPanelCount = 2;
             // "Configurations" shows the hot bar with the file buttons.
-            ((ToolStripButton)typeof(FormMain).GetField("MenuButtonConfiguration_083", Any).GetValue(main)).PerformClick();
+            Get<ToolStripButton>(main, "MenuButtonConfiguration_083").PerformClick();
             boxes.Clear();
         }
 
@@ -102,8 +76,6 @@ namespace Tests.SeltaRa
         }
 
         T Find<T>(string name) where T : Control => (T)typeof(FormMain).GetField(name, Any).GetValue(main);
-
-        static T Get<T>(Form form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
 
         string WorkSpaceFile(string name) => Path.Combine(GlobalVariables.GetWorkSpace, name + ".config");
 
@@ -152,16 +124,6 @@ namespace Tests.SeltaRa
             Get<Button>(dialog, "ButtonSave_10080").PerformClick();
             Application.DoEvents();
             return dialog;
-        }
-
-        static DataTable Query(string file, string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + file))
-            {
-                var t = new DataTable();
-                new SQLiteDataAdapter(sql, c).Fill(t);
-                return t;
-            }
         }
 
         static readonly string[] Tables =

@@ -12,6 +12,7 @@ using SeltaRa.Forms;
 using SeltaRa.Forms.Import_Export_Database;
 using SeltaRa.Forms.Others;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -24,8 +25,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class ImportExportSearchTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string before = Environment.CurrentDirectory;
         readonly string folder_path = GlobalVariables.FileFolder.Path;
         readonly string folder_workspace = GlobalVariables.FileFolder.WORKSPACE;
@@ -33,7 +32,7 @@ namespace Tests.SeltaRa
         readonly FormMain main;
         readonly List<string> boxes = new List<string>();
         readonly List<Form> dialogs = new List<Form>();
-        readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer answer;
         // The button a message box with Yes/No is answered with.
         string reply = "Yes";
 
@@ -42,45 +41,21 @@ namespace Tests.SeltaRa
             // Message boxes are read and answered (or closed); the login is closed as nobody logs
             // in; the dialog shown after opening a file with data is closed; the modal dialogs the
             // main window's buttons open are noted and closed.
-            answer.Tick += (s, e) =>
+            answer = AnswerBoxes(boxes, f => Press(f, reply), form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                if (form is FormLogin || form is OpenSaveOver)
                 {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        boxes.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
-                        Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == reply);
-                        if (yes != null) yes.PerformClick(); else form.Close();
-                    }
-                    else if (form is FormLogin || form is OpenSaveOver)
-                    {
-                        form.Close();
-                    }
-                    else if ((form is FormImportDatabase || form is FormExportSaveDatabase) && form.Modal)
-                    {
-                        dialogs.Add(form);
-                        form.Close();
-                    }
+                    form.Close();
                 }
-            };
-            answer.Start();
+                else if ((form is FormImportDatabase || form is FormExportSaveDatabase) && form.Modal)
+                {
+                    dialogs.Add(form);
+                    form.Close();
+                }
+            });
 
-            string sql = Path.Combine(work, "Database");
-            Directory.CreateDirectory(sql);
-            foreach (string f in Directory.GetFiles(Runner.Output("Database"), "*.sql"))
-                File.Copy(f, Path.Combine(sql, Path.GetFileName(f)));
-            Environment.CurrentDirectory = work;
-            // GetWorkSpace is home + Path + WORKSPACE: "/home/.." + "<work>/WorkSpace".
-            GlobalVariables.FileFolder.Path = "/..";
-            GlobalVariables.FileFolder.WORKSPACE = Path.Combine(work, "WorkSpace");
-            GlobalVariables.LanguageGUI = "esp";
-
-            main = new FormMain();
-            main.Show();
-            Application.DoEvents();
-            GlobalVariables.UserID = "1";
-            GlobalVariables.UserLevel = GlobalVariables.AccountLevel.Administrator;
-            ((ToolStripButton)typeof(FormMain).GetField("MenuButtonConfiguration_083", Any).GetValue(main)).PerformClick();
+            main = StartMain(work);
+            Get<ToolStripButton>(main, "MenuButtonConfiguration_083").PerformClick();
 
             // The source file, made as the new file dialog makes one, filled and opened again.
             New("source");
@@ -117,8 +92,6 @@ namespace Tests.SeltaRa
         }
 
         T Find<T>(string name) where T : Control => (T)typeof(FormMain).GetField(name, Any).GetValue(main);
-
-        static T Get<T>(Form form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
 
         static void Click(Form form, string button) => Get<Button>(form, button).PerformClick();
 

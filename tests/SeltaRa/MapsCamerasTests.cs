@@ -18,6 +18,7 @@ using SeltaRa.Forms.Camera;
 using SeltaRa.Forms.Map;
 using SeltaRa.Themes;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -28,17 +29,13 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class MapsCamerasTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        static readonly Type Tables = DB.GetNestedType("Tables");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string before = Environment.CurrentDirectory;
         readonly string work = Runner.TempFolder();
         readonly string file;
         readonly FormMain main;
         readonly List<string> boxes = new List<string>();
         readonly List<Process> cameras = new List<Process>();
-        readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer answer;
         /// <summary>What to do with the RenameMap dialog when it is up (it is modal).</summary>
         Action<RenameMap> rename;
 
@@ -46,30 +43,17 @@ namespace Tests.SeltaRa
         {
             file = Path.Combine(work, "maps.config");
             // Message boxes are read and closed; the rename dialog gets its answer.
-            answer.Tick += (s, e) =>
+            answer = AnswerBoxes(boxes, Close, form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                if (form is RenameMap dialog && dialog.Visible && rename != null)
                 {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        boxes.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
-                        form.Close();
-                    }
-                    else if (form is RenameMap dialog && dialog.Visible && rename != null)
-                    {
-                        Action<RenameMap> act = rename;
-                        rename = null;
-                        act(dialog);
-                    }
+                    Action<RenameMap> act = rename;
+                    rename = null;
+                    act(dialog);
                 }
-            };
-            answer.Start();
+            });
 
-            string sql = Path.Combine(work, "Database");
-            Directory.CreateDirectory(sql);
-            foreach (string f in Directory.GetFiles(Runner.Output("Database"), "*.sql"))
-                File.Copy(f, Path.Combine(sql, Path.GetFileName(f)));
-            Environment.CurrentDirectory = work;
+            string sql = WorkFolder(work);
             GlobalVariables.LanguageGUI = "esp";
             main = new FormMain();
             boxes.Clear();
@@ -116,17 +100,7 @@ namespace Tests.SeltaRa
             }
         }
 
-        DataTable Query(string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + file))
-            {
-                var t = new DataTable();
-                new SQLiteDataAdapter(sql, c).Fill(t);
-                return t;
-            }
-        }
-
-        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+        DataTable Query(string sql) => TestSupport.Query(file, sql);
 
         static object Prop(object item, string name) => item.GetType().GetProperty(name).GetValue(item);
 

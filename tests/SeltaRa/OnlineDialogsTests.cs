@@ -16,6 +16,7 @@ using SeltaRa.Forms.Communications;
 using SeltaRa.Forms.Online;
 using SeltaRa.Forms.Receive_Settings;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -27,9 +28,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class OnlineDialogsTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string work = Runner.TempFolder();
         readonly int port = FreePort();
         readonly List<string> log = new List<string>();
@@ -40,16 +38,7 @@ namespace Tests.SeltaRa
         {
             // The stand-in, told the readings of the smoke detector at loop 1 point 5.
             File.WriteAllText(Path.Combine(work, "events.txt"), "reading 1 1 5 40 200\n");
-            var psi = new ProcessStartInfo("mono", "\"" + Runner.Output("panel.exe") + "\" --tcp 127.0.0.1:" + port + " --events events.txt")
-            {
-                WorkingDirectory = work,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardInput = true,
-            };
-            panel = Process.Start(psi);
-            panel.OutputDataReceived += (s, e) => { lock (log) if (e.Data != null) log.Add(e.Data); };
-            panel.BeginOutputReadLine();
+            panel = StartPanel(work, port, log, " --events events.txt");
             Wait(() => Log("listening"));
 
             // A data file with panel 1 on the stand-in's port and its zones 2 and 3, points 1/5 and 1/6, relay 4 on loop 1.
@@ -87,19 +76,7 @@ namespace Tests.SeltaRa
             panel.Dispose();
         }
 
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        bool Log(string text)
-        {
-            lock (log) return log.Any(l => l.Contains(text));
-        }
+        bool Log(string text) => Has(log, text);
 
         static void Wait(Func<bool> done, int ms = 5000)
         {

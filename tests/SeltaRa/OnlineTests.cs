@@ -18,6 +18,7 @@ using SeltaRa.Forms.Communications;
 using SeltaRa.Forms.Online;
 using SeltaRa.Themes;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -29,15 +30,11 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class OnlineTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        static readonly Type Tables = DB.GetNestedType("Tables");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string before = Environment.CurrentDirectory;
         readonly string work = Runner.TempFolder();
         readonly List<string> log = new List<string>();
         readonly List<string> boxes = new List<string>();
-        readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer answer;
         readonly Process panel;
         readonly List<TCPConnectionPanel> rows = new List<TCPConnectionPanel>();
         readonly FormOnline online;
@@ -46,28 +43,10 @@ namespace Tests.SeltaRa
         {
             Environment.CurrentDirectory = work;
             // Message boxes are read and answered "Yes" (or closed) while they are up.
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    boxes.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                    Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else box.Close();
-                }
-            };
-            answer.Start();
+            answer = AnswerBoxes(boxes, b => Press(b));
 
             int port = FreePort();
-            var psi = new ProcessStartInfo("mono", "\"" + Runner.Output("panel.exe") + "\" --tcp 127.0.0.1:" + port)
-            {
-                WorkingDirectory = work,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardInput = true,
-            };
-            panel = Process.Start(psi);
-            panel.OutputDataReceived += (s, e) => { lock (log) if (e.Data != null) log.Add(e.Data); };
-            panel.BeginOutputReadLine();
+            panel = StartPanel(work, port, log);
             Wait(() => Log("listening"));
 
             string sql = Runner.Output("Database");
@@ -122,33 +101,7 @@ namespace Tests.SeltaRa
             Environment.CurrentDirectory = before;
         }
 
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        static void SetTable(string name, DataTable table) => Tables.GetProperty(name).SetValue(null, table);
-
-        static DataTable Load(string table, string connection) =>
-            (DataTable)DB.GetMethod("LoadTableBD", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { table, null, connection ?? "" });
-
-        static void Exec(string path, string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + path))
-            {
-                c.Open();
-                new SQLiteCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        bool Log(string text)
-        {
-            lock (log) return log.Any(l => l.Contains(text));
-        }
+        bool Log(string text) => Has(log, text);
 
         int Count(string text)
         {
@@ -177,7 +130,7 @@ namespace Tests.SeltaRa
         /// <summary>An event line typed on the stand-in's console.</summary>
         void Raise(string line) => panel.StandardInput.WriteLine(line);
 
-        T Get<T>(string name) => (T)typeof(FormOnline).GetField(name, Any).GetValue(online);
+        T Get<T>(string name) => TestSupport.Get<T>(online, name);
 
         static void Click(Control control) => typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
 

@@ -11,6 +11,7 @@ using ModernFramework.Controls;
 using SeltaRa;
 using SeltaRa.Forms;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -20,15 +21,11 @@ namespace Tests.SeltaRa
     /// </summary>
     public class PointPageTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        static readonly Type Tables = DB.GetNestedType("Tables");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string file = Path.Combine(Path.GetTempPath(), "points-" + Guid.NewGuid().ToString("N") + ".config");
         readonly Form host = new Form();
         readonly FormPointSettings page;
         readonly List<string> boxes = new List<string>();
-        readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer answer;
 
         public PointPageTests()
         {
@@ -37,9 +34,7 @@ namespace Tests.SeltaRa
             GlobalVariables.LanguageGUI = "esp";
             GlobalVariables.DataBaseName = file;
 
-            string languages = file + ".languages";
-            Exec(languages, File.ReadAllText(Path.Combine(sql, "languages.sql")));
-            SetTable("ApplicationLanguages", Load("languages", languages));
+            Languages(file + ".languages", Path.Combine(sql, "languages.sql"));
 
             // The data file as the program makes one: SQLiteDBC.CreateDB and CreateTableList with datafile.sql.
             object database = Activator.CreateInstance(DB, "");
@@ -51,27 +46,12 @@ namespace Tests.SeltaRa
             Reload();
 
             // Message boxes are read and answered "Yes" (or closed) while they are up.
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    boxes.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                    box.DialogResult = DialogResult.Yes;
-                }
-            };
-            answer.Start();
+            answer = AnswerBoxes(boxes, b => b.DialogResult = DialogResult.Yes);
 
             // As FormMain.RadioPointSettings_CheckedChanged and LoadIntoMainMDI open it.
             page = new FormPointSettings();
             GlobalVariables.Form.PointSettings = page;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Dock = DockStyle.Fill;
-            page.TopLevel = false;
-            host.Size = new System.Drawing.Size(1024, 768);
-            host.Controls.Add(page);
-            host.Show();
-            page.Show();
-            Application.DoEvents();
+            Host(host, page);
         }
 
         public void Dispose()
@@ -83,35 +63,7 @@ namespace Tests.SeltaRa
             File.Delete(file + ".languages");
         }
 
-        static void Reload()
-        {
-            foreach (string t in new[] { "Centrals", "Points", "Relays", "Zones" })
-                SetTable(t, Load((string)Tables.GetNestedType("Name").GetField(t).GetValue(null), null));
-        }
-
-        static void SetTable(string name, DataTable table) => Tables.GetProperty(name).SetValue(null, table);
-
-        static DataTable Load(string table, string connection) =>
-            (DataTable)DB.GetMethod("LoadTableBD", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { table, null, connection ?? "" });
-
-        static void Exec(string path, string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + path))
-            {
-                c.Open();
-                new SQLiteCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        DataTable Query(string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + file))
-            {
-                var t = new DataTable();
-                new SQLiteDataAdapter(sql, c).Fill(t);
-                return t;
-            }
-        }
+        DataTable Query(string sql) => TestSupport.Query(file, sql);
 
         /// <summary>Runs the window's messages until the condition holds (the page fills some lists on threads).</summary>
         static void Pump(Func<bool> done)
@@ -124,7 +76,7 @@ namespace Tests.SeltaRa
             Application.DoEvents();
         }
 
-        T Get<T>(string name) => (T)typeof(FormPointSettings).GetField(name, Any).GetValue(page);
+        T Get<T>(string name) => TestSupport.Get<T>(page, name);
 
         DataGridView Grid => Get<DataGridView>("ShowInDataGridView");
 

@@ -14,6 +14,7 @@ using SeltaRa;
 using SeltaRa.Forms;
 using SeltaRa.Printer;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -25,9 +26,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class PrintTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        static readonly Type Tables = DB.GetNestedType("Tables");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         const string D = "12/03/2024 10:15:00";
 
         readonly string before = Environment.CurrentDirectory;
@@ -38,37 +36,24 @@ namespace Tests.SeltaRa
         // What the print window held when it was shown: its lines and its page count.
         readonly List<PrintClass.PrintInfo> printed = new List<PrintClass.PrintInfo>();
         int pages = -1;
-        readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer answer;
 
         public PrintTests()
         {
             // Message boxes are read and closed; the print window is read and closed as a user closes it.
-            answer.Tick += (s, e) =>
+            answer = AnswerBoxes(boxes, Close, form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                if (form is FormPrint print && print == GlobalVariables.Form.FormPrint && print.Visible && pages < 0)
                 {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        boxes.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
-                        form.Close();
-                    }
-                    else if (form is FormPrint print && print == GlobalVariables.Form.FormPrint && print.Visible && pages < 0)
-                    {
-                        printed.AddRange(print.ListLines);
-                        pages = Pages(print);
-                        print.Close();
-                    }
+                    printed.AddRange(print.ListLines);
+                    pages = Pages(print);
+                    print.Close();
                 }
-            };
-            answer.Start();
+            });
 
             // The real main window, started in a folder that holds the SQL files the program ships
             // (it makes languages.config there, whose texts the report uses).
-            string sql = Path.Combine(work, "Database");
-            Directory.CreateDirectory(sql);
-            foreach (string f in Directory.GetFiles(Runner.Output("Database"), "*.sql"))
-                File.Copy(f, Path.Combine(sql, Path.GetFileName(f)));
-            Environment.CurrentDirectory = work;
+            string sql = WorkFolder(work);
             GlobalVariables.LanguageGUI = "esp";
             main = new FormMain();
             boxes.Clear();
@@ -131,7 +116,7 @@ namespace Tests.SeltaRa
 
         static int Pages(FormPrint print) => ((List<Bitmap>)typeof(FormPrint).GetField("pages", Any).GetValue(print)).Count;
 
-        T Get<T>(string name) => (T)typeof(FormPrintConfiguration).GetField(name, Any).GetValue(config);
+        T Get<T>(string name) => TestSupport.Get<T>(config, name);
 
         void Preview()
         {

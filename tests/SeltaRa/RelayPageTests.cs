@@ -10,6 +10,7 @@ using ModernFramework.Controls;
 using SeltaRa;
 using SeltaRa.Forms;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -21,15 +22,11 @@ namespace Tests.SeltaRa
     [Collection("Settings pages")]
     public class RelayPageTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        static readonly Type Tables = DB.GetNestedType("Tables");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string file = Path.Combine(Path.GetTempPath(), "relays-" + Guid.NewGuid().ToString("N") + ".config");
         readonly Form host = new Form();
         readonly FormRelaySettings page;
         readonly List<string> boxes = new List<string>();
-        readonly Timer answer = new Timer { Interval = 50 };
+        readonly Timer answer;
 
         public RelayPageTests()
         {
@@ -38,9 +35,7 @@ namespace Tests.SeltaRa
             GlobalVariables.LanguageGUI = "esp";
             GlobalVariables.DataBaseName = file;
 
-            string languages = file + ".languages";
-            Exec(languages, File.ReadAllText(Path.Combine(sql, "languages.sql")));
-            SetTable("ApplicationLanguages", Load("languages", languages));
+            Languages(file + ".languages", Path.Combine(sql, "languages.sql"));
 
             Exec(file, File.ReadAllText(Path.Combine(sql, "datafile.sql")));
             string relays = "";
@@ -52,32 +47,15 @@ namespace Tests.SeltaRa
                        "INSERT INTO zone_settings (user_id, zone_number, central_number, label_name, loop_number_1, start_point_number_1, end_point_number_1, loop_number_2, start_point_number_2, end_point_number_2) VALUES " +
                        "('1','1','2','Z1 C2','2','5','9','','',''),('1','1','1','Z1 C1','1','1','3','2','1','2');" +
                        "INSERT INTO relay_settings (user_id, central_number, loop_number, relay_number, point_number, relay_type) VALUES " + relays.Substring(1) + ";");
-            foreach (string t in new[] { "Centrals", "Points", "Relays", "Zones" })
-                SetTable(t, Load((string)Tables.GetNestedType("Name").GetField(t).GetValue(null), null));
+            Reload();
 
             // Message boxes are read and answered "Yes" (or closed) while they are up.
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    boxes.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                    Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else box.Close();
-                }
-            };
-            answer.Start();
+            answer = AnswerBoxes(boxes, b => Press(b));
 
             // As FormMain.RadioRelaySetting_CheckedChanged and LoadIntoMainMDI open it.
             page = new FormRelaySettings();
             GlobalVariables.Form.RelaySettings = page;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Dock = DockStyle.Fill;
-            page.TopLevel = false;
-            host.Size = new System.Drawing.Size(1024, 768);
-            host.Controls.Add(page);
-            host.Show();
-            page.Show();
-            Application.DoEvents();
+            Host(host, page);
         }
 
         public void Dispose()
@@ -89,31 +67,9 @@ namespace Tests.SeltaRa
             File.Delete(file + ".languages");
         }
 
-        static void SetTable(string name, DataTable table) => Tables.GetProperty(name).SetValue(null, table);
+        DataTable Query(string sql) => TestSupport.Query(file, sql);
 
-        static DataTable Load(string table, string connection) =>
-            (DataTable)DB.GetMethod("LoadTableBD", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { table, null, connection ?? "" });
-
-        static void Exec(string path, string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + path))
-            {
-                c.Open();
-                new SQLiteCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        DataTable Query(string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + file))
-            {
-                var t = new DataTable();
-                new SQLiteDataAdapter(sql, c).Fill(t);
-                return t;
-            }
-        }
-
-        T Get<T>(string name) => (T)typeof(FormRelaySettings).GetField(name, Any).GetValue(page);
+        T Get<T>(string name) => TestSupport.Get<T>(page, name);
 
         void Check(string radio) => Get<RadioButton>(radio).Checked = true;
 

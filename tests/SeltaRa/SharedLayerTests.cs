@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using SeltaRa;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -12,10 +13,6 @@ namespace Tests.SeltaRa
     public class SharedLayerTests
     {
         // SQLiteDBC is internal to the program: its tables are reached by reflection.
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        static readonly Type Tables = DB.GetNestedType("Tables");
-
-        static void SetTable(string name, DataTable table) => Tables.GetProperty(name).SetValue(null, table);
 
         static DataTable Table(params string[] columns)
         {

@@ -13,6 +13,7 @@ using SeltaRa;
 using SeltaRa.Forms;
 using SeltaRa.Forms.Communications;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -23,8 +24,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class UsersOptionsTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
         static string Settings => (string)DB.GetProperty("ConnectionStringSQLiteGetSettings").GetValue(null);
 
         readonly string before = Environment.CurrentDirectory;
@@ -58,11 +57,7 @@ namespace Tests.SeltaRa
                 }
             };
             answer.Start();
-            string sql = Path.Combine(work, "Database");
-            Directory.CreateDirectory(sql);
-            foreach (string f in Directory.GetFiles(Runner.Output("Database"), "*.sql"))
-                File.Copy(f, Path.Combine(sql, Path.GetFileName(f)));
-            Environment.CurrentDirectory = work;
+            WorkFolder(work);
         }
 
         /// <summary>Starts (or restarts) the main window in the work folder and logs in.</summary>

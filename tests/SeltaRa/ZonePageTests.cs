@@ -12,6 +12,7 @@ using SeltaRa;
 using SeltaRa.Forms;
 using SeltaRa.Themes;
 using Xunit;
+using static Tests.SeltaRa.TestSupport;
 
 namespace Tests.SeltaRa
 {
@@ -22,10 +23,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class ZonePageTests : IDisposable
     {
-        static readonly Type DB = typeof(GlobalFunctions).Assembly.GetType("SeltaRa.SQLiteDBC");
-        static readonly Type Tables = DB.GetNestedType("Tables");
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
         readonly string before = Environment.CurrentDirectory;
         readonly string work = Runner.TempFolder();
         readonly string file;
@@ -33,30 +30,17 @@ namespace Tests.SeltaRa
         readonly Form host = new Form();
         readonly FormZoneSettings page;
         readonly List<string> boxes = new List<string>();
-        readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer answer;
 
         public ZonePageTests()
         {
             file = Path.Combine(work, "zones.config");
             // Message boxes are read and answered "Yes" (or closed) while they are up.
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    boxes.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                    Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else box.Close();
-                }
-            };
-            answer.Start();
+            answer = AnswerBoxes(boxes, b => Press(b));
 
             // The real main window, started in a folder that holds the SQL files the program ships
             // (it makes settings.config and languages.config there); the page reports to it.
-            string sql = Path.Combine(work, "Database");
-            Directory.CreateDirectory(sql);
-            foreach (string f in Directory.GetFiles(Runner.Output("Database"), "*.sql"))
-                File.Copy(f, Path.Combine(sql, Path.GetFileName(f)));
-            Environment.CurrentDirectory = work;
+            string sql = WorkFolder(work);
             GlobalVariables.LanguageGUI = "esp";
             main = new FormMain();
             boxes.Clear();
@@ -74,20 +58,12 @@ namespace Tests.SeltaRa
                        "INSERT INTO point_settings (user_id, central_number, loop_number, point_number, programming_number, label_name, points_type) VALUES " + points.Substring(1) + ";" +
                        "INSERT INTO relay_settings (user_id, central_number, loop_number, relay_number, activation_type, activation_id) VALUES " +
                        "('1','1','1','1','0','1'),('1','1','1','2','0','2'),('1','2','1','1','0','1');");
-            foreach (string t in new[] { "Centrals", "Points", "Relays", "Zones" })
-                SetTable(t, Load((string)Tables.GetNestedType("Name").GetField(t).GetValue(null), null));
+            Reload();
 
             // As FormMain.RadioZonesSetting_CheckedChanged and LoadIntoMainMDI open it.
             page = new FormZoneSettings();
             GlobalVariables.Form.ZoneSettings = page;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Dock = DockStyle.Fill;
-            page.TopLevel = false;
-            host.Size = new System.Drawing.Size(1024, 768);
-            host.Controls.Add(page);
-            host.Show();
-            page.Show();
-            Application.DoEvents();
+            Host(host, page);
         }
 
         public void Dispose()
@@ -103,31 +79,9 @@ namespace Tests.SeltaRa
             Environment.CurrentDirectory = before;
         }
 
-        static void SetTable(string name, DataTable table) => Tables.GetProperty(name).SetValue(null, table);
+        DataTable Query(string sql) => TestSupport.Query(file, sql);
 
-        static DataTable Load(string table, string connection) =>
-            (DataTable)DB.GetMethod("LoadTableBD", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { table, null, connection ?? "" });
-
-        static void Exec(string path, string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + path))
-            {
-                c.Open();
-                new SQLiteCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        DataTable Query(string sql)
-        {
-            using (var c = new SQLiteConnection("data source=" + file))
-            {
-                var t = new DataTable();
-                new SQLiteDataAdapter(sql, c).Fill(t);
-                return t;
-            }
-        }
-
-        T Get<T>(string name) => (T)typeof(FormZoneSettings).GetField(name, Any).GetValue(page);
+        T Get<T>(string name) => TestSupport.Get<T>(page, name);
 
         void Mode(string radio) => Get<RadioButton>(radio).Checked = true;
 
