@@ -58,11 +58,11 @@ namespace SeltaRa
         public static string DataBaseName = "";
         public static bool FileOpened = false;
 
-        /// <summary>Folders under My Documents: \I-Link\WorkSpace\Exported.</summary>
+        /// <summary>Folders under My Documents: I-Link, WorkSpace, Exported (with the system's separator).</summary>
         public static class FileFolder
         {
-            public static string Path = "\\I-Link";
-            public static string WORKSPACE = "\\WorkSpace";
+            public static string Path = System.IO.Path.DirectorySeparatorChar + "I-Link";
+            public static string WORKSPACE = System.IO.Path.DirectorySeparatorChar + "WorkSpace";
             public static string EXPORTED = "Exported";
             public static string TOOLS = "Tools";
         }
