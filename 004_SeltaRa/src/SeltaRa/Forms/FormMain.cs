@@ -299,6 +299,7 @@ namespace SeltaRa.Forms
             if (File.Exists("settings.config")) { }
             else MessageBox.Show("Not Found Settings Config!");
         }
+        readonly object tree_rebuild = new object();
         /// <summary>
         /// Runs on the worker thread started by LoadDBTree, so every control change goes through
         /// Invoke. When Refresh is true the tables are not reloaded, and the counts come from the
@@ -306,6 +307,8 @@ namespace SeltaRa.Forms
         /// </summary>
         public void TestTree(bool Refresh = false, bool is_boot = false)
         {
+            // One rebuild at a time: each clears and refills the tree, so two running together mix their nodes.
+            lock (tree_rebuild)
             try
             {
                 AddToTreeView.TheParent = PanelFastView;
