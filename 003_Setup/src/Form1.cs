@@ -45,7 +45,7 @@ namespace Setup
 
         /// <summary>
         /// Copies every exe, dll, config and so of the source folder, except Setup's own files,
-        /// into the install folder.
+        /// and the main program's Database folder into the install folder.
         /// </summary>
         public void Install(string source)
         {
@@ -71,6 +71,11 @@ namespace Setup
                     {
                         File.Copy(file, Path.Combine(path, name), true);
                     }
+                }
+                Directory.CreateDirectory(Path.Combine(path, "Database"));
+                foreach (string file in Directory.GetFiles(Path.Combine(source, "Database")))
+                {
+                    File.Copy(file, Path.Combine(path, "Database", Path.GetFileName(file)), true);
                 }
                 label1.Text = "Installed in " + Path.GetFullPath(path);
             }

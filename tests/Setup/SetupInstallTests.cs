@@ -15,13 +15,14 @@ namespace Tests.Setup
         // Under Mono ProgramFilesX86 is empty, so the install folder is this relative name in the working folder.
         const string InstallFolder = "\\Zallavan\\I-LINK";
 
-        // The folder Setup.exe ships in: the real bat and update builds, a dummy main program, Setup itself.
+        // The folder Setup.exe ships in: the real bat and update builds and the main program's SQL files, a dummy main program, Setup itself.
         static string MakeSource(string work, params string[] names)
         {
             string source = Path.Combine(work, "media");
             Directory.CreateDirectory(source);
             foreach (string name in names)
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(source, name)));
                 if (File.Exists(Runner.Output(name)))
                     File.Copy(Runner.Output(name), Path.Combine(source, name));
                 else
@@ -53,12 +54,13 @@ namespace Tests.Setup
         public void InstallCopiesTheProgramsIntoTheInstallFolder()
         {
             string work = Runner.TempFolder();
-            string source = MakeSource(work, "bat.exe", "update.exe", "DotNetZip.dll", "I-Link.exe", "I-Link.exe.config", "Setup.exe", "readme.txt");
+            string source = MakeSource(work, "bat.exe", "update.exe", "DotNetZip.dll", "I-Link.exe", "I-Link.exe.config", "Setup.exe", "readme.txt",
+                "Database/settings.sql", "Database/languages.sql", "Database/datafile.sql");
             string label = Install(source, work);
 
             string dir = Path.Combine(work, InstallFolder);
             Assert.Equal("Installed in " + dir, label);
-            foreach (string name in new[] { "bat.exe", "update.exe", "DotNetZip.dll", "I-Link.exe", "I-Link.exe.config" })
+            foreach (string name in new[] { "bat.exe", "update.exe", "DotNetZip.dll", "I-Link.exe", "I-Link.exe.config", "Database/settings.sql", "Database/languages.sql", "Database/datafile.sql" })
                 Assert.Equal(File.ReadAllBytes(Path.Combine(source, name)), File.ReadAllBytes(Path.Combine(dir, name)));
             Assert.False(File.Exists(Path.Combine(dir, "Setup.exe")));
             Assert.False(File.Exists(Path.Combine(dir, "readme.txt")));
