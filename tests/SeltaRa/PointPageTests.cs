@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using ModernFramework.Controls;
 using SeltaRa;
 using SeltaRa.Forms;
+using SeltaRa.Forms.Others;
 using Xunit;
 using static Tests.SeltaRa.TestSupport;
 
@@ -26,6 +27,8 @@ namespace Tests.SeltaRa
         readonly FormPointSettings page;
         readonly List<string> boxes = new List<string>();
         readonly System.Windows.Forms.Timer answer;
+        readonly string before = Environment.CurrentDirectory, folder_path = GlobalVariables.FileFolder.Path, folder_workspace = GlobalVariables.FileFolder.WORKSPACE;
+        FormMain main;
 
         public PointPageTests()
         {
@@ -45,8 +48,8 @@ namespace Tests.SeltaRa
                        "('1','1','1','1','5','MDA1Y'),('1','1','2','2','5','MDA1Y');");
             Reload();
 
-            // Message boxes are read and answered "Yes" (or closed) while they are up.
-            answer = AnswerBoxes(boxes, b => b.DialogResult = DialogResult.Yes);
+            // Message boxes are read and answered "Yes" (or closed) while they are up; the main window's login and the dialog after it opens a file are closed.
+            answer = AnswerBoxes(boxes, b => b.DialogResult = DialogResult.Yes, f => { if (f is FormLogin || f is OpenSaveOver) f.Close(); });
 
             // As FormMain.RadioPointSettings_CheckedChanged and LoadIntoMainMDI open it.
             page = new FormPointSettings();
@@ -58,6 +61,17 @@ namespace Tests.SeltaRa
         {
             answer.Dispose();
             host.Dispose();
+            if (main != null)
+            {
+                main.Dispose();
+                // Ends the CPU/RAM counter thread of the start.
+                GlobalVariables.cancel_all_thread = true;
+                Thread.Sleep(1200);
+                GlobalVariables.cancel_all_thread = false;
+                GlobalVariables.FileFolder.Path = folder_path;
+                GlobalVariables.FileFolder.WORKSPACE = folder_workspace;
+                Environment.CurrentDirectory = before;
+            }
             GlobalVariables.Form.PointSettings = null;
             File.Delete(file);
             File.Delete(file + ".languages");
@@ -186,9 +200,17 @@ namespace Tests.SeltaRa
             Assert.Equal(new object[] { "6", "A30XHA" }, new[] { Relay("1")["point_number"], Relay("1")["relay_type"] });
             Assert.Equal(new object[] { "5", "MDA1Y" }, new[] { Relay("2")["point_number"], Relay("2")["relay_type"] });
 
-            // Delete point 5 of loop 2 (confirmed) and its relay; a relay of point 5 on loop 1 stays.
-            Exec(file, "INSERT INTO relay_settings (user_id, central_number, loop_number, relay_number, point_number, relay_type) VALUES ('1','1','1','3','5','MDA1Y')");
+            // Delete point 5 of loop 2 (confirmed) and its relay; a relay of point 5 on loop 1 stays. The
+            // main window's tree, which the delete rebuilds twice, shows each of the two panels once.
+            Exec(file, "INSERT INTO relay_settings (user_id, central_number, loop_number, relay_number, point_number, relay_type) VALUES ('1','1','1','3','5','MDA1Y');" +
+                       "INSERT INTO central_settings (user_id, central_number, central_name, loop_number) VALUES ('1','2','PARIS','1')");
             Reload();
+            main = StartMain(Runner.TempFolder());
+            main.OpenDataFile(file);
+            var tree = TestSupport.Get<TreeView>(main, "FastViewInTreeView");
+            // The panels once a rebuild that counted that many points has ended.
+            string[] Panels(string points) => tree.Visible && TestSupport.Get<Label>(main, "LabelTotalPoint_").Text == points ? tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray() : null;
+            Pump(() => Panels("000003") != null);
             Mode("RadioButton_Delete_035");
             Click("2", "5");
             Act();
@@ -199,6 +221,8 @@ namespace Tests.SeltaRa
             Assert.NotNull(Relay("3"));
             Assert.Equal(2, Points().Length);
             Assert.Equal(2, ((DataTable)Tables.GetProperty("Points").GetValue(null)).Rows.Count);
+            Pump(() => Panels("000002")?.Length == 2);
+            Assert.Equal(new[] { "CID-01", "CID-02" }, Panels("000002"));
 
             // Filters: central and loop, a label, and a point on any central and loop.
             AddPoint("2", "7", "202", "KMAY");
