@@ -206,9 +206,24 @@ namespace Tests.SeltaRa
         [Fact]
         public void AlarmAddsItsRowAndLogLineAndItsCancelRemovesIt()
         {
+            // Hall on a plan (a JPEG in the working folder) with a camera icon, as the map editor writes them.
+            using (var picture = new Bitmap(300, 200)) picture.Save(Path.Combine(work, "plan.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            Exec(GlobalVariables.DataBaseName, "INSERT INTO map_image (user_id, image_name, file_path) VALUES ('1','Plan','plan.jpg');" +
+                "INSERT INTO icon_map (user_id, image_id, point_id, camera_id_01, camera_id_02, camera_id_03, camera_autoplay, original_x, original_y) VALUES ('1','1','1','0','0','0','0','100','80');" +
+                "INSERT INTO camera_settings (user_id, lable, ip, port, fps, username, pass, image_base64) VALUES ('1','Lobby','127.0.0.1','8081','10','admin','','');" +
+                "INSERT INTO icon_camera_map (user_id, camera_id, image_id, original_x, original_y) VALUES ('1','1','1','200','150');");
+            foreach (var t in new[] { ("Icon_Map", "icon_map"), ("Map_Image", "map_image"), ("Icon_Camera_Map", "icon_camera_map"), ("Camera_Settings", "camera_settings") })
+                SetTable(t.Item1, Load(t.Item2, null));
             Online(1);
             Raise("1 V 0x55 1 5 0x26 2");
             Wait(() => Rows.Count == 1);
+            // The plan is shown from a 32 bpp copy (Mono draws a 24 bpp JPEG at 1:1 as nothing), its camera icon on it
+            // with its bottom centre on the spot.
+            PictureBox map = Get<PictureBox>("map_view_control");
+            Assert.Equal(System.Drawing.Imaging.PixelFormat.Format32bppArgb, map.Image.PixelFormat);
+            IconPoints camera = map.Controls.OfType<IconPoints>().Single(i => i.IsCamera);
+            Assert.Equal(new object[] { "1", "Lobby", "127.0.0.1", "8081" }, new object[] { camera.CameraID, camera.LabelName, camera.IPCamera, camera.PortCamera });
+            Assert.Equal(new Point(200 - camera.Width / 2, 150 - camera.Height), camera.Location);
             OnlineEvents.EventInfo alarm = Rows[0];
             Assert.Equal(new object[] { 0, "Alarma", "Detector de humo", "1", "1", "5", "00005", "Hall" },
                 new object[] { alarm.ClassName, alarm.Event, alarm.EventType, alarm.Central, alarm.Loop, alarm.Point, alarm.ProgrammingNumber, alarm.Label });
@@ -230,6 +245,7 @@ namespace Tests.SeltaRa
             Assert.Equal(Rows[1].ToString(), online.LabelLastEvent.Text);
             Raise("1 R 0x56 1 5 0x26 2");
             Wait(() => Rows.Count == 1);
+            Assert.Empty(map.Controls);
             Assert.Equal(1, Rows[0].ClassName);
             Assert.Equal("1", online.LabelGetTotalEvents.Text);
             Assert.Contains("Restablecido", online.ListLogger.Items.Cast<object>().Last().ToString());

@@ -172,10 +172,11 @@ namespace SeltaRa.Forms
                 // The file is opened with read/write sharing so a file in use by another program
                 // still loads.
                 using (FileStream fs = new FileStream(input, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (System.Drawing.Image image = System.Drawing.Image.FromStream(fs))
                 {
-                    // The stream is closed when the using ends, though GDI+ needs the stream open
-                    // for the image's whole life; drawing such an image later may fail.
-                    return System.Drawing.Image.FromStream(fs);
+                    // A copy, as the map editor makes: it needs no open stream, and it is 32 bpp,
+                    // since Mono draws a 24 bpp picture (a JPEG plan) at 1:1 onto a window as nothing.
+                    return new Bitmap(image);
                 }
             }
             catch (Exception ex)
@@ -528,8 +529,8 @@ namespace SeltaRa.Forms
         }
 
         /// <summary>
-        /// Adds a camera icon for each camera map row with this point ID, straight onto the map
-        /// control; no icon is returned.
+        /// Adds a camera icon for each camera map row of the plan with this image ID, straight onto
+        /// the map control; no icon is returned.
         /// </summary>
         private void PrintIconOfCameras(string ID)
         {// 16,32,48,64,96,128
@@ -537,7 +538,7 @@ namespace SeltaRa.Forms
             {
                 return;
             }
-            DataRow[] foundRows = SQLiteDBC.Tables.Icon_Camera_Map.Select("point_id='" + ID + "'");
+            DataRow[] foundRows = SQLiteDBC.Tables.Icon_Camera_Map.Select("image_id='" + ID + "'");
             if (!foundRows.Any())
             {
                 // No Result From Databas by ID
@@ -756,9 +757,11 @@ namespace SeltaRa.Forms
                         break;
                     }
                 }                
-                int b = map_view_control.Controls.Count;
-                // With no icons left the view is reset to a blank 250 x 250 area at the origin.
+                int b = map_view_control.Controls.OfType<IconPoints>().Count(i => !i.IsCamera);
+                // With no point icons left the camera icons go too, and the view is reset to a blank
+                // 250 x 250 area at the origin.
                 if(b < 1) {
+                    map_view_control.Controls.Clear();
                     map_view_control.Image = null;
                     map_view_control.Size = new Size(250, 250);
                     map_view_control.Location = new Point(0, 0);

@@ -119,6 +119,9 @@ namespace SeltaRa.Forms
             // MapReSizeBack runs before SetFocusIconOnMap because focusing centres the map by its
             // current Location and size. Focusing before the resize would centre on stale bounds.
             MapReSizeBack();
+            // The plan's cameras go on after the resize: PrintIconOfCameras sets the zoom factor of
+            // the plan's thumbnail to 1, which holds only once the resize has undone its zoom.
+            PrintIconOfCameras(ImageID);
             SetFocusIconOnMap(ID);
          }
          catch (Exception e)
