@@ -64,6 +64,7 @@ namespace Tests.SeltaRa
             if (main != null)
             {
                 main.Dispose();
+                GlobalVariables.FileOpened = false;
                 // Ends the CPU/RAM counter thread of the start.
                 GlobalVariables.cancel_all_thread = true;
                 Thread.Sleep(1200);
