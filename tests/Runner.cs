@@ -32,9 +32,9 @@ namespace Tests
         {
             using (var p = Start(exe, args, workDir))
             {
-                string output = p.StandardOutput.ReadToEnd();
+                var output = p.StandardOutput.ReadToEndAsync();
                 if (!p.WaitForExit(timeoutMs)) { p.Kill(); throw new TimeoutException(exe); }
-                return output;
+                return output.Result;
             }
         }
     }

@@ -149,7 +149,9 @@ namespace Tests.SeltaRa
                 RedirectStandardOutput = true,
             });
             cameras.Add(camera);
-            Assert.StartsWith("camera on", camera.StandardOutput.ReadLine());
+            var line = camera.StandardOutput.ReadLineAsync();
+            WaitFor(() => line.IsCompleted);
+            Assert.StartsWith("camera on", line.Result);
             return port;
         }
 

@@ -144,9 +144,9 @@ namespace Tests.SeltaRa
         void Online(int cid)
         {
             Click(Led(cid));
-            Assert.True(Log("order cid " + cid + ": 52 65 31 -> ACK"));
             Assert.False(online.Enabled);
             Assert.True(GlobalVariables.Form.WaitEvents.Visible);
+            Wait(() => Log("order cid " + cid + ": 52 65 31 -> ACK"));
             Wait(() => online.Enabled && GlobalVariables.Form.WaitEvents.IsDisposed);
             Assert.True(Led(cid).IsOn);
             Assert.Equal(ColorList.Led_Green, Led(cid).Color);
@@ -195,7 +195,7 @@ namespace Tests.SeltaRa
             Raise("2 V 0x55 1 5 0x26 2");
             Wait(() => Rows.Count == 1);
             Click(Led(2));
-            Assert.True(Log("order cid 2: 52 65 30 -> ACK"));
+            Wait(() => Log("order cid 2: 52 65 30 -> ACK"));
             Assert.False(Led(2).IsOn);
             Assert.Equal(ColorList.Led_Blue, Led(2).Color);
             Assert.Empty(Rows);

@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SeltaRa;
 using SeltaRa.Forms;
+using Xunit;
 
 namespace Tests.SeltaRa
 {
@@ -162,6 +163,17 @@ namespace Tests.SeltaRa
         public static bool Has(List<string> log, string text)
         {
             lock (log) return log.Any(l => l.Contains(text));
+        }
+
+        /// <summary>Waits, the messages going on, until done holds (what another process writes comes late), then checks it.</summary>
+        public static void Wait(Func<bool> done, int ms = 5000, string what = null)
+        {
+            for (int i = 0; i < ms / 50 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.True(done(), what);
         }
     }
 }
