@@ -24,9 +24,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class DataFileTests : IDisposable
     {
-        readonly string before = Environment.CurrentDirectory;
-        readonly string folder_path = GlobalVariables.FileFolder.Path;
-        readonly string folder_workspace = GlobalVariables.FileFolder.WORKSPACE;
         readonly int panels = GlobalVariables.GlobalOptions.ControlPanelCount;
         readonly string work = Runner.TempFolder();
         readonly FormMain main;
@@ -61,18 +58,10 @@ namespace Tests.SeltaRa
         public void Dispose()
         {
             answer.Dispose();
-            main.Dispose();
+            StopMain(main);
             GlobalVariables.Form.CentralSettings = null;
             GlobalVariables.Form.NewFileDatabase = null;
-            GlobalVariables.FileOpened = false;
-            // Ends the CPU/RAM counter thread of the start.
-            GlobalVariables.cancel_all_thread = true;
-            Thread.Sleep(1200);
-            GlobalVariables.cancel_all_thread = false;
-            GlobalVariables.FileFolder.Path = folder_path;
-            GlobalVariables.FileFolder.WORKSPACE = folder_workspace;
             GlobalVariables.GlobalOptions.ControlPanelCount = panels;
-            Environment.CurrentDirectory = before;
         }
 
         T Find<T>(string name) where T : Control => (T)typeof(FormMain).GetField(name, Any).GetValue(main);

@@ -25,9 +25,6 @@ namespace Tests.SeltaRa
     [Collection("SeltaRa current directory")]
     public class ImportExportSearchTests : IDisposable
     {
-        readonly string before = Environment.CurrentDirectory;
-        readonly string folder_path = GlobalVariables.FileFolder.Path;
-        readonly string folder_workspace = GlobalVariables.FileFolder.WORKSPACE;
         readonly string work = Runner.TempFolder();
         readonly FormMain main;
         readonly List<string> boxes = new List<string>();
@@ -79,16 +76,8 @@ namespace Tests.SeltaRa
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is FormSearchInAll).ToArray())
                 form.Dispose();
             answer.Dispose();
-            main.Dispose();
+            StopMain(main);
             GlobalVariables.Form.NewFileDatabase = null;
-            GlobalVariables.FileOpened = false;
-            // Ends the CPU/RAM counter thread of the start.
-            GlobalVariables.cancel_all_thread = true;
-            Thread.Sleep(1200);
-            GlobalVariables.cancel_all_thread = false;
-            GlobalVariables.FileFolder.Path = folder_path;
-            GlobalVariables.FileFolder.WORKSPACE = folder_workspace;
-            Environment.CurrentDirectory = before;
         }
 
         T Find<T>(string name) where T : Control => (T)typeof(FormMain).GetField(name, Any).GetValue(main);

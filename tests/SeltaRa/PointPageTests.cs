@@ -20,6 +20,7 @@ namespace Tests.SeltaRa
     /// The point page as the main window opens it, on a data file with one central of two loops and
     /// two relays on point 5 (one on each loop).
     /// </summary>
+    [Collection("SeltaRa current directory")]
     public class PointPageTests : IDisposable
     {
         readonly string file = Path.Combine(Path.GetTempPath(), "points-" + Guid.NewGuid().ToString("N") + ".config");
@@ -27,7 +28,6 @@ namespace Tests.SeltaRa
         readonly FormPointSettings page;
         readonly List<string> boxes = new List<string>();
         readonly System.Windows.Forms.Timer answer;
-        readonly string before = Environment.CurrentDirectory, folder_path = GlobalVariables.FileFolder.Path, folder_workspace = GlobalVariables.FileFolder.WORKSPACE;
         FormMain main;
 
         public PointPageTests()
@@ -62,17 +62,7 @@ namespace Tests.SeltaRa
             answer.Dispose();
             host.Dispose();
             if (main != null)
-            {
-                main.Dispose();
-                GlobalVariables.FileOpened = false;
-                // Ends the CPU/RAM counter thread of the start.
-                GlobalVariables.cancel_all_thread = true;
-                Thread.Sleep(1200);
-                GlobalVariables.cancel_all_thread = false;
-                GlobalVariables.FileFolder.Path = folder_path;
-                GlobalVariables.FileFolder.WORKSPACE = folder_workspace;
-                Environment.CurrentDirectory = before;
-            }
+                StopMain(main);
             GlobalVariables.Form.PointSettings = null;
             File.Delete(file);
             File.Delete(file + ".languages");

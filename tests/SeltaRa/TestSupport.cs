@@ -76,9 +76,14 @@ namespace Tests.SeltaRa
             return sql;
         }
 
+        static string before, folder_path, folder_workspace;
+
         /// <summary>The real main window started in work, its workspace work/WorkSpace, shown, with an administrator.</summary>
         public static FormMain StartMain(string work)
         {
+            before = Environment.CurrentDirectory;
+            folder_path = GlobalVariables.FileFolder.Path;
+            folder_workspace = GlobalVariables.FileFolder.WORKSPACE;
             WorkFolder(work);
             // GetWorkSpace is home + Path + WORKSPACE: "/home/.." + "<work>/WorkSpace".
             GlobalVariables.FileFolder.Path = "/..";
@@ -90,6 +95,19 @@ namespace Tests.SeltaRa
             GlobalVariables.UserID = "1";
             GlobalVariables.UserLevel = GlobalVariables.AccountLevel.Administrator;
             return main;
+        }
+
+        /// <summary>Closes the main window of StartMain, ends its CPU/RAM counter thread and puts back the folders.</summary>
+        public static void StopMain(FormMain main)
+        {
+            main.Dispose();
+            GlobalVariables.FileOpened = false;
+            GlobalVariables.cancel_all_thread = true;
+            System.Threading.Thread.Sleep(1200);
+            GlobalVariables.cancel_all_thread = false;
+            GlobalVariables.FileFolder.Path = folder_path;
+            GlobalVariables.FileFolder.WORKSPACE = folder_workspace;
+            Environment.CurrentDirectory = before;
         }
 
         /// <summary>A page shown in a host window as FormMain.LoadIntoMainMDI shows it.</summary>
