@@ -32,6 +32,8 @@ namespace Tests.SeltaRa
             Environment.CurrentDirectory = work;
             try
             {
+                // A message box (the update failed) is closed: unanswered, it would hold the test for ever.
+                TestSupport.AnswerBoxes(new System.Collections.Generic.List<string>(), TestSupport.Close);
                 using (var form = new FormApplicationUpdate { IsManual = true })
                 {
                     form.Show();
@@ -49,6 +51,7 @@ namespace Tests.SeltaRa
             finally
             {
                 Environment.CurrentDirectory = before;
+                TestSupport.CloseAll();
             }
         }
     }

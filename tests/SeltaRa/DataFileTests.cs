@@ -62,6 +62,7 @@ namespace Tests.SeltaRa
             GlobalVariables.Form.CentralSettings = null;
             GlobalVariables.Form.NewFileDatabase = null;
             GlobalVariables.GlobalOptions.ControlPanelCount = panels;
+            CloseAll();
         }
 
         T Find<T>(string name) where T : Control => (T)typeof(FormMain).GetField(name, Any).GetValue(main);

@@ -78,6 +78,7 @@ namespace Tests.SeltaRa
             answer.Dispose();
             StopMain(main);
             GlobalVariables.Form.NewFileDatabase = null;
+            CloseAll();
         }
 
         T Find<T>(string name) where T : Control => (T)typeof(FormMain).GetField(name, Any).GetValue(main);

@@ -88,6 +88,7 @@ namespace Tests.SeltaRa
             Thread.Sleep(1200);
             GlobalVariables.cancel_all_thread = false;
             Environment.CurrentDirectory = before;
+            CloseAll();
         }
 
         /// <summary>The tables the map and camera windows read, loaded as FormMain loads them.</summary>

@@ -36,6 +36,8 @@ namespace Tests.SeltaRa
 
         public OnlineDialogsTests()
         {
+            // A message box of the dialogs is closed: unanswered, it would hold the test for ever.
+            AnswerBoxes(new List<string>(), Close);
             // The stand-in, told the readings of the smoke detector at loop 1 point 5.
             File.WriteAllText(Path.Combine(work, "events.txt"), "reading 1 1 5 40 200\n");
             panel = StartPanel(work, port, log, " --events events.txt");
@@ -74,6 +76,7 @@ namespace Tests.SeltaRa
             window.Dispose();
             panel.Kill();
             panel.Dispose();
+            CloseAll();
         }
 
         bool Log(string text) => Has(log, text);

@@ -99,6 +99,7 @@ namespace Tests.SeltaRa
             panel.Kill();
             panel.Dispose();
             Environment.CurrentDirectory = before;
+            CloseAll();
         }
 
         bool Log(string text) => Has(log, text);

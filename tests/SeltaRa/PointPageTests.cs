@@ -66,6 +66,7 @@ namespace Tests.SeltaRa
             GlobalVariables.Form.PointSettings = null;
             File.Delete(file);
             File.Delete(file + ".languages");
+            CloseAll();
         }
 
         DataTable Query(string sql) => TestSupport.Query(file, sql);

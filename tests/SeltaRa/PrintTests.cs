@@ -103,6 +103,7 @@ namespace Tests.SeltaRa
             Thread.Sleep(1200);
             GlobalVariables.cancel_all_thread = false;
             Environment.CurrentDirectory = before;
+            CloseAll();
         }
 
         static void Exec(SQLiteConnection c, string sql, params (string, string)[] values)

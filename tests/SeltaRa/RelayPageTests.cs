@@ -65,6 +65,7 @@ namespace Tests.SeltaRa
             GlobalVariables.Form.RelaySettings = null;
             File.Delete(file);
             File.Delete(file + ".languages");
+            CloseAll();
         }
 
         DataTable Query(string sql) => TestSupport.Query(file, sql);

@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SeltaRa;
 using SeltaRa.Forms;
+using SeltaRa.Forms.Communications;
 using Xunit;
 
 namespace Tests.SeltaRa
@@ -123,11 +124,17 @@ namespace Tests.SeltaRa
             Application.DoEvents();
         }
 
+        /// <summary>The timers AnswerBoxes started that CloseAll has not ended.</summary>
+        static readonly List<Timer> timers = new List<Timer>();
+
         /// <summary>Starts a timer that notes the text of each message box up and hands the box to answer;
-        /// the other open forms go to others.</summary>
+        /// the other open forms go to others. A timer a test left running (its constructor threw) is ended first.</summary>
         public static Timer AnswerBoxes(List<string> boxes, Action<Form> answer, Action<Form> others = null)
         {
+            timers.ForEach(t => t.Dispose());
+            timers.Clear();
             var timer = new Timer { Interval = 50 };
+            timers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
@@ -152,6 +159,25 @@ namespace Tests.SeltaRa
         }
 
         public static void Close(Form box) => box.Close();
+
+        /// <summary>
+        /// Ends what a test left open, also when an assertion threw before the test closed it (the tests' Dispose
+        /// calls it last): the boxes and dialogs still up are closed, the other forms but keep disposed, the panels
+        /// still connected disconnected (their polling threads end) and the timers that answered boxes ended.
+        /// </summary>
+        public static void CloseAll(params Form[] keep)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Except(keep).ToArray())
+            {
+                if (form.Modal) form.Close();
+                else form.Dispose();
+            }
+            object[] connected;
+            lock (GlobalVariables.OwnedConnectionPanelList) connected = GlobalVariables.OwnedConnectionPanelList.ToArray();
+            foreach (ConnectionPanel panel in connected) panel.Disconnect();
+            timers.ForEach(t => t.Dispose());
+            timers.Clear();
+        }
 
         public static int FreePort()
         {

@@ -80,6 +80,7 @@ namespace Tests.SeltaRa
             Thread.Sleep(1200);
             GlobalVariables.cancel_all_thread = false;
             Environment.CurrentDirectory = before;
+            CloseAll();
         }
 
         static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();

@@ -77,6 +77,7 @@ namespace Tests.SeltaRa
             Thread.Sleep(1200);
             GlobalVariables.cancel_all_thread = false;
             Environment.CurrentDirectory = before;
+            CloseAll();
         }
 
         DataTable Query(string sql) => TestSupport.Query(file, sql);
