@@ -162,12 +162,12 @@ namespace Tests.SeltaRa
 
         /// <summary>
         /// Ends what a test left open, also when an assertion threw before the test closed it (the tests' Dispose
-        /// calls it last): the boxes and dialogs still up are closed, the other forms but keep disposed, the panels
-        /// still connected disconnected (their polling threads end) and the timers that answered boxes ended.
+        /// calls it last): the boxes and dialogs still up are closed, the other forms disposed, the panels still
+        /// connected disconnected (their polling threads end) and the timers that answered boxes ended.
         /// </summary>
-        public static void CloseAll(params Form[] keep)
+        public static void CloseAll()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Except(keep).ToArray())
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 if (form.Modal) form.Close();
                 else form.Dispose();
