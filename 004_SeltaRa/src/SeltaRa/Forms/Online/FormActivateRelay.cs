@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using SeltaRa.Classes.Communications;
-using SeltaRa.Themes;
 using Messages = SeltaRa.Classes.Communications.Online.MessagesOnline;
 
 namespace SeltaRa.Forms.Online
@@ -16,13 +14,9 @@ namespace SeltaRa.Forms.Online
     /// line) and a loop relay as RELE_ON / RELE_OF (relay [7], loop [10], model [12]), which adds or
     /// removes its activation row in the online list.
     /// </summary>
-    public class FormActivateRelay : FormStyle
+    public class FormActivateRelay : FormPanelOrder
     {
-        private static string no_answer = "No answer from the control panel.";
-        private static string sent = "Sent.";
         private static string pick_relay = "Choose a relay.";
-
-        public int CID { get; set; }
 
         /// <summary>Relay number and loop of each item of combo_relay.</summary>
         private readonly List<int[]> relays = new List<int[]>();
@@ -30,7 +24,6 @@ namespace SeltaRa.Forms.Online
         private ComboBox combo_relay;
         private Button ButtonOn;
         private Button ButtonOff;
-        private Label label_state;
 
         public FormActivateRelay()
         {
@@ -40,11 +33,7 @@ namespace SeltaRa.Forms.Online
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Set here, not in InitializeComponent: these setters create the window, and a created
-            // window that the online window makes TopLevel shows at once, before its ShowDialog.
-            ControlMaximizeRestore = false;
-            ControlMinimize = false;
-            Text = GlobalFunctions.GetByID(10275, "") + " - CP " + CID.ToString("00");
+            SetTitle(10275);
             for (int relay = 1; relay <= 3; relay++)
             {
                 relays.Add(new[] { relay, 0 });
@@ -71,7 +60,7 @@ namespace SeltaRa.Forms.Online
             }
             int[] relay = relays[combo_relay.SelectedIndex];
             byte[] order = { GlobalVariables._ManuallySendByUser, on ? Messages.GLB_BUS_ORDEN_RELE_ON : Messages.GLB_BUS_ORDEN_RELE_OF, (byte)('0' + relay[0]), (byte)('0' + relay[1]) };
-            label_state.Text = SendOver.Send(CID, CommunicationManager.BuildCommandByCID(order, CID, false)) ? sent : no_answer;
+            SendOrder(order);
         }
 
         private void InitializeComponent()
@@ -83,14 +72,7 @@ namespace SeltaRa.Forms.Online
             this.SuspendLayout();
             this.combo_relay.SetBounds(15, 45, 290, 21);
             this.combo_relay.DropDownStyle = ComboBoxStyle.DropDownList;
-            foreach (Button b in new[] { this.ButtonOn, this.ButtonOff })
-            {
-                b.BackColor = System.Drawing.Color.FromArgb(239, 239, 242);
-                b.Cursor = Cursors.Hand;
-                b.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
-                b.FlatStyle = FlatStyle.Flat;
-                b.UseVisualStyleBackColor = false;
-            }
+            Style(this.ButtonOn, this.ButtonOff);
             this.ButtonOn.SetBounds(15, 80, 142, 35);
             this.ButtonOn.Text = "ON";
             this.ButtonOn.Click += (s, e) => Send(true);

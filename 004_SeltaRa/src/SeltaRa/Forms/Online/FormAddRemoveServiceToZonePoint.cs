@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using SeltaRa.Classes.Communications;
-using SeltaRa.Themes;
 using Messages = SeltaRa.Classes.Communications.Online.MessagesOnline;
 
 namespace SeltaRa.Forms.Online
@@ -14,13 +12,9 @@ namespace SeltaRa.Forms.Online
     /// 'R' PUNT_OF / PUNT_ON '0'+loop '0'+point; the panel reports the change as an ANULADA event with
     /// the order code at [12], which adds or removes the disabled row of the online list.
     /// </summary>
-    public class FormAddRemoveServiceToZonePoint : FormStyle
+    public class FormAddRemoveServiceToZonePoint : FormPanelOrder
     {
-        private static string no_answer = "No answer from the control panel.";
-        private static string sent = "Sent.";
         private static string pick = "Choose a zone, or a loop and a point.";
-
-        public int CID { get; set; }
 
         private RadioButton radio_zone;
         private RadioButton radio_point;
@@ -29,7 +23,6 @@ namespace SeltaRa.Forms.Online
         private ComboBox combo_point;
         private Button ButtonOut;
         private Button ButtonIn;
-        private Label label_state;
 
         public FormAddRemoveServiceToZonePoint()
         {
@@ -39,19 +32,10 @@ namespace SeltaRa.Forms.Online
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Set here, not in InitializeComponent: these setters create the window, and a created
-            // window that the online window makes TopLevel shows at once, before its ShowDialog.
-            ControlMaximizeRestore = false;
-            ControlMinimize = false;
-            Text = GlobalFunctions.GetByID(10272, "") + " - CP " + CID.ToString("00");
+            SetTitle(10272);
             radio_zone.Text = GlobalFunctions.GetByID(10101, "");
             radio_point.Text = GlobalFunctions.GetByID(4, "") + " / " + GlobalFunctions.GetByID(39, "");
-            if (SQLiteDBC.Tables.Zones != null)
-            {
-                combo_zone.Items.AddRange(SQLiteDBC.Tables.Zones.AsEnumerable()
-                    .Where(r => r.Field<string>("central_number").ToINT() == CID)
-                    .Select(r => r.Field<string>("zone_number")).Distinct().OrderBy(z => z.ToINT()).ToArray());
-            }
+            combo_zone.Items.AddRange(Zones());
             combo_loop.Items.AddRange(Points().Select(r => r.Field<string>("loop_number")).Distinct().OrderBy(l => l.ToINT()).ToArray());
         }
 
@@ -89,7 +73,7 @@ namespace SeltaRa.Forms.Online
                 label_state.Text = pick;
                 return;
             }
-            label_state.Text = SendOver.Send(CID, CommunicationManager.BuildCommandByCID(order, CID, false)) ? sent : no_answer;
+            SendOrder(order);
         }
 
         private void InitializeComponent()
@@ -118,14 +102,7 @@ namespace SeltaRa.Forms.Online
             {
                 c.DropDownStyle = ComboBoxStyle.DropDownList;
             }
-            foreach (Button b in new[] { this.ButtonOut, this.ButtonIn })
-            {
-                b.BackColor = System.Drawing.Color.FromArgb(239, 239, 242);
-                b.Cursor = Cursors.Hand;
-                b.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
-                b.FlatStyle = FlatStyle.Flat;
-                b.UseVisualStyleBackColor = false;
-            }
+            Style(this.ButtonOut, this.ButtonIn);
             this.ButtonOut.SetBounds(15, 110, 162, 35);
             this.ButtonOut.Text = "Out of service";
             this.ButtonOut.Click += (s, e) => Send(true);

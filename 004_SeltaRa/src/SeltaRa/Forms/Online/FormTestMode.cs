@@ -1,9 +1,5 @@
 using System;
-using System.Data;
-using System.Linq;
 using System.Windows.Forms;
-using SeltaRa.Classes.Communications;
-using SeltaRa.Themes;
 using Messages = SeltaRa.Classes.Communications.Online.MessagesOnline;
 
 namespace SeltaRa.Forms.Online
@@ -15,20 +11,15 @@ namespace SeltaRa.Forms.Online
     /// same codes (R MOD_PRU, sub-code at [12]), which the online window logs, and while a zone is in test
     /// its alarms come as alarms in test.
     /// </summary>
-    public class FormTestMode : FormStyle
+    public class FormTestMode : FormPanelOrder
     {
-        private static string no_answer = "No answer from the control panel.";
-        private static string sent = "Sent.";
         private static string pick_zone = "Choose a zone.";
-
-        public int CID { get; set; }
 
         private RadioButton radio_general;
         private RadioButton radio_zone;
         private ComboBox combo_zone;
         private Button ButtonOn;
         private Button ButtonOff;
-        private Label label_state;
 
         public FormTestMode()
         {
@@ -38,19 +29,10 @@ namespace SeltaRa.Forms.Online
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Set here, not in InitializeComponent: these setters create the window, and a created
-            // window that the online window makes TopLevel shows at once, before its ShowDialog.
-            ControlMaximizeRestore = false;
-            ControlMinimize = false;
-            Text = GlobalFunctions.GetByID(10280, "") + " - CP " + CID.ToString("00");
+            SetTitle(10280);
             radio_zone.Text = GlobalFunctions.GetByID(10101, "");
             radio_general.Text = GlobalFunctions.GetByID(10117, "");
-            if (SQLiteDBC.Tables.Zones != null)
-            {
-                combo_zone.Items.AddRange(SQLiteDBC.Tables.Zones.AsEnumerable()
-                    .Where(r => r.Field<string>("central_number").ToINT() == CID)
-                    .Select(r => r.Field<string>("zone_number")).Distinct().OrderBy(z => z.ToINT()).ToArray());
-            }
+            combo_zone.Items.AddRange(Zones());
         }
 
         private void Send(bool on)
@@ -70,7 +52,7 @@ namespace SeltaRa.Forms.Online
                 }
                 order = new byte[] { GlobalVariables._ManuallySendByUser, Messages.GLB_BUS_ORDEN_MOD_PRU, on ? Messages.GLB_BUS_ORDEN_PRU_ZON_ON : Messages.GLB_BUS_ORDEN_PRU_ZON_OFF, (byte)('0' + zone.ToINT()) };
             }
-            label_state.Text = SendOver.Send(CID, CommunicationManager.BuildCommandByCID(order, CID, false)) ? sent : no_answer;
+            SendOrder(order);
         }
 
         private void InitializeComponent()
@@ -90,14 +72,7 @@ namespace SeltaRa.Forms.Online
             this.combo_zone.SetBounds(140, 74, 120, 21);
             this.combo_zone.DropDownStyle = ComboBoxStyle.DropDownList;
             this.combo_zone.SelectedIndexChanged += (s, e) => this.radio_zone.Checked = true;
-            foreach (Button b in new[] { this.ButtonOn, this.ButtonOff })
-            {
-                b.BackColor = System.Drawing.Color.FromArgb(239, 239, 242);
-                b.Cursor = Cursors.Hand;
-                b.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
-                b.FlatStyle = FlatStyle.Flat;
-                b.UseVisualStyleBackColor = false;
-            }
+            Style(this.ButtonOn, this.ButtonOff);
             this.ButtonOn.SetBounds(15, 110, 120, 35);
             this.ButtonOn.Text = "ON";
             this.ButtonOn.Click += (s, e) => Send(true);
