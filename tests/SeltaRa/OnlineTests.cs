@@ -207,10 +207,11 @@ namespace Tests.SeltaRa
         [Fact]
         public void AlarmAddsItsRowAndLogLineAndItsCancelRemovesIt()
         {
-            // Hall on a plan (a JPEG in the working folder) with a camera icon, as the map editor writes them.
+            // Hall on a plan (a JPEG in the working folder) with a camera icon, Office on a second plan, as the map editor writes them.
             using (var picture = new Bitmap(300, 200)) picture.Save(Path.Combine(work, "plan.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
-            Exec(GlobalVariables.DataBaseName, "INSERT INTO map_image (user_id, image_name, file_path) VALUES ('1','Plan','plan.jpg');" +
-                "INSERT INTO icon_map (user_id, image_id, point_id, camera_id_01, camera_id_02, camera_id_03, camera_autoplay, original_x, original_y) VALUES ('1','1','1','0','0','0','0','100','80');" +
+            Exec(GlobalVariables.DataBaseName, "INSERT INTO map_image (user_id, image_name, file_path) VALUES ('1','Plan','plan.jpg'),('1','Plan 2','plan.jpg');" +
+                "INSERT INTO icon_map (user_id, image_id, point_id, camera_id_01, camera_id_02, camera_id_03, camera_autoplay, original_x, original_y) VALUES " +
+                "('1','1','1','0','0','0','0','100','80'),('1','2','2','0','0','0','0','60','40');" +
                 "INSERT INTO camera_settings (user_id, lable, ip, port, fps, username, pass, image_base64) VALUES ('1','Lobby','127.0.0.1','8081','10','admin','','');" +
                 "INSERT INTO icon_camera_map (user_id, camera_id, image_id, original_x, original_y) VALUES ('1','1','1','200','150');");
             foreach (var t in new[] { ("Icon_Map", "icon_map"), ("Map_Image", "map_image"), ("Icon_Camera_Map", "icon_camera_map"), ("Camera_Settings", "camera_settings") })
@@ -239,16 +240,22 @@ namespace Tests.SeltaRa
             string file = Path.Combine(work, "log\\\\events_log\\" + DateTime.Now.ToString("dd_MM_yyyy") + ".txt");
             Assert.Contains("CID: 01 00001 " + line.Substring("CID: 01 00000 ".Length), File.ReadAllText(file));
 
-            // A fault comes below it; the panel's cancel removes the alarm's row.
+            // A fault comes below it and shows Office's plan; a fault on Hall brings the first plan back, its camera icon with it.
             Raise("1 V 0x53 1 7");
             Wait(() => Rows.Count == 2);
             Assert.Equal("Punto no configurado", Rows[1].EventType);
             Assert.Equal(Rows[1].ToString(), online.LabelLastEvent.Text);
+            Assert.Equal(new[] { "2" }, map.Controls.OfType<IconPoints>().Select(i => i.ID));
+            Raise("1 V 0x53 1 5");
+            Wait(() => Rows.Count == 3);
+            Assert.Equal(new[] { "1", "1" }, map.Controls.OfType<IconPoints>().OrderBy(i => i.IsCamera).Select(i => i.IsCamera ? i.CameraID : i.ID));
+            Assert.Equal(new Point(200 - camera.Width / 2, 150 - camera.Height), map.Controls.OfType<IconPoints>().Single(i => i.IsCamera).Location);
+            // The panel's cancel removes the alarm's row.
             Raise("1 R 0x56 1 5 0x26 2");
-            Wait(() => Rows.Count == 1);
+            Wait(() => Rows.Count == 2);
             Assert.Empty(map.Controls);
             Assert.Equal(1, Rows[0].ClassName);
-            Assert.Equal("1", online.LabelGetTotalEvents.Text);
+            Assert.Equal("2", online.LabelGetTotalEvents.Text);
             Assert.Contains("Restablecido", online.ListLogger.Items.Cast<object>().Last().ToString());
         }
 

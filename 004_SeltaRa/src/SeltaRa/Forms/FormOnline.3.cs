@@ -1023,6 +1023,8 @@ namespace SeltaRa.Forms
                 // Controls is empty, index -1 throws, and the outer catch returns null instead of
                 // a snapshot.
                 var target_point = (IconPoints)map_view_control.Controls[total_maps_item - 1];
+                // The plan's cameras go on after the focused point icon is taken, as AddToMap adds them.
+                PrintIconOfCameras(ID);
                 if (target_point != null)
                 {
                     LocationFocusIcon(target_point);
