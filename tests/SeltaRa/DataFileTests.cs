@@ -70,15 +70,7 @@ namespace Tests.SeltaRa
         string WorkSpaceFile(string name) => Path.Combine(GlobalVariables.GetWorkSpace, name + ".config");
 
         /// <summary>Pumps the window until the check holds: the tree is built on a thread of its own.</summary>
-        static void WaitFor(Func<bool> check)
-        {
-            for (int i = 0; i < 500 && !check(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(check());
-        }
+        static void WaitFor(Func<bool> check) => Wait(check, 10000);
 
         /// <summary>Every node of the tree by its path, once the loader has shown it again.</summary>
         string[] Tree()

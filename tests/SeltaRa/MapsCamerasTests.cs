@@ -107,15 +107,7 @@ namespace Tests.SeltaRa
 
         static object Call(object form, string name, params object[] args) => form.GetType().GetMethod(name, Any).Invoke(form, args);
 
-        static void WaitFor(Func<bool> check)
-        {
-            for (int i = 0; i < 500 && !check(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(check());
-        }
+        static void WaitFor(Func<bool> check) => Wait(check, 10000);
 
         /// <summary>The map editor as ButtonCreateMap opens it.</summary>
         static FormMaps OpenMaps()

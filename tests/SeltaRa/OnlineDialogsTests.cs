@@ -81,16 +81,6 @@ namespace Tests.SeltaRa
 
         bool Log(string text) => Has(log, text);
 
-        static void Wait(Func<bool> done, int ms = 5000)
-        {
-            for (int i = 0; i < ms / 50 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Assert.True(done());
-        }
-
         static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
 
         static void Pick(object form, string combo, string item)

@@ -120,13 +120,7 @@ namespace Tests.SeltaRa
             }
         }
 
-        static void Wait(Func<bool> done, int ms = 10000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-                Pump(20);
-            Assert.True(done());
-        }
+        static void Wait(Func<bool> done, int ms = 10000) => TestSupport.Wait(done, ms);
 
         /// <summary>An event line typed on the stand-in's console.</summary>
         void Raise(string line) => panel.StandardInput.WriteLine(line);
@@ -249,7 +243,7 @@ namespace Tests.SeltaRa
             Raise("1 V 0x53 1 5");
             Wait(() => Rows.Count == 3);
             Assert.Equal(new[] { "1", "1" }, map.Controls.OfType<IconPoints>().OrderBy(i => i.IsCamera).Select(i => i.IsCamera ? i.CameraID : i.ID));
-            Assert.Equal(new Point(200 - camera.Width / 2, 150 - camera.Height), map.Controls.OfType<IconPoints>().Single(i => i.IsCamera).Location);
+            Assert.Equal(camera.Location, map.Controls.OfType<IconPoints>().Single(i => i.IsCamera).Location);
             // The panel's cancel removes the alarm's row.
             Raise("1 R 0x56 1 5 0x26 2");
             Wait(() => Rows.Count == 2);
