@@ -301,8 +301,11 @@ namespace Tests.SeltaRa
             menu.Items[0].PerformClick();
             Wait(() => Log("order cid 1: 52 A1 37 31 -> ACK") && Log("order cid 2: 52 A1 37 31 -> ACK"));
             Assert.Equal(Color.Orange, online.ButtonSilenceSounders.BackColor);
+            // The buzzer key goes to both. Its thread reads the online list, which Dispose clears, and pauses 100 ms
+            // after each panel: the test ends once the second has it and the pause is over.
             online.ButtonStopBuzzer.PerformClick();
-            Wait(() => Log("order cid 1: 52 64 3C -> ACK"));
+            Wait(() => Log("order cid 1: 52 64 3C -> ACK") && Count("order cid 2: 52 64 3C -> ACK") == 2);
+            Pump(300);
         }
 
         [Fact]

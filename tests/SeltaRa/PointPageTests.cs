@@ -213,8 +213,10 @@ namespace Tests.SeltaRa
             Assert.NotNull(Relay("3"));
             Assert.Equal(2, Points().Length);
             Assert.Equal(2, ((DataTable)Tables.GetProperty("Points").GetValue(null)).Rows.Count);
-            Pump(() => Panels("000002")?.Length == 2);
-            Assert.Equal(new[] { "CID-01", "CID-02" }, Panels("000002"));
+            // Checked on the read the wait ended with: the second rebuild may already hide the tree again.
+            string[] panels = null;
+            Pump(() => (panels = Panels("000002"))?.Length == 2);
+            Assert.Equal(new[] { "CID-01", "CID-02" }, panels);
 
             // Filters: central and loop, a label, and a point on any central and loop.
             AddPoint("2", "7", "202", "KMAY");
