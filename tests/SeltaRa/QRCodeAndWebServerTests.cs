@@ -52,9 +52,19 @@ namespace Tests.SeltaRa
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
 
-            new WebServer(request => "<HTML><BODY>" + request.Url.AbsolutePath + "</BODY></HTML>", "http://127.0.0.1:" + port + "/").Run();
-            using (var client = new WebClient())
-                Assert.Equal("<HTML><BODY>/read_central</BODY></HTML>", client.DownloadString("http://127.0.0.1:" + port + "/read_central"));
+            var server = new WebServer(request => "<HTML><BODY>" + request.Url.AbsolutePath + "</BODY></HTML>", "http://127.0.0.1:" + port + "/");
+            server.Run();
+            try
+            {
+                using (var client = new WebClient())
+                    Assert.Equal("<HTML><BODY>/read_central</BODY></HTML>", client.DownloadString("http://127.0.0.1:" + port + "/read_central"));
+            }
+            finally
+            {
+                // Its listener is stopped so that its pool thread ends: left waiting for a request, it held the
+                // unloading of the tests' domain after the last test, and the run with it.
+                TestSupport.Get<HttpListener>(server, "listener").Stop();
+            }
         }
     }
 }
