@@ -114,6 +114,7 @@ namespace SeltaRa.Classes.Communications
         /// One fixed 50-byte buffer is reused by every read.
         /// </summary>
         private byte[] DataReceived = new byte[MaxReceived];
+        private int received_length;
 
         private int RespondCounter { get; set; }
 
@@ -158,8 +159,8 @@ namespace SeltaRa.Classes.Communications
         #region " Checker By Length of Data "
 
         /// <summary>
-        /// Classifies the contents of DataReceived. Because the buffer is always 50 bytes, the
-        /// 2-byte ACK/NAK branch is never taken. Returns true only for an SOH frame.
+        /// Classifies the contents of DataReceived. A reply of 2 bytes is treated as ACK/NAK.
+        /// Returns true only for an SOH frame.
         /// </summary>
         private bool Checker(bool stop_receive_permission = false)
         {
@@ -172,7 +173,7 @@ namespace SeltaRa.Classes.Communications
                 }
 
                 // Each byte is checked, so the last match decides LastStatus.
-                if (DataReceived.Length == 2)
+                if (received_length == 2)
                 {
                     for (int i = 0; i < DataReceived.Length; i++)
                     {
@@ -248,14 +249,17 @@ namespace SeltaRa.Classes.Communications
             }
         }
         /// <summary>
-        /// This throws NullReferenceException if ping was never started or was already stopped
+        /// This does nothing to the timer if ping was never started or was already stopped
         /// after an error.
         /// </summary>
         public void StopPing()
         {
             GlobalFunctions.OnDebug("Ping Stoppped", true);
-            PingTimer.Stop();
-            PingTimer = null;
+            if (PingTimer != null)
+            {
+                PingTimer.Stop();
+                PingTimer = null;
+            }
         }
         #endregion
 
@@ -362,7 +366,7 @@ namespace SeltaRa.Classes.Communications
         #region " Start "
         /// <summary>
         /// Parses ServerName as an IP address, so host names throw and give false. A true result
-        /// means only that the connect finished within the timeout, not that it succeeded.
+        /// means that the connect finished within the timeout and succeeded.
         /// </summary>
         public bool Start()
         {
@@ -375,7 +379,7 @@ namespace SeltaRa.Classes.Communications
                 Debug.WriteLine("Started To Data Receive...");
                 var async_result = tcp_client.BeginConnect(IPAddress.Parse(ServerName), PortNumber, ConnectCallback, tcp_client);
                 var success = async_result.AsyncWaitHandle.WaitOne(timeout, true);
-                if (success)
+                if (success && tcp_client.Connected)
                 {
                     return true;
                 }
@@ -426,12 +430,14 @@ namespace SeltaRa.Classes.Communications
                     return;
                 }
 
-                // bytesRead is not used. The read is re-armed before the buffer is examined, so
-                // the next read can overwrite DataReceived while Checker and Clear are still using
-                // it.
+                // The read is re-armed only after the buffer has been examined and cleared, and
+                // not at all once the remote side has closed the connection.
                 int bytesRead = network_stream.EndRead(async_result);
-
-                network_stream.BeginRead(DataReceived, 0, DataReceived.Length, ReadCallback, tcp_client);
+                if (bytesRead == 0)
+                {
+                    return;
+                }
+                received_length = bytesRead;
 
                 Debug.WriteLine("----Data.Received-----: " + kernel.ByteToHexNoneNull(DataReceived));
 
@@ -440,6 +446,8 @@ namespace SeltaRa.Classes.Communications
                 // The buffer is zeroed after each check so that BytesNoneNull does not pick up
                 // bytes left from an earlier reply.
                 Clear();
+
+                network_stream.BeginRead(DataReceived, 0, DataReceived.Length, ReadCallback, tcp_client);
             }
             catch (Exception ex)
             {
