@@ -190,14 +190,15 @@ namespace Tests.SeltaRa
             Assert.True(FormLogin.DoLogin("oper", "oper1"));
             Assert.Equal("1", GlobalVariables.UserLevel);
 
-            // Edition (FormOptions) and Switch user are refused.
+            // Edition (FormOptions), Switch user and User settings are refused.
             Tool(main, "MenuRadioButtonEdition_084").PerformClick();
-            // (The main window is not on screen here, so its button's handler is called as a click does.)
+            // (The main window is not on screen here, so its buttons' handlers are called as a click does.)
             typeof(FormMain).GetMethod("ButtonSwitchUser_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
-            Assert.Equal(new[] { "you have no permission for this", "Se necesitan permisos de administrador" }, boxes);
+            typeof(FormMain).GetMethod("ButtonUserSettings_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
+            Assert.Equal(new[] { "you have no permission for this", "Se necesitan permisos de administrador", "Se necesitan permisos de administrador" }, boxes);
             Assert.Empty(dialogs);
 
-            // User settings opens with his own account only; he cannot add, delete or change levels.
+            // The accounts window itself lists his own account only; he cannot add, delete or change levels.
             var accounts = OpenAccounts();
             Assert.Equal(new[] { "oper" }, Find<ListView>(accounts, "list_users").Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.False(Find<Button>(accounts, "ButtonAdd_33").Enabled);

@@ -596,9 +596,9 @@ namespace SeltaRa.Forms
             }
 
             string level = GlobalVariables.UserLevel;
-            // Access is refused only when the user is not an administrator and no login user is
-            // set. A non-administrator who is logged in therefore gets through.
-            if ((level != GlobalVariables.AccountLevel.Administrator) && String.IsNullOrEmpty(GlobalVariables.LoginUser))
+            // Access is refused when the user is not an administrator or no login user is
+            // set. Only a logged-in administrator gets through.
+            if ((level != GlobalVariables.AccountLevel.Administrator) || String.IsNullOrEmpty(GlobalVariables.LoginUser))
             {
                 MessageBox.Show(admin_permissions);
                 return;
