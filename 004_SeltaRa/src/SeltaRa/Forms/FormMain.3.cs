@@ -104,14 +104,13 @@ namespace SeltaRa.Forms
             {
                 // loop_number is read as a string, so "1" and "01" count as two distinct loops
                 // here, but only "1" matches INT_TO_STR(1) later.
-                var Datas = Points.Select(PointFields => PointFields.Field<string>("loop_number")).Distinct();
-                int Max = Datas.Count();
+                var Datas = Points.Select(PointFields => PointFields.Field<string>("loop_number")).Distinct().OrderBy(kernel.ToINT);
                 int i = 0;
                 int loop = 1;
-                // Loops are visited as 1..N, where N is the number of distinct loop_number values.
-                // With loops "1", "2" and "5", N is 3, so loop 5 is never looked up.
-                for (loop = 1; loop < Max + 1; loop++)
+                // Loops are visited by each distinct loop_number value that reads as a number.
+                foreach (var LoopText in Datas)
                 {
+                    if (!int.TryParse(LoopText, out loop) || INT_TO_STR(loop) != LoopText) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
                     TreeNode PointsNodes = FastViewInTreeView.Nodes[key];
@@ -225,12 +224,12 @@ namespace SeltaRa.Forms
                 {
                     return;
                 }
-                var Datas = Relays.Select(RelaysFields => RelaysFields.Field<string>("loop_number")).Distinct();
-                int Max = Datas.Count();
+                var Datas = Relays.Select(RelaysFields => RelaysFields.Field<string>("loop_number")).Distinct().OrderBy(kernel.ToINT);
                 int i = 0;
                 int loop = 1;
-                for (loop = 1; loop < Max + 1; loop++)
+                foreach (var LoopText in Datas)
                 {
+                    if (!int.TryParse(LoopText, out loop) || INT_TO_STR(loop) != LoopText) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
 
@@ -314,12 +313,12 @@ namespace SeltaRa.Forms
         {
             try
             {
-                var Datas = Zones.Select(RelaysFields => RelaysFields.Field<string>("zone_number")).Distinct();
-                int Max = Datas.Count();
+                var Datas = Zones.Select(RelaysFields => RelaysFields.Field<string>("zone_number")).Distinct().OrderBy(kernel.ToINT);
                 int i = 0;
                 int loop = 1;
-                for (loop = 1; loop < Max + 1; loop++)
+                foreach (var ZoneText in Datas)
                 {
+                    if (!int.TryParse(ZoneText, out loop) || INT_TO_STR(loop) != ZoneText) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
 
@@ -329,8 +328,7 @@ namespace SeltaRa.Forms
                         TreeNode ZonesKey = ZonesNodes.Nodes["Zones"];
                         if (ZonesKey != null)
                         {
-                            // The loop counter is passed as the zone number. Zones are visited as
-                            // 1..count of distinct zone_number values.
+                            // Each distinct zone_number value is passed as the zone number.
                             GetZoneList(Zones, loop, central, ZonesKey);
                         }
                     }
@@ -386,12 +384,12 @@ namespace SeltaRa.Forms
         {
             try
             {
-                var Datas = Lists.Select(RelaysFields => RelaysFields.Field<string>("list_number")).Distinct();
-                int Max = Datas.Count();
+                var Datas = Lists.Select(RelaysFields => RelaysFields.Field<string>("list_number")).Distinct().OrderBy(kernel.ToINT);
                 int i = 0;
                 int loop = 1;
-                for (loop = 1; loop < Max + 1; loop++)
+                foreach (var ListText in Datas)
                 {
+                    if (!int.TryParse(ListText, out loop) || INT_TO_STR(loop) != ListText) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
 
@@ -401,8 +399,7 @@ namespace SeltaRa.Forms
                         TreeNode ListsKey = LIstNodes.Nodes["ListOfActivation"];
                         if (ListsKey != null)
                         {
-                            // The loop counter stands for the list number, from 1 to the count of
-                            // distinct list_number values.
+                            // Each distinct list_number value is passed as the list number.
                             GetListList(Lists, loop, central, ListsKey);
                         }
                     }
@@ -552,6 +549,7 @@ namespace SeltaRa.Forms
                     }), false);
                                                 
                     int x = 0,i=0;
+                    var CentralNumbers = new List<int>();
                         // All panel nodes are created before any loading task starts, so every
                         // task finds its parent node.
                         foreach (DataRow items in SQLiteDBC.Tables.Centrals.Rows)
@@ -559,6 +557,11 @@ namespace SeltaRa.Forms
                                 x++;
                                 i++;
                                 var Central_Number = items["central_number"].ToString();
+                                int CentralValue;
+                                if (int.TryParse(Central_Number, out CentralValue) && INT_TO_STR(CentralValue) == Central_Number)
+                                {
+                                    CentralNumbers.Add(CentralValue);
+                                }
                                 ThreadingHandle.SafeInvoke(FastViewInTreeView, (() =>
                                 {
                                     // Panel nodes are keyed "Central:" plus the stored number. The
@@ -582,10 +585,8 @@ namespace SeltaRa.Forms
 
                         
 
-                        // Panels are loaded by number from 1 to the row count of the panel table,
-                        // not by the central_number values read above. A panel whose number is
-                        // above that count gets a tree node but no children.
-                        for (int Increasement = 1; Increasement < (central_count + 1); Increasement++)
+                        // Panels are loaded by the central_number values read above.
+                        foreach (int Increasement in CentralNumbers)
                         {
                             try
                             {
