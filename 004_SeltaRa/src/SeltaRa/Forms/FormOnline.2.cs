@@ -891,13 +891,17 @@ namespace SeltaRa.Forms
                     }
                     if (!wait_to_end_monitor)
                     {
-                        if (GlobalVariables.ReceivedData != null)
+                        try
                         {
-                            if (GlobalVariables.ReceivedData[0] == GlobalVariables.SOH)
+                            if (GlobalVariables.ReceivedData != null && GlobalVariables.ReceivedData.Any())
                             {
-                                CallApplicationOnlineMessageEvents();
+                                if (GlobalVariables.ReceivedData[0] == GlobalVariables.SOH)
+                                {
+                                    CallApplicationOnlineMessageEvents();
+                                }
                             }
                         }
+                        catch (Exception ex) { GlobalFunctions.OnDebug("Exception FO-OLG 0x00000002: " + ex.Message, true); }
                     }
 
 
