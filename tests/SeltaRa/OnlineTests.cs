@@ -251,6 +251,11 @@ namespace Tests.SeltaRa
             Assert.Equal(1, Rows[0].ClassName);
             Assert.Equal("2", online.LabelGetTotalEvents.Text);
             Assert.Contains("Restablecido", online.ListLogger.Items.Cast<object>().Last().ToString());
+            // After a cleanup (confirmed), a new fault on Office shows its plan again.
+            online.button_cleanup.PerformClick();
+            Raise("1 V 0x53 1 7");
+            Wait(() => Rows.Count == 1);
+            Assert.Equal(new[] { "2" }, map.Controls.OfType<IconPoints>().Select(i => i.ID));
         }
 
         [Fact]

@@ -821,6 +821,8 @@ namespace SeltaRa.Forms
          map_view_control.Location = new Point(0, 0);
          map_view_control.Size = new Size(250, 250);
          map_view_control.Image = null;
+         IconID_MapID.Clear();
+         MapImage_MapID.Clear();
          LayoutPanelMaps.Controls.Clear();
          OnlineEventsList.Items.Clear();
          OnlineEventsList.ClearList();
