@@ -77,13 +77,14 @@ namespace SeltaRa.Forms
                     }
                     else if (column_name == "relay_number")
                     {
-                        // The relay list is refilled for the current central_number before the
-                        // relay text is set. This only works if the central_number cell came
-                        // before this one in the loop. Otherwise the list for the previous central
-                        // is used.
+                        // The relay list is refilled for this row's central_number before the
+                        // relay text is set, whatever order the cells come in.
                         Upload.relay_number = kernel.ToINT(column_value);
+                        string row_central = ShowInDataGridView.Columns.Contains("central_number")
+                            ? kernel.ToINT(row.Cells["central_number"].Value.ToString()).ToString()
+                            : Upload.central_number.ToString();
                         // to populate NumberOfRelays_Input
-                        FillRelaysCombo(((FormRelaySettings.Upload.central_number.ToString())));
+                        FillRelaysCombo(row_central);
 
                         //1 => 1
                         GlobalFunctions.ChangeText_ComboBox(NumberOfRelays_Input, column_value);
@@ -320,7 +321,7 @@ namespace SeltaRa.Forms
                     else if (column_name == "activation_type")
                     {
                         // "1" checks RB1_068 and "0" checks RB3_069. The activation_id branch
-                        // below depends on that check, so this column has to be read first.
+                        // below reads this column from the row itself, so the cell order does not matter.
                         Upload.activation_type = kernel.ToINT(column_value);
                         switch (column_value)
                         {
@@ -338,6 +339,14 @@ namespace SeltaRa.Forms
                     }
                     else if (column_name == "activation_id")
                     {
+                        if (ShowInDataGridView.Columns.Contains("activation_type"))
+                        {
+                            string row_activation_type = row.Cells["activation_type"].Value.ToString();
+                            if (row_activation_type == "1")
+                                RB1_068.Checked = true;
+                            else if (row_activation_type == "0")
+                                RB3_069.Checked = true;
+                        }
                         // When RB1_068 is checked, the zone combo is always cleared and disabled,
                         // whatever activation_id holds.
                         if (RB1_068.Checked)
@@ -994,11 +1003,12 @@ namespace SeltaRa.Forms
                     combo.ResumeLayout();
                     return true;
                 }
-                // When the loop has no relays stored yet, the list is left empty rather than
-                // filled with every relay number.
+                // When the loop has no relays stored yet, the list is filled with every relay
+                // number.
                 ThreadingHandle.Invokes(this, () =>
                 {
                     combo.CleanUP();
+                    combo.Items.AddRange(ProductsItemsList.Relays.ToArray());
                 });
             }
             catch (Exception E)
