@@ -54,6 +54,10 @@ namespace SeltaRa.Forms
                         catch (Exception ex)
                         {
                             MessageBox.Show("Exception: FTA-OL 0x00000002 " + ex.Message);
+                            ThreadingHandle.Invokes(this, () =>
+                            {
+                                this.Close();
+                            }, "");
                         }
                     });
                 // A background thread does not keep the process alive, so the app can exit even
