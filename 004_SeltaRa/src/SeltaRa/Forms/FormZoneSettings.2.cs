@@ -670,11 +670,14 @@ namespace SeltaRa.Forms
                         }
                     }
                 }
-                ShowInDataGridView.ResumeLayout();
             }
             catch(Exception ex)
             {
                 MessageBox.Show("Exception FZS-SC 0x00000002: " + ex.Message);
+            }
+            finally
+            {
+                ShowInDataGridView.ResumeLayout();
             }
         }
         
