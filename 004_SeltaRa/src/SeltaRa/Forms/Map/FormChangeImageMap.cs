@@ -126,7 +126,7 @@ namespace SeltaRa.Forms.Map
                 {
                     FormMaps form = frm as FormMaps;
 
-                    AfterBefore = form.ReplaceImageIntoPC();
+                    AfterBefore = form.ReplaceImageIntoPC() ?? AfterBefore;
 
                     // Yes stays disabled, as set in the designer, until a picture is returned.
                     if (AfterBefore !=null)
