@@ -88,7 +88,7 @@ namespace SeltaRa.Forms.Map
                 PointCamComboBoxItemsInfo UnitItem = this.Items[index] as PointCamComboBoxItemsInfo;
                 // The edit area of the closed box is shorter than a list item, so there only the
                 // label fits; inside the open list the full multi-line text is drawn.
-                if (e.Bounds.Height < this.ItemHeight)
+                if (e.Bounds.Height < this.set_item_heigh)
                 {
                     UnitItem.DrawItem(e, e.Bounds, this.Font, true);
                 }
