@@ -292,7 +292,12 @@ namespace SeltaRa.Forms.QRCode
                     img = new Bitmap(PictureSource);
                 }
 
+                Image previous = ImageCam.Image;
                 ImageCam.Image = img;
+                if (previous != null && !ReferenceEquals(previous, img))
+                {
+                    previous.Dispose();
+                }
                 ImageCam.Refresh();
                 using (Bitmap bit = img != null ? new Bitmap(img) : null)
                 {
