@@ -45,6 +45,12 @@ namespace SeltaRa.Forms.Security
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                timer.Stop();
+                timer.Tick -= timer_tick;
+                timer.Dispose();
+            }
             
             
             base.Dispose(disposing);
