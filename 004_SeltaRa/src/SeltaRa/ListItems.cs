@@ -175,6 +175,7 @@ namespace SeltaRa
             Splitter s = new Splitter();
 
             panel1.Controls.Add(Start1234);
+            Start1234.Show();
 
             panel1.Invalidate();
             panel1.Refresh();
@@ -201,6 +202,7 @@ namespace SeltaRa
 
             Start1234.MdiParent = m.MdiForm;
             Start1234.Tag = "ctlClient";
+            Start1234.Show();
 
         }
 
