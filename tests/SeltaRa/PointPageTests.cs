@@ -219,7 +219,7 @@ namespace Tests.SeltaRa
             Assert.Equal(new[] { "CID-01", "CID-02" }, panels);
 
             // Filters: central and loop, a label, and a point on any central and loop.
-            AddPoint("2", "7", "202", "KMAY");
+            AddPoint("2", "7", "202", "KMAY", comment: "lift, \"east\"");
             Mode("RadioButton_View_036");
             Assert.Equal(new[] { "1/6", "1/1" }, Filter("1", "1", null, ""));
             Assert.Equal(new[] { "2/7" }, Filter("1", "2", "MAX", ""));
@@ -240,7 +240,7 @@ namespace Tests.SeltaRa
                 Directory.Delete(folder);
             Assert.Equal(4, lines.Length);
             Assert.StartsWith("id,user_id,central_number,loop_number,point_number,programming_number,label_name,points_type,comment,", lines[0]);
-            Assert.Contains(lines, l => l.Contains(",1,1,2,7,202,L:2 P:7 N:202,KMAY,,"));
+            Assert.Contains(lines, l => l.Contains(",1,1,2,7,202,L:2 P:7 N:202,KMAY,\"lift, \"\"east\"\"\","));
         }
 
         [Fact]

@@ -79,7 +79,8 @@ namespace SeltaRa
 
                 foreach (DataRow row in data_table.Rows)
                 {
-                    IEnumerable<string> fields = row.ItemArray.Select(field => field.ToString());
+                    IEnumerable<string> fields = row.ItemArray.Select(field => field.ToString())
+                        .Select(s => s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s);
                     string_builder_lines.AppendLine(string.Join(",", fields));
                 }
 
@@ -596,7 +597,8 @@ namespace SeltaRa
                     else
                     {
                         // GET FIELDS AND LIMIT ROWS
-                        QUERY_ROW_LIMIT = " TOP " + GetRows + " * ";
+                        FIELDS = " * ";
+                        QUERY_ROW_LIMIT = " LIMIT @row_limit";
                     }
 
                     #region SET ORDER BY QUERY
@@ -667,6 +669,7 @@ namespace SeltaRa
                         
                         // USER ID
                         command.Parameters.AddWithValue("@user_id", GlobalVariables.UserID);
+                        if (GetRows != 0) command.Parameters.AddWithValue("@row_limit", GetRows);
 
                         #region WHERE
                         // WHERE - AND
@@ -751,7 +754,7 @@ namespace SeltaRa
                         #endregion
 
                         // DEFAULT - SELECT
-                        string convertToSelect = "SELECT" + FIELDS + "FROM " + TableName + WHERE + l_query_group + QUERY_ORDER_BY;
+                        string convertToSelect = "SELECT" + FIELDS + "FROM " + TableName + WHERE + l_query_group + QUERY_ORDER_BY + QUERY_ROW_LIMIT;
 
 
                         command.CommandText = convertToSelect;
