@@ -121,12 +121,12 @@ namespace SeltaRa.Themes
         /// PreserveSig=false turns a failing HRESULT into an exception.
         /// </summary>
         [DllImport("dwmapi.dll", PreserveSig = false)]
-        public static extern int DwmExtendFrameIntoClientArea(IntPtr hWnd, ref MARGINS pMarInset);
+        public static extern void DwmExtendFrameIntoClientArea(IntPtr hWnd, ref MARGINS pMarInset);
 
         [DllImport("dwmapi.dll", EntryPoint = "DwmSetWindowAttribute")]
         public static extern int DwmSetWindowAttribute(IntPtr hwnd, int attr, ref int attrValue, int attrSize);
 
-        [DllImport("dwmapi.dll", PreserveSig = false)]
+        [DllImport("dwmapi.dll")]
         public static extern int DwmIsCompositionEnabled(ref int pfEnabled);
 
         // user32.dll
@@ -582,8 +582,8 @@ namespace SeltaRa.Themes
                     return params1;
                 }
 
-                // DwmIsCompositionEnabled is declared with PreserveSig=false, so a failing HRESULT
-                // arrives here as an exception rather than a return code.
+                // DwmIsCompositionEnabled returns its HRESULT as a return code, so a failure there
+                // leaves composition reported as off rather than raising an exception.
                 try
                 {
                     if (this.DesignMode)
