@@ -420,7 +420,7 @@ namespace SeltaRa.Themes
 
             int X = this.PointToClient(Cursor.Position).X;
             int Y = this.PointToClient(Cursor.Position).Y;
-            if (X > 0 && Y <= 30 && X > this.Width - 30)
+            if (control_close && X > 0 && Y <= 30 && X > this.Width - 30)
             {
                 Close();
             }
