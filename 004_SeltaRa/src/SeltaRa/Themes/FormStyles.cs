@@ -92,7 +92,7 @@ namespace SeltaRa.Themes
             // still has a system frame.
             this.FormBorderStyle = FormBorderStyle.None;
 
-            // Button rectangles are computed only here, from Width at load time. They are
+            // Button rectangles are computed here and again on every resize, from the current Width. They are
             // right-aligned 30-pixel slots, each 29 x 28 at y = 1. For a form 300 wide, minimize
             // starts at x = 210, maximize at 240 and close at 270.
             this.minimize = new Rectangle(this.Width - 30 - (30 + 30), 1, 29, 28);
@@ -334,6 +334,12 @@ namespace SeltaRa.Themes
             else
             {
                 Cursor.Current = Cursors.Default;
+                if (e.Button == MouseButtons.Left && y > 0 && y <= close.Height)
+                {
+                    if (x >= close.X && x <= close.X + close.Width) this.Close();
+                    else if (control_maximize_restore && x >= maximize.X && x <= maximize.X + maximize.Width) this.WindowState = this.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+                    else if (control_minimize && x >= minimize.X && x <= minimize.X + minimize.Width) this.WindowState = FormWindowState.Minimized;
+                }
             }
         }
 
@@ -439,7 +445,8 @@ namespace SeltaRa.Themes
                         using (SolidBrush myBrush = new SolidBrush(color))
                         {
                             _Graphic2.FillRectangle(myBrush, Rectangle);
-                            _Graphic2.DrawString(WindowButtons_Close, MyFont, new SolidBrush(title_bar_text_color), Rectangle, SFCenter);
+                            string glyph = location.X == this.minimize.X ? "0" : location.X == this.maximize.X ? (this.WindowState == FormWindowState.Maximized ? "2" : "1") : WindowButtons_Close;
+                            _Graphic2.DrawString(glyph, MyFont, new SolidBrush(title_bar_text_color), Rectangle, SFCenter);
                         }
                     }
                 }
@@ -518,12 +525,16 @@ namespace SeltaRa.Themes
         protected override void OnResize(System.EventArgs e)
         {
             base.OnResize(e);
+            this.minimize = new Rectangle(this.Width - 30 - (30 + 30), 1, 29, 28);
+            this.maximize = new Rectangle(this.Width - 30 - 30, 1, 29, 28);
+            this.close = new Rectangle(this.Width - 30, 1, 29, 28);
             OnPaint();
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            OnPaint();
         }
 
         protected override void WndProc(ref System.Windows.Forms.Message m)
