@@ -555,7 +555,7 @@ namespace SeltaRa.Themes
 		private Point GetCenter()
 		{
 			var rcScr = this.ScreenRectangle();
-			Point point = new Point((rcScr.Width - Width) / 2, (rcScr.Height - Height) / 2);
+			Point point = new Point(rcScr.X + (rcScr.Width - Width) / 2, rcScr.Y + (rcScr.Height - Height) / 2);
 			return point;
 		}
 
@@ -578,7 +578,7 @@ namespace SeltaRa.Themes
 			}
 			Rectangle rectangle = ScreenRectangle();
 			Size = new Size(rectangle.Width, rectangle.Height);
-			Location = new Point(0, 0);
+			Location = new Point(rectangle.X, rectangle.Y);
 			WindowStateAdvanced = FormWindowStateAdvanced.Maximized;
 		}
 
@@ -719,7 +719,7 @@ namespace SeltaRa.Themes
 			else if (WindowsFormMessage.Msg == 0xA2)
 			{
 				Point point = this.PointToClient(Cursor.Position);
-				if (form_button_close.Contains(point) && this.form_controls[0] == mouse_down) { Close(); return; }
+				if (control_close && form_button_close.Contains(point) && this.form_controls[0] == mouse_down) { Close(); return; }
 				if (form_button_maximize.Contains(point) && this.form_controls[1] == mouse_down)
 				{
 					if (WindowState == FormWindowState.Maximized || WindowStateAdvanced == FormWindowStateAdvanced.Maximized)
@@ -800,7 +800,7 @@ namespace SeltaRa.Themes
 				WindowsFormMessage.Result = new IntPtr(0);
 				return;
 			}
-			else if (WindowsFormMessage.Msg == 0x0006) // WM_ACTIVATE
+			else if (WindowsFormMessage.Msg == 0x0006 && WindowStateAdvanced != FormWindowStateAdvanced.Maximized) // WM_ACTIVATE
 			{
 				if (WindowsFormMessage.WParam.ToInt32() == 0)
 				{
