@@ -141,8 +141,7 @@ namespace SeltaRa
                 {
                     control.Invoke(new MethodInvoker(() =>
                     {
-                        // Append applies only when the call comes from another thread; on the UI
-                        // thread the text is always replaced.
+                        // Append applies the same way here as on the UI thread below.
                         if (append)
                         {
                             control.Text += input;
@@ -155,8 +154,15 @@ namespace SeltaRa
                     return;
                 }
 
-                // Reached only on the UI thread, where the append flag is ignored.
-                control.Text = input;
+                // Reached only on the UI thread.
+                if (append)
+                {
+                    control.Text += input;
+                }
+                else
+                {
+                    control.Text = input;
+                }
             }
             catch (Exception e)
             {
@@ -227,8 +233,7 @@ namespace SeltaRa
 
                 if (control.InvokeRequired)
                 {
-                    // Append is honoured only in this marshalled branch; the direct branch below
-                    // always replaces the text.
+                    // Append is honoured in this marshalled branch and in the direct branch below.
                     control.Invoke(new Action(() =>
                     {
                         if (append)
@@ -251,7 +256,14 @@ namespace SeltaRa
                 }
                 else
                 {
-                    control.Text = input;
+                    if (append)
+                    {
+                        control.Text += input;
+                    }
+                    else
+                    {
+                        control.Text = input;
+                    }
                     if (scroll_to_caret)
                     {
                         control.SelectionStart = control.TextLength;
@@ -557,7 +569,14 @@ namespace SeltaRa
 
                     // Any UI access in the action must marshal itself, for example through
                     // Invokes.
-                    action();
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception error)
+                    {
+                        GlobalFunctions.OnDebug("Exception 0x0 OL : " + error.Message, true);
+                    }
                 });
 
                 // Thread3 restores the control once the action's thread has stopped, including
