@@ -416,9 +416,9 @@ namespace SeltaRa.Themes
                 {
                     ComboBoxItemsInfo items_info = this.Items[index] as ComboBoxItemsInfo;
                     // With OwnerDrawVariable, the closed edit portion is drawn with bounds shorter
-                    // than ItemHeight, so that case gets the one-line ToString text while list
+                    // than a list row (SetItemHeight), so that case gets the one-line ToString text while list
                     // rows get the longer TextData text.
-                    if (e.Bounds.Height < this.ItemHeight)
+                    if (e.Bounds.Height < this.set_item_heigh)
                     {
                         items_info.DrawItem(e, e.Bounds, true);
                     }
