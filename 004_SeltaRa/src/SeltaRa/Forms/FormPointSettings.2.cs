@@ -125,7 +125,6 @@ namespace SeltaRa.Forms
                                 }
                             }
                         }
-                        ShowInDataGridView.ResumeLayout();
                         if (GlobalVariables.Form.Main != null && !GlobalVariables.Form.Main.IsDisposed)
                         {
                             // Columns not among the selected cells are passed as empty strings.
@@ -137,6 +136,10 @@ namespace SeltaRa.Forms
             catch (Exception ex)
             {
                 GlobalFunctions.OnDebug("Exception FPS-SC 0x00000002: " + ex.Message, true);
+            }
+            finally
+            {
+                ShowInDataGridView.ResumeLayout();
             }
         }
         // CLICK ON TABLE
