@@ -94,7 +94,7 @@ namespace panel
         static readonly (string Name, byte[] Head, int KeyLength)[] Kinds =
         {
             ("point", new byte[] { ORDER, CONF_PUN }, 5),          // R 48 central loop point ...  (FormPointSettings)
-            ("zone", new byte[] { ORDER, 0x9B, 0x30 }, 4),        // R 9B 30 zone ...          (FormZoneSettings.3.cs)
+            ("zone", new byte[] { ORDER, 0x9B, 0x30 }, 4),        // R 9B 30 zone ...          (FormZoneSettings.UploadAndSearch.cs)
             ("relay", new byte[] { ORDER, 0x38, 0x39 }, 4),       // R '8' '9' relay ...        (FormRelay.Export.cs)
             ("relay label", new byte[] { ORDER, 0x38, 0x30 }, 4), // R '8' '0' relay len label
             ("siren time", new byte[] { ORDER, 0x2F, 0x30 }, 3),  // R 2F '0' M M S S           (CentralConfiguration.cs)
