@@ -127,7 +127,7 @@ namespace SeltaRa
         public static int ConnectionType = 0;
         public static List<int> ControlPanelsAlreadyConnected = new List<int>();
 
-        /// <summary>The serial link FormMain sends the panel orders over (issue 6).</summary>
+        /// <summary>The serial link FormMain sends the panel orders over.</summary>
         public static RS232.SerialComPort SerialComPort = new RS232.SerialComPort();
 
         public static bool PortReady = false;
@@ -184,7 +184,7 @@ namespace SeltaRa
             public static Forms.Online.FormAddRemoveServiceToZonePoint InOutService;
             public static Forms.Online.FormActivateRelay ActivateRelay;
 
-            // The windows FormMain opens (issue 6).
+            // The windows FormMain opens.
             public static Forms.FormLogin Login;
             public static Forms.FormPointSettings PointSettings;
             public static Forms.FormRelaySettings RelaySettings;

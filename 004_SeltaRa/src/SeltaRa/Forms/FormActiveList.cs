@@ -1,7 +1,7 @@
 namespace SeltaRa.Forms
 {
     /// <summary>
-    /// The activation list page, shown in the main window. Declared with what its callers use; a later issue gives it its work.
+    /// The activation list page, shown in the main window. It holds only what its callers use.
     /// </summary>
     public class FormActiveList : System.Windows.Forms.Form
     {

@@ -1,7 +1,7 @@
 namespace SeltaRa.Forms
 {
     /// <summary>
-    /// The configuration tree as a separate window. Declared with what its callers use; a later issue gives it its work.
+    /// The configuration tree as a separate window. It holds only what its callers use.
     /// </summary>
     public class FormConfigTree : System.Windows.Forms.Form
     {
