@@ -154,8 +154,8 @@ namespace Tests.SeltaRa
         /// <summary>Answers a message box with that button, or closes it when it has none.</summary>
         public static void Press(Form box, string button = "Yes")
         {
-            Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
-            if (yes != null) yes.PerformClick(); else box.Close();
+            Button match = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+            if (match != null) match.PerformClick(); else box.Close();
         }
 
         public static void Close(Form box) => box.Close();

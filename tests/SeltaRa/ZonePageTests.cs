@@ -17,8 +17,8 @@ using static Tests.SeltaRa.TestSupport;
 namespace Tests.SeltaRa
 {
     /// <summary>
-    /// The zone page as the main window opens it, on a data file with one central of two loops
-    /// (points 1..5 on loop 1, 1..3 on loop 2) and relays activated by zones 1 and 2 on centrals 1 and 2.
+    /// The zone page as the main window opens it, on a data file with two centrals of two loops
+    /// (points 1..5 on loop 1, 1..3 on loop 2 of central 1) and relays activated by zones 1 and 2 on centrals 1 and 2.
     /// </summary>
     [Collection("SeltaRa current directory")]
     public class ZonePageTests : IDisposable
