@@ -132,10 +132,7 @@ namespace Tests.SeltaRa
         /// <summary>The stand-in camera on a free loopback port, once it listens.</summary>
         int StartCamera(string credentials)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             var camera = Process.Start(new ProcessStartInfo("mono", "\"" + Runner.Output("camera.exe") + "\" " + port + " " + credentials + " 20")
             {
                 UseShellExecute = false,

@@ -81,11 +81,10 @@ namespace Tests.SeltaRa
 
         bool Log(string text) => Has(log, text);
 
-        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
 
         static void Pick(object form, string combo, string item)
         {
-            ComboBox box = Field<ComboBox>(form, combo);
+            ComboBox box = Get<ComboBox>(form, combo);
             box.SelectedIndex = box.Items.IndexOf(item);
             Assert.True(box.SelectedIndex >= 0, item);
         }
@@ -102,19 +101,19 @@ namespace Tests.SeltaRa
             using (var form = new FormTestMode { CID = 1 })
             {
                 form.Show();
-                Assert.Equal(new object[] { "2", "3" }, Field<ComboBox>(form, "combo_zone").Items.Cast<object>());
+                Assert.Equal(new object[] { "2", "3" }, Get<ComboBox>(form, "combo_zone").Items.Cast<object>());
                 Pick(form, "combo_zone", "2");
-                Field<Button>(form, "ButtonOn").PerformClick();
+                Get<Button>(form, "ButtonOn").PerformClick();
                 Wait(() => Log("order cid 1: 52 93 96 32 -> 06 31"));
-                Assert.Equal("Sent.", Field<Label>(form, "label_state").Text);
+                Assert.Equal("Sent.", Get<Label>(form, "label_state").Text);
                 Reported((8, 0x52), (9, 0x93), (12, 0x96), (6, 2));
 
                 // An alarm of zone 2 now comes as an alarm in test.
                 panel.StandardInput.WriteLine("1 V 0x55 1 5 0x26 2");
                 Reported((8, 0x56), (9, 0x98), (10, 1), (11, 5), (6, 2));
 
-                Field<RadioButton>(form, "radio_general").Checked = true;
-                Field<Button>(form, "ButtonOff").PerformClick();
+                Get<RadioButton>(form, "radio_general").Checked = true;
+                Get<Button>(form, "ButtonOff").PerformClick();
                 Wait(() => Log("order cid 1: 52 93 95 -> 06 31"));
             }
         }
@@ -126,16 +125,16 @@ namespace Tests.SeltaRa
             {
                 form.Show();
                 Pick(form, "combo_zone", "3");
-                Field<Button>(form, "ButtonOut").PerformClick();
+                Get<Button>(form, "ButtonOut").PerformClick();
                 Wait(() => Log("order cid 1: 52 4C 33 -> 06 31"));
                 Reported((8, 0x56), (9, 0x82), (12, 0x4C), (6, 3));
 
                 // The panel holds the record of point 1/6 (serial 1235), as the point page uploads it.
                 Assert.True(CommunicationManager.Send(1, CommunicationManager.BuildCommandByCID(new byte[] { 0x52, 0x48, 0x31, 1, 6, 0x04, 0xD3, 0x30 }, 1, true), 1000));
                 Pick(form, "combo_loop", "1");
-                Assert.Equal(new object[] { "5", "6" }, Field<ComboBox>(form, "combo_point").Items.Cast<object>());
+                Assert.Equal(new object[] { "5", "6" }, Get<ComboBox>(form, "combo_point").Items.Cast<object>());
                 Pick(form, "combo_point", "6");
-                Field<Button>(form, "ButtonIn").PerformClick();
+                Get<Button>(form, "ButtonIn").PerformClick();
                 Wait(() => Log("order cid 1: 52 41 31 36 -> 06 31"));
                 Reported((8, 0x56), (9, 0x82), (12, 0x41), (10, 1), (11, 6), (13, 0x04), (14, 0xD3));
             }
@@ -147,16 +146,16 @@ namespace Tests.SeltaRa
             using (var form = new FormActivateRelay { CID = 1 })
             {
                 form.Show();
-                ComboBox relays = Field<ComboBox>(form, "combo_relay");
+                ComboBox relays = Get<ComboBox>(form, "combo_relay");
                 Assert.Equal(4, relays.Items.Count);
                 relays.SelectedIndex = 1;
-                Field<Button>(form, "ButtonOn").PerformClick();
+                Get<Button>(form, "ButtonOn").PerformClick();
                 Wait(() => Log("order cid 1: 52 3E 32 30 -> 06 31"));
                 Reported((8, 0x56), (9, 0x70), (7, 0x32));
 
                 relays.SelectedIndex = 3;
                 Assert.Contains("DOOR", (string)relays.SelectedItem);
-                Field<Button>(form, "ButtonOff").PerformClick();
+                Get<Button>(form, "ButtonOff").PerformClick();
                 Wait(() => Log("order cid 1: 52 3F 34 31 -> 06 31"));
                 Reported((8, 0x56), (9, 0x3F), (7, 0x34), (10, 1));
             }
@@ -168,14 +167,14 @@ namespace Tests.SeltaRa
             using (var form = new FormGraphSmokeDetector { CurruntCID = 1, Loop = 1, Point = 5 })
             {
                 form.Show();
-                List<byte> readings = Field<List<byte>>(form, "readings");
+                List<byte> readings = Get<List<byte>>(form, "readings");
                 Wait(() => readings.Count >= 2);
                 Assert.Equal(new byte[] { 40, 200 }, readings.Take(2));
                 Wait(() => Log("order cid 1: 52 33 31 35 -> 01 31 52 33 01 05 28 0D 0A"));
-                Assert.Equal("200", Field<Label>(form, "label_value").Text);
+                Assert.Equal("200", Get<Label>(form, "label_value").Text);
 
                 // The line starts at 40/255 of the height from the bottom and ends at 200/255.
-                Panel graph = Field<Panel>(form, "panel_graph");
+                Panel graph = Get<Panel>(form, "panel_graph");
                 using (var shot = new Bitmap(graph.Width, graph.Height))
                 {
                     graph.DrawToBitmap(shot, new Rectangle(Point.Empty, graph.Size));

@@ -83,9 +83,7 @@ namespace Tests.SeltaRa
                 Exec(c, "INSERT INTO zone_settings (user_id, zone_number, central_number, label_name, loop_number_1, start_point_number_1, end_point_number_1, " +
                         "loop_number_2, start_point_number_2, end_point_number_2, date_of_creation) VALUES ('1','1','1','ZONA PLANTA 1','1','1','15','2','1','5',@d)");
             }
-            foreach (string t in new[] { "Centrals", "Points", "Relays", "Zones" })
-                Tables.GetProperty(t).SetValue(null, DB.GetMethod("LoadTableBD", BindingFlags.Public | BindingFlags.Static)
-                    .Invoke(null, new object[] { (string)Tables.GetNestedType("Name").GetField(t).GetValue(null), null, "" }));
+            Reload();
 
             // As FormMain.button_print_Click opens it.
             GlobalVariables.Form.PrintConfiguration = config = new FormPrintConfiguration();

@@ -47,10 +47,7 @@ namespace Tests.SeltaRa
         [Fact]
         public void WebServerAnswersWithTheResponderText()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = TestSupport.FreePort();
 
             var server = new WebServer(request => "<HTML><BODY>" + request.Url.AbsolutePath + "</BODY></HTML>", "http://127.0.0.1:" + port + "/");
             server.Run();

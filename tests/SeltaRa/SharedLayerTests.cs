@@ -68,8 +68,7 @@ namespace Tests.SeltaRa
                     "INSERT INTO languages VALUES (10497, 'Máximo de puntos', 'Maximum points');", c).ExecuteNonQuery();
             }
             // Loaded as the program loads it: SQLiteDBC.LoadTableBD into Tables.ApplicationLanguages.
-            var load = DB.GetMethod("LoadTableBD", BindingFlags.Public | BindingFlags.Static);
-            SetTable("ApplicationLanguages", (DataTable)load.Invoke(null, new object[] { "languages", null, file }));
+            SetTable("ApplicationLanguages", Load("languages", file));
 
             GlobalVariables.LanguageGUI = "esp";
             Assert.Equal("Máximo de puntos", GlobalFunctions.GetByID(10497, ""));

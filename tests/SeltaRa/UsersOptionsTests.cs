@@ -45,7 +45,7 @@ namespace Tests.SeltaRa
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        boxes.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                        boxes.Add(Get<string>(f, "msgbox_text"));
                         Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                         if (yes != null) yes.PerformClick(); else f.Close();
                     }
