@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Threading;
 
-using GF = SeltaRa.Classes.Communications.Online;
-using SOVER = SeltaRa.Classes.Communications.SendOver;
-
 
 using ModernFramework.Controls;
 
@@ -761,7 +758,7 @@ namespace SeltaRa.Forms
                   int CID = led.ID;
                   // One command per lit LED, sent from a background thread so the UI does not
                   // block. The 1 ms sleep spaces out the sends.
-                  byte[] b = CommunicationManager.BuildCommandByCID(new byte[] { 0x52, 0x65, 0x30 }, CID, false);
+                  byte[] b = CommunicationManager.BuildCommandByCID(new byte[] { KType, 0x65, 0x30 }, CID, false);
                   SeltaRa.Classes.Communications.SendOver.Send(CID, b);
                }
                Thread.Sleep(1);
@@ -903,7 +900,7 @@ namespace SeltaRa.Forms
          try
          {
             RemoveCIDIndex(cid);
-            GF.SetEventsToLabels();
+            Classes.Communications.Online.SetEventsToLabels();
          }
          catch (Exception e)
          {
@@ -916,8 +913,8 @@ namespace SeltaRa.Forms
       {
          int cid = 1;
          GlobalVariables.ShowReceivedData = true;
-         byte[] d = CommunicationManager.BuildCommandByCID(new byte[] { 0x52, 0x66, 0x32, 0x31 }, cid, false);
-         SOVER.Send(cid, d);
+         byte[] d = CommunicationManager.BuildCommandByCID(new byte[] { KType, 0x66, 0x32, 0x31 }, cid, false);
+         Classes.Communications.SendOver.Send(cid, d);
       }
 
       private void button2_Click(object sender, EventArgs e)
