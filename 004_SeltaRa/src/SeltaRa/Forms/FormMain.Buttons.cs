@@ -759,26 +759,26 @@ namespace SeltaRa.Forms
         /// within 20 pixels of its docked spot, or anywhere to the right of that, it snaps back.
         /// Each call adds another handler to this.Move that is never removed.
         /// </summary>
-        private void ShowT()
+        private void ShowConfigTree()
         {
-            FormConfigTree FCT = new FormConfigTree();
-            FCT.Text = "Child";
-            FCT.Visible = true;
-            FCT.Left = this.Left - FCT.Width;
-            FCT.Top = this.Top;
-            FCT.Move += (_sender, _event) =>
+            FormConfigTree config_tree = new FormConfigTree();
+            config_tree.Text = "Child";
+            config_tree.Visible = true;
+            config_tree.Left = this.Left - config_tree.Width;
+            config_tree.Top = this.Top;
+            config_tree.Move += (_sender, _event) =>
             {
-                int bLeft = this.Left - FCT.Width;
-                if ((FCT.Left + 20) >= bLeft)
+                int bLeft = this.Left - config_tree.Width;
+                if ((config_tree.Left + 20) >= bLeft)
                 {
-                    FCT.Top = this.Top;
-                    FCT.Left = this.Left - FCT.Width;
+                    config_tree.Top = this.Top;
+                    config_tree.Left = this.Left - config_tree.Width;
                 }
             };
             this.Move += (_sender, _event) =>
             {
-                FCT.Top = this.Top;
-                FCT.Left = this.Left - FCT.Width;
+                config_tree.Top = this.Top;
+                config_tree.Left = this.Left - config_tree.Width;
             };
         }
         private void TTTTTTTTTT()
