@@ -692,22 +692,22 @@ namespace SeltaRa.Forms
                 // and must be changed in both places.
                 switch (GlobalVariables.GlobalOptions.ConnectionType)
                 {
-                    case 2:
+                    case EConnectionType.COM_ETHERNET:
                         {
                             OpenCon(1);
                         }
                         break;
-                    case 4:
+                    case EConnectionType.SERIAL:
                         {
                             ShowFormSingleMultiplayerConnection();
                         }
                         break;
-                    case 1:
+                    case EConnectionType.ETHERNET:
                         {
                             OpenCon(2);
                         }
                         break;
-                    case 3:
+                    case EConnectionType.USB:
                         {
                             OpenCon(1);
                         }
@@ -725,22 +725,22 @@ namespace SeltaRa.Forms
             {
                 switch (GlobalVariables.GlobalOptions.ConnectionType)
                 {
-                    case 2:
+                    case EConnectionType.COM_ETHERNET:
                         {
                             OpenCon(1);
                         }
                         break;
-                    case 4:
+                    case EConnectionType.SERIAL:
                         {
                             ShowFormSingleMultiplayerConnection();
                         }
                         break;
-                    case 1:
+                    case EConnectionType.ETHERNET:
                         {
                             OpenCon(2);
                         }
                         break;
-                    case 3:
+                    case EConnectionType.USB:
                         {
                             OpenCon(1);
                         }
