@@ -550,42 +550,42 @@ namespace SeltaRa.Forms
                 // 100 is passed to mean all classes. The other filters pass 0, 1, 2, 7 and 3,
                 // which match the class numbers used by the class colours. The second argument is
                 // always -1.
-                this.OnlineEventsList.EventListSortBy(100, -1);
+                this.OnlineEventsList.EventListSortBy(Classes.Communications.Online.GetClassName.GLB_CLASS_ALL, -1);
             });
 
             ToolStripMenuItem class_alarm = new ToolStripMenuItem("Alarms");
             class_alarm.BackColor = ColorList.GLB_CLASSE_ALARMES;
             class_alarm.Click += new EventHandler((sender_, event_) =>
             {
-                this.OnlineEventsList.EventListSortBy(0, -1);
+                this.OnlineEventsList.EventListSortBy(Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES, -1);
             });
 
             ToolStripMenuItem class_failure = new ToolStripMenuItem("Failures");
             class_failure.BackColor = ColorList.GLB_CLASSE_AVERIES;
             class_failure.Click += new EventHandler((sender_, event_) =>
             {
-                this.OnlineEventsList.EventListSortBy(1, -1);
+                this.OnlineEventsList.EventListSortBy(Classes.Communications.Online.GetClassName.GLB_CLASSE_AVERIES, -1);
             });
 
             ToolStripMenuItem class_canceled = new ToolStripMenuItem("Canceled");
             class_canceled.BackColor = ColorList.GLB_CLASSE_ANULADES;
             class_canceled.Click += new EventHandler((sender_, event_) =>
             {
-                this.OnlineEventsList.EventListSortBy(2, -1);
+                this.OnlineEventsList.EventListSortBy(Classes.Communications.Online.GetClassName.GLB_CLASSE_ANULADES, -1);
             });
 
             ToolStripMenuItem class_in_test = new ToolStripMenuItem("In Test");
             class_in_test.BackColor = ColorList.GLB_CLASSE_EN_PROVES;
             class_in_test.Click += new EventHandler((sender_, event_) =>
             {
-                this.OnlineEventsList.EventListSortBy(7, -1);
+                this.OnlineEventsList.EventListSortBy(Classes.Communications.Online.GetClassName.GLB_CLASSE_EN_PROVES, -1);
             });
 
             ToolStripMenuItem class_shots = new ToolStripMenuItem("Shots");
             class_shots.BackColor = ColorList.GLB_CLASSE_DISPAROS;
             class_shots.Click += new EventHandler((sender_, event_) =>
             {
-                this.OnlineEventsList.EventListSortBy(3,-1);
+                this.OnlineEventsList.EventListSortBy(Classes.Communications.Online.GetClassName.GLB_CLASSE_DISPAROS,-1);
             });
 
             select_event.DropDownItems.Add(class_ALL);
@@ -608,7 +608,7 @@ namespace SeltaRa.Forms
 
                     OnlineEvents.EventInfo current_object = OnlineEventsList.SelectedItem as OnlineEvents.EventInfo;
                     // Events of class 3 get no reset menu.
-                    if(current_object.ClassName == 3)
+                    if(current_object.ClassName == Classes.Communications.Online.GetClassName.GLB_CLASSE_DISPAROS)
                     {
                         return;
                     }
@@ -812,10 +812,10 @@ namespace SeltaRa.Forms
             {
                 // Each field below is sent as '0' plus its value. For example, address 2 becomes
                 // 50 ('2'). Values above 207 wrap past 255 when cast to a byte.
-                case 1:
+                case Classes.Communications.Online.GetClassName.GLB_CLASSE_AVERIES:
                 GlobalFunctions.OnDebug("GLB_CLASSE_AVERIES",true);
                 // Event type 104 sends address, panel and subtype, followed by six '0' fill bytes.
-                if (event_type == 104)
+                if (event_type == Classes.Communications.Online.MessagesOnline.GLB_BUS_EVENT_AV_BAT)
                 {
                     GlobalFunctions.OnDebug("GLB_BUS_EVENT_AV_BAT", true);
                     cmd = CommunicationManager.BuildCommandByCID(new byte[] { 
@@ -839,7 +839,7 @@ namespace SeltaRa.Forms
                 {
                     // For event types 177 and 95, the event type and the loop as a character are
                     // stored in OpenLoopConsume before the reset is sent.
-                    if ((event_type == 177) || (event_type == 95))
+                    if ((event_type == Classes.Communications.Online.MessagesOnline.GLB_BUS_EVENT_ALT_IMPE) || (event_type == Classes.Communications.Online.MessagesOnline.GLB_BUS_EVENT_CONSUM))
                     {
                         SeltaRa.Classes.Communications.Online.OpenLoopConsume = new byte[] { event_type, (byte)(0x30 + loop) };
                     }
@@ -862,7 +862,7 @@ namespace SeltaRa.Forms
                                                                             }, cid, false);
                 }
                 break;
-                case 0:
+                case Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES:
                 // Alarms send two '0' bytes where type and address would go, and put the point
                 // type at two positions.
                 cmd = CommunicationManager.BuildCommandByCID(new byte[] { 
@@ -882,7 +882,7 @@ namespace SeltaRa.Forms
                                         }, cid, false);
                 break;
 
-                case 4:
+                case Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES_NS:
                 // Class 4 sends both serial bytes and the point type after the loop, and does not
                 // send the point.
                 cmd = CommunicationManager.BuildCommandByCID(new byte[] { 
