@@ -38,12 +38,12 @@ namespace SeltaRa.Forms.Online
         /// <summary>The class number of the checked choice (GetClassName; 100 for all).</summary>
         private int GetClass()
         {
-            if (RBSB_02_10230.Checked) return 0;
-            if (RBSB_03_10231.Checked) return 1;
-            if (RBSB_04_10232.Checked) return 2;
-            if (RBSB_05_10233.Checked) return 7;
-            if (RBSB_06_10234.Checked) return 3;
-            return 100;
+            if (RBSB_02_10230.Checked) return Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES;
+            if (RBSB_03_10231.Checked) return Classes.Communications.Online.GetClassName.GLB_CLASSE_AVERIES;
+            if (RBSB_04_10232.Checked) return Classes.Communications.Online.GetClassName.GLB_CLASSE_ANULADES;
+            if (RBSB_05_10233.Checked) return Classes.Communications.Online.GetClassName.GLB_CLASSE_EN_PROVES;
+            if (RBSB_06_10234.Checked) return Classes.Communications.Online.GetClassName.GLB_CLASSE_DISPAROS;
+            return Classes.Communications.Online.GetClassName.GLB_CLASS_ALL;
         }
 
         private void button_filter_by_Click(object sender, EventArgs e)

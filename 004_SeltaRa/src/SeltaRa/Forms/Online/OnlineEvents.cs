@@ -14,7 +14,7 @@ namespace SeltaRa.Forms.Online
     public class OnlineEvents : ListBox
     {
         private int set_item_heigh = 40;
-        private int sort_class = 100;
+        private int sort_class = Classes.Communications.Online.GetClassName.GLB_CLASS_ALL;
         /// <summary>The events in the order they arrived.</summary>
         private readonly List<EventInfo> arrived = new List<EventInfo>();
 
@@ -100,14 +100,14 @@ namespace SeltaRa.Forms.Online
             {
                 switch (ClassName)
                 {
-                    case 0:
-                    case 4: return ColorList.GLB_CLASSE_ALARMES;
-                    case 1: return ColorList.GLB_CLASSE_AVERIES;
-                    case 2: return ColorList.GLB_CLASSE_ANULADES;
-                    case 3: return ColorList.GLB_CLASSE_DISPAROS;
-                    case 5:
-                    case 6:
-                    case 7: return ColorList.GLB_CLASSE_EN_PROVES;
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES:
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES_NS: return ColorList.GLB_CLASSE_ALARMES;
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_AVERIES: return ColorList.GLB_CLASSE_AVERIES;
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_ANULADES: return ColorList.GLB_CLASSE_ANULADES;
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_DISPAROS: return ColorList.GLB_CLASSE_DISPAROS;
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES:
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES_NS:
+                    case Classes.Communications.Online.GetClassName.GLB_CLASSE_EN_PROVES: return ColorList.GLB_CLASSE_EN_PROVES;
                 }
                 return ColorList.GLB_CLASS_ALL;
             }
@@ -170,7 +170,7 @@ namespace SeltaRa.Forms.Online
                 if (ListEventInfo.Any(e => e.SameEvent(event_info)))
                     return;
                 arrived.Add(event_info);
-                if (sort_class == 100 || event_info.ClassName != sort_class)
+                if (sort_class == Classes.Communications.Online.GetClassName.GLB_CLASS_ALL || event_info.ClassName != sort_class)
                 {
                     Items.Add(event_info);
                 }
