@@ -81,14 +81,14 @@ namespace SeltaRa.Forms.Receive_Settings
             {
                 switch (code)
                 {
-                    case 0x55: return Messages.GetClassName.GLB_CLASSE_ALARMES;
-                    case 0x78: return Messages.GetClassName.GLB_CLASSE_ALARMES_NS;
-                    case 0x98: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES;
-                    case 0x9A: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES_NS;
-                    case 0x3E: return Messages.GetClassName.GLB_CLASSE_DISPAROS;
-                    case 0x82: return type == 0x40 || type == 0x4C ? Messages.GetClassName.GLB_CLASSE_ANULADES : Messages.GetClassName.GLB_CLASSE_NO_DISPONIBLE;
-                    case 0x53: case 0x5E: case 0x7B: case 0x83: case 0x5C: case 0x5D: case 0x8F: case 0x8E: case 0x5A: case 0x5B:
-                    case 0x6C: case 0x8A: case 0x7F: case 0x6E: case 0x6A: case 0x5F: case 0xB1: case 0x68:
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_INCENDI: return Messages.GetClassName.GLB_CLASSE_ALARMES;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_INCENDI_NS: return Messages.GetClassName.GLB_CLASSE_ALARMES_NS;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_INCENDI_PRU: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_INCENDI_NS_PRU: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES_NS;
+                    case Messages.MessagesOnline.GLB_BUS_ORDEN_RELE_ON: return Messages.GetClassName.GLB_CLASSE_DISPAROS;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_ANULADA: return type == Messages.MessagesOnline.GLB_BUS_ORDEN_PUNT_OF || type == Messages.MessagesOnline.GLB_BUS_ORDEN_ZONANU ? Messages.GetClassName.GLB_CLASSE_ANULADES : Messages.GetClassName.GLB_CLASSE_NO_DISPONIBLE;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_PUNT_NC: case Messages.MessagesOnline.GLB_BUS_EVENT_REL_24V: case Messages.MessagesOnline.GLB_BUS_EVENT_AV_TECNICA: case Messages.MessagesOnline.GLB_BUS_EVENT_SUC: case Messages.MessagesOnline.GLB_BUS_EVENT_REL_ABI: case Messages.MessagesOnline.GLB_BUS_EVENT_REL_CRU: case Messages.MessagesOnline.GLB_BUS_EVENT_MSTA_ABI: case Messages.MessagesOnline.GLB_BUS_EVENT_MSTA_CRU: case Messages.MessagesOnline.GLB_BUS_EVENT_KMA_ABI: case Messages.MessagesOnline.GLB_BUS_EVENT_KMA_CRU:
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_AV_RELE: case Messages.MessagesOnline.GLB_BUS_EVENT_AV_30V: case Messages.MessagesOnline.GLB_BUS_EVENT_NOACTRELE: case Messages.MessagesOnline.GLB_BUS_EVENT_AV_CHARG: case Messages.MessagesOnline.GLB_BUS_EVENT_AV_RED: case Messages.MessagesOnline.GLB_BUS_EVENT_CONSUM: case Messages.MessagesOnline.GLB_BUS_EVENT_ALT_IMPE: case Messages.MessagesOnline.GLB_BUS_EVENT_AV_BAT:
                         return Messages.GetClassName.GLB_CLASSE_AVERIES;
                 }
             }
@@ -96,11 +96,11 @@ namespace SeltaRa.Forms.Receive_Settings
             {
                 switch (code)
                 {
-                    case 0x56: return Messages.GetClassName.GLB_CLASSE_ALARMES;
-                    case 0x79: return Messages.GetClassName.GLB_CLASSE_ALARMES_NS;
-                    case 0x99: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES;
-                    case 0x9B: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES_NS;
-                    case 0x54: return Messages.GetClassName.GLB_CLASSE_AVERIES;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_NO_INCE: return Messages.GetClassName.GLB_CLASSE_ALARMES;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_NO_INCE_NS: return Messages.GetClassName.GLB_CLASSE_ALARMES_NS;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_NO_INCE_PRU: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES;
+                    case Messages.MessagesOnline.GLB_BUS_EVENT_NO_INCE_NS_PRU: return Messages.GetClassName.GLB_CLASSE_ALARMES_EN_PROVES_NS;
+                    case Messages.MessagesOnline.GLB_BUS_ORDEN_REAR_AV: return Messages.GetClassName.GLB_CLASSE_AVERIES;
                 }
             }
             return Messages.GetClassName.GLB_CLASSE_NO_DISPONIBLE;
