@@ -501,9 +501,9 @@ namespace SeltaRa.Forms
 
                 LocationIconOnMap();
             }
-            catch (Exception expcption)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FM-ZIO 0x00000001 " + expcption.Message);
+                MessageBox.Show("Exception FM-ZIO 0x00000001 " + ex.Message);
                 return;
             }
         }
@@ -1079,9 +1079,9 @@ namespace SeltaRa.Forms
                     Classes.Communications.SendOver.Send(CID, TMP);
                 }
             }
-            catch (Exception TEST)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FO-KEY-MB 0x00000001: " + TEST.Message);
+                MessageBox.Show("Exception FO-KEY-MB 0x00000001: " + ex.Message);
             }
         }
 
@@ -1108,9 +1108,9 @@ namespace SeltaRa.Forms
                     Classes.Communications.SendOver.Send(CID, TMP);
                 }
             }
-            catch (Exception TEST)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FO-KEY-SB 0x00000001: " + TEST.Message);
+                MessageBox.Show("Exception FO-KEY-SB 0x00000001: " + ex.Message);
             }
         }
 
@@ -1137,9 +1137,9 @@ namespace SeltaRa.Forms
                     Classes.Communications.SendOver.Send(CID, TMP);
                 }
             }
-            catch (Exception TEST)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FO-KEY-MB 0x00000001: " + TEST.Message);
+                MessageBox.Show("Exception FO-KEY-MB 0x00000001: " + ex.Message);
             }
 
         }
@@ -1167,9 +1167,9 @@ namespace SeltaRa.Forms
                     Classes.Communications.SendOver.Send(CID, TMP);
                 }
             }
-            catch (Exception TEST)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FO-KEY-SS 0x00000001: " + TEST.Message);
+                MessageBox.Show("Exception FO-KEY-SS 0x00000001: " + ex.Message);
             }
         }
 
@@ -1196,9 +1196,9 @@ namespace SeltaRa.Forms
                     Classes.Communications.SendOver.Send(CID, TMP);
                 }
             }
-            catch (Exception TEST)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FO-KEY-ND 0x00000001: " + TEST.Message);
+                MessageBox.Show("Exception FO-KEY-ND 0x00000001: " + ex.Message);
             }
 
         }
@@ -1226,9 +1226,9 @@ namespace SeltaRa.Forms
                     Classes.Communications.SendOver.Send(CID, TMP);
                 }
             }
-            catch (Exception TEST)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FO-KEY-EE 0x00000001: " + TEST.Message);
+                MessageBox.Show("Exception FO-KEY-EE 0x00000001: " + ex.Message);
             }
         }
 
@@ -1258,9 +1258,9 @@ namespace SeltaRa.Forms
                     Classes.Communications.SendOver.Send(CID, TMP);
                 }
             }
-            catch (Exception TEST)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception MOB 0x00000007: " + TEST.Message);
+                MessageBox.Show("Exception MOB 0x00000007: " + ex.Message);
             }
         }
 

@@ -704,9 +704,9 @@ namespace SeltaRa.Forms
                 }
                 BoolSelectedCell = false;
             }
-            catch (Exception Err111)
+            catch (Exception ex)
             {
-                MessageBox.Show("Exception FZS-SDV 0x00000001: " + Err111.Message);
+                MessageBox.Show("Exception FZS-SDV 0x00000001: " + ex.Message);
             }
         }
 
