@@ -785,12 +785,12 @@ namespace SeltaRa.Forms
             g.FillRectangle(new SolidBrush(Color.LightSkyBlue), rect);
             using (Font font1 = new Font("Calibri", 16, FontStyle.Regular, GraphicsUnit.Pixel))
             {
-                using (SolidBrush brushblue = new SolidBrush(Color.Red))
+                using (SolidBrush red_brush = new SolidBrush(Color.Red))
                 {
                     StringFormat sf1 = new StringFormat();
                     sf1.LineAlignment = StringAlignment.Far;
                     sf1.Alignment = StringAlignment.Center;
-                    g.DrawString("Loading " + i, font1, brushblue,
+                    g.DrawString("Loading " + i, font1, red_brush,
                        new RectangleF(0, 0, 100, 20),
                        StringFormat.GenericDefault);
                 }

@@ -147,9 +147,9 @@ namespace SeltaRa.Forms.Map
             drawer.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             using (Pen linePen = new Pen(Color.Gray, 1f))
             {
-                using (Font arialFont8 = new Font("Calibri", 11, FontStyle.Regular, GraphicsUnit.Pixel))
+                using (Font ruler_font = new Font("Calibri", 11, FontStyle.Regular, GraphicsUnit.Pixel))
                 {
-                    using (SolidBrush arialBrush = new SolidBrush(Color.Red))
+                    using (SolidBrush ruler_brush = new SolidBrush(Color.Red))
                     {
                         StringFormat sfron2 = new StringFormat();
                         sfron2.LineAlignment = StringAlignment.Far; // to set the position that the text must be printed at.
@@ -166,11 +166,11 @@ namespace SeltaRa.Forms.Map
                         // The horizontal line is labelled with the Y value at the left edge, and
                         // the vertical one with the X value near the top.
                         drawer.DrawLine(linePen, new Point(0, offyPos), new Point(this.Width, offyPos));
-                        e.Graphics.DrawString(offyPos.ToString(), arialFont8, arialBrush,
+                        e.Graphics.DrawString(offyPos.ToString(), ruler_font, ruler_brush,
                             new RectangleF(0, offyPos, 300, 100), StringFormat.GenericDefault);
 
                         drawer.DrawLine(linePen, new Point(offxPos, 0), new Point(offxPos, this.Height));
-                        e.Graphics.DrawString(offxPos.ToString(), arialFont8, arialBrush,
+                        e.Graphics.DrawString(offxPos.ToString(), ruler_font, ruler_brush,
                             new RectangleF(offxPos, 5, 300, 100), StringFormat.GenericDefault);
 
                         e.Graphics.Flush(); //this is to force the inmediate paint
