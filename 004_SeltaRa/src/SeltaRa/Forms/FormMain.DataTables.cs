@@ -453,7 +453,7 @@ namespace SeltaRa.Forms
                 RandomColorLabel();
                 // Share of panels done. For panel 3 of 8, this is 3 * 100 / 8 = 37.5, rounded to
                 // 38.
-                var Percentage = Convert.ToInt32((i * 100.0) / ((double)central_count));
+                var Percentage = Convert.ToInt32((i * 100.0) / central_count);
                 ThreadingHandle.SafeInvoke(LabelCentralLoaded, (() =>
                 {
                     // This code will execute on the main GUI thread.

@@ -946,7 +946,7 @@ namespace SeltaRa.Forms
                                             // pass, so the target loop node must come before the
                                             // point's node in the tree to be found in time.
                                             TreeNode node = node_loop.Nodes[ltarget].Nodes.Add(node_items2.Text);
-                                            node.Tag = (object)point_info;
+                                            node.Tag = point_info;
                                             node_items2.Remove();
                                         }
 

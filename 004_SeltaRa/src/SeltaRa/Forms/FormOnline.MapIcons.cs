@@ -602,7 +602,7 @@ namespace SeltaRa.Forms
                         icon.PortCamera = port.ToString();
                         icon.UsernameCamera = username.ToString();
                         icon.PasswordCamera = kernel.Base64Decode(password.ToString());
-                        icon.Image = (Image)SeltaRa.Properties.Resources.CAM_GREY_LIT;
+                        icon.Image = SeltaRa.Properties.Resources.CAM_GREY_LIT;
                         icon.OnSetToolTip("Lable".PadRight(5) + ": " + lable + Environment.NewLine +
                             "IP".PadRight(8) + ": " + ip + Environment.NewLine +
                             "Port".PadRight(6) + ": " + port + Environment.NewLine
@@ -1018,7 +1018,7 @@ namespace SeltaRa.Forms
                     }
                 }
 
-                int total_maps_item = (int)map_view_control.Controls.Count;
+                int total_maps_item = map_view_control.Controls.Count;
                 // The last control added is the icon focused on; if no icon matched this map,
                 // Controls is empty, index -1 throws, and the outer catch returns null instead of
                 // a snapshot.

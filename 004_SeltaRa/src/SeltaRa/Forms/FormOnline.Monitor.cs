@@ -1056,7 +1056,7 @@ namespace SeltaRa.Forms
 
                 var CID = GetID();
                 // The frame is built even on the MAX path, where only the bare payload is used.
-                byte[] byte_array = new byte[] { KType, ByteCommandType.Control, (byte)ControlCommandType.resetsystem };
+                byte[] byte_array = new byte[] { KType, ByteCommandType.Control, ControlCommandType.resetsystem };
 
                 byte[] TMP = CommunicationManager.BuildCommandByCID(byte_array, CID, false);
 

@@ -111,7 +111,7 @@ public class ImportListBox : ListBox
 
                 // Padding is 5% of the row height, e.g. a 32 px row gives (int)1.6 = 1 px.
                 int padding = (int)(e.Bounds.Height * 0.05);
-                int height = (int)e.Bounds.Height - (2 * padding);
+                int height = e.Bounds.Height - (2 * padding);
 
                 Rectangle r = new Rectangle(0, 0, 0, 0);
 
@@ -121,8 +121,8 @@ public class ImportListBox : ListBox
                 Rectangle rLeft = new Rectangle(
                     e.Bounds.Left + padding,
                     dy + ((set_item_heigh/2) - ( avatar.Height/ 2)),
-                    (int)(avatar.Width),
-                    (int)(avatar.Height));
+                    avatar.Width,
+                    avatar.Height);
 
                 if (BG != Color.Empty)
                 {
