@@ -1158,8 +1158,7 @@ namespace SeltaRa.Forms
                 {
                     using (MemoryStream ms = new MemoryStream(bcode))
                     {
-                        Image image = Image.FromStream(ms);
-                        return image;
+                        return Image.FromStream(ms);
                     }
                 }
             }

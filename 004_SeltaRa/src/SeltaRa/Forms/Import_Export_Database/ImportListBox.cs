@@ -92,9 +92,7 @@ public class ImportListBox : ListBox
 
             // The fields are joined with no separator; column alignment in the text line comes
             // only from the padding above.
-            string temp = central_number + loop_number + point_number + programming_number + label_name + points_type + comment + date_of_creation;
-
-            return temp;
+            return central_number + loop_number + point_number + programming_number + label_name + points_type + comment + date_of_creation;
         }
         /// <summary>
         /// Draws one row: a 24x24 icon, then either only ToString() (when showNameOnly) or the
