@@ -8,7 +8,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Text;
-using FileIO = System.IO.File;
 using System.Diagnostics;
 
 #endregion
@@ -84,7 +83,7 @@ namespace SeltaRa
                     string_builder_lines.AppendLine(string.Join(",", fields));
                 }
 
-                FileIO.WriteAllText(U_NewName, string_builder_lines.ToString());
+                File.WriteAllText(U_NewName, string_builder_lines.ToString());
 
                 // CLEANING ROWS
                 string_builder_lines.Clear();
@@ -150,7 +149,7 @@ namespace SeltaRa
                 // EXPORT DIRECTORY + NAME + CURRENT DATE + EXTENSION
                 string U_NewName = working_directory + "\\" + name + "-" + U_DateTimeNow + ".csv";
 
-                FileIO.WriteAllText(U_NewName, string_builder_lines.ToString());
+                File.WriteAllText(U_NewName, string_builder_lines.ToString());
 
                 // CLEANING ROWS
                 string_builder_lines.Clear();
