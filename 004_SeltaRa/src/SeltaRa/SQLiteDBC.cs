@@ -414,7 +414,7 @@ namespace SeltaRa
         /// <returns></returns>
         public static int SelectID(string query)
         {
-            int bb = 0;
+            int id = 0;
 
             try
             {
@@ -435,10 +435,10 @@ namespace SeltaRa
 
                                 if (m_id != null)
                                 {
-                                    bb = Convert.ToInt32(m_id);
-                                    if (bb > 0)
+                                    id = Convert.ToInt32(m_id);
+                                    if (id > 0)
                                     {
-                                        return bb;
+                                        return id;
                                     }
 
                                 }
@@ -460,7 +460,7 @@ namespace SeltaRa
 
             }
 
-            return bb;
+            return id;
         }
 
         public static DataTable SelectQuery(string query, string db_connection = "")
@@ -587,7 +587,7 @@ namespace SeltaRa
                     string WHERE = " WHERE user_id=@user_id";
 
                     // DEFAULT GET ALL ROWS WITHOUT LIMIT
-                    if (GetRows == 0)
+                    if (GetRows == SelectRows.GetMax)
                     {
                         // GET FIELDS
                         FIELDS = " * ";
@@ -604,7 +604,7 @@ namespace SeltaRa
 
 
                     // GET ALL ROWS ORDER BY - ASCENDING
-                    if (Order == 1)
+                    if (Order == OrderBY.Ascending)
                     {
 
                         // ORDER BY ID - ASCENDING
@@ -612,20 +612,20 @@ namespace SeltaRa
 
                     }
                     // GET ALL ROWS ORDER BY - DESCENDING
-                    else if (Order == 2)
+                    else if (Order == OrderBY.Descending)
                     {
                         // ORDER BY ID - DESCENDING
                         QUERY_ORDER_BY = " ORDER BY id DESC";
                     }
                     // GET ALL ROWS ORDER BY - ASCENDING ABSOLUTE
-                    else if (Order == 3)
+                    else if (Order == OrderBY.ABS_Ascending)
                     {
                         // ORDER BY ABSOLUTE ID - ASCENDING
                         QUERY_ORDER_BY = " ORDER BY ABS " + (string.IsNullOrEmpty(OrderField) ? "(id)" : "(" + OrderField + ")") + " ASC";
 
                     }
                     // GET ALL ROWS ORDER BY - DESCENDING ABSOLUTE
-                    else if (Order == 4)
+                    else if (Order == OrderBY.ABS_Descending)
                     {
                         // ORDER BY ABSOLUTE ID - DESCENDING
                         QUERY_ORDER_BY = " ORDER BY ABS " + (string.IsNullOrEmpty(OrderField) ? "(id)" : "(" + OrderField + ")") + " DESC";
@@ -668,7 +668,7 @@ namespace SeltaRa
                         
                         // USER ID
                         command.Parameters.AddWithValue("@user_id", GlobalVariables.UserID);
-                        if (GetRows != 0) command.Parameters.AddWithValue("@row_limit", GetRows);
+                        if (GetRows != SelectRows.GetMax) command.Parameters.AddWithValue("@row_limit", GetRows);
 
                         #region WHERE
                         // WHERE - AND
@@ -1043,9 +1043,9 @@ namespace SeltaRa
         /// <summary>
         /// Insert many rows - Test maximum rows count
         /// </summary>
-        public static void xxxxx()
+        public static void InsertTestRows()
         {
-            void ControlForm_Load()
+            void Run()
             {
                 try
                 {
@@ -1089,7 +1089,7 @@ namespace SeltaRa
             }
 
 
-            ControlForm_Load();
+            Run();
         }
 
 
@@ -1139,7 +1139,7 @@ namespace SeltaRa
         /// <returns></returns>
         public static int Insert(string query)
         {
-            int oo = 0;
+            int last_id = 0;
 
             try
             {
@@ -1157,7 +1157,7 @@ namespace SeltaRa
                     }
 
                     // GET THE LAST INSERTED ROW ID
-                    oo = (int) l_connection.LastInsertRowId;
+                    last_id = (int) l_connection.LastInsertRowId;
 
 
                     l_connection.Close();
@@ -1170,7 +1170,7 @@ namespace SeltaRa
                 MessageBox.Show("Exception SQL-I-S 0x00000001 : " + ex.Message);
             }
 
-            return oo;
+            return last_id;
         }
 
 
@@ -1249,8 +1249,7 @@ namespace SeltaRa
 
                 if (IsExistsUser(TableName, v, RegistrationMode: true) == BoolINT.True)
                 {
-                    string PrintDictionary = GlobalFunctions.PrintDictionary(NotExists);
-                    string mensaje = PrintDictionary;
+                    string mensaje = GlobalFunctions.PrintDictionary(NotExists);
 
                     MessageBox.Show("This Value Of Field " + mensaje + " Is Already Exists", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 
@@ -1269,8 +1268,7 @@ namespace SeltaRa
                 {
                     if (IsExistsByUserID(TableName, NotExists, Special_Query: Special_Query) == BoolINT.True)
                     {
-                        string PrintDictionary = GlobalFunctions.PrintDictionary(NotExists);
-                        string mensaje = PrintDictionary;
+                        string mensaje = GlobalFunctions.PrintDictionary(NotExists);
 
                         MessageBox.Show("This Value Of Field " + mensaje + " Is Already Exists", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 
@@ -1577,8 +1575,7 @@ namespace SeltaRa
 
                         if (IsExistsByUserID(TableName, NotExists, ID, Where_AND_OR_By_String: Where_AND_OR_By_String) == BoolINT.True)
                         {
-                            string PrintDictionary = GlobalFunctions.PrintDictionary(NotExists);
-                            string mensaje = PrintDictionary;
+                            string mensaje = GlobalFunctions.PrintDictionary(NotExists);
 
                             MessageBox.Show("This Value Of Field " + mensaje + " Is Already Exists", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 
@@ -1598,8 +1595,7 @@ namespace SeltaRa
 
                         if (IsExistsByUserID(TableName, null, ID, Special_Query: Special_Query) == BoolINT.True)
                         {
-                            string PrintDictionary = GlobalFunctions.PrintDictionary(NotExists);
-                            string mensaje = PrintDictionary;
+                            string mensaje = GlobalFunctions.PrintDictionary(NotExists);
 
                             MessageBox.Show("This Value Of Field " + mensaje + " Is Already Exists", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 
