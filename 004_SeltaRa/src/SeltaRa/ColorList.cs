@@ -11,7 +11,7 @@ namespace SeltaRa
         public static Color Zallavan = Color.FromArgb(26, 65, 117);
         public static Color Default = Color.FromArgb(26, 65, 117);
         public static Color Loading = Color.FromArgb(202, 81, 0);
-        public static Color C0 = Color.FromArgb(64, 64, 64);
+        public static Color Disconnected = Color.FromArgb(64, 64, 64);
 
         // LEDs: off, connected, online, busy, error.
         public static Color Led_Default = Color.FromArgb(160, 160, 160);

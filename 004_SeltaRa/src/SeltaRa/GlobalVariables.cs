@@ -27,7 +27,7 @@ namespace SeltaRa
         public const byte NightDayMode = 0x2E;
         public const byte GetDay_Night_WeekDays = 0x3F;
         /// <summary>Asks the panel for its type.</summary>
-        public const byte _PrimaryX120 = 0x78;
+        public const byte GetPanelType = 0x78;
 
         #endregion
 

@@ -608,17 +608,17 @@ namespace SeltaRa.Forms
                     else
                     {
                         // Going offline also resets the online button, hides the online bar and
-                        // turns the title and bottom bars to colour C0.
+                        // turns the title and bottom bars to colour Disconnected.
                         GlobalVariables.Form.Main.PictureBoxConnectDisconnect.Image = Resources.disconnect37x36;
                         GlobalVariables.Form.Main.ButtonOnlineOffline_086.Image = Resources.connect37x36;
                         GlobalVariables.Form.Main.ButtonOnlineOffline_086.BackColor = GlobalVariables.Form.Main.Defeualt_BG;
                         GlobalVariables.Form.Main.HotBarOnlinePanel.Visible = false;
                         GlobalVariables.Form.Main.Mode_ON_Off = false; // Offline Mode Flag 
-                        GlobalVariables.Form.Main.LabelDateTime.BackColor = ColorList.C0;
-                        GlobalVariables.Form.Main.PictureBoxShowDataTime.BackColor = ColorList.C0;
-                        GlobalVariables.Form.Main.PictureBoxConnectDisconnect.BackColor = ColorList.C0;
-                        GlobalVariables.Form.Main.TitleBarColor = ColorList.C0;
-                        GlobalVariables.Form.Main.MainBottomBar.BackColor = ColorList.C0;
+                        GlobalVariables.Form.Main.LabelDateTime.BackColor = ColorList.Disconnected;
+                        GlobalVariables.Form.Main.PictureBoxShowDataTime.BackColor = ColorList.Disconnected;
+                        GlobalVariables.Form.Main.PictureBoxConnectDisconnect.BackColor = ColorList.Disconnected;
+                        GlobalVariables.Form.Main.TitleBarColor = ColorList.Disconnected;
+                        GlobalVariables.Form.Main.MainBottomBar.BackColor = ColorList.Disconnected;
 
                     }
                 }

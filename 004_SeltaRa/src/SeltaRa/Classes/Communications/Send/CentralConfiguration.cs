@@ -312,7 +312,7 @@ namespace SeltaRa.Classes.Communications.Send
 
 
             /// <summary>
-            /// A 2-byte query: the manual-send marker followed by _PrimaryX120.
+            /// A 2-byte query: the manual-send marker followed by GetPanelType.
             /// </summary>
             public static byte[] BuildGetCenterType()
             {
@@ -320,7 +320,7 @@ namespace SeltaRa.Classes.Communications.Send
                 {
                     byte[] type = new byte[2];
                     type[0] = GlobalVariables._ManuallySendByUser;
-                    type[1] = GlobalVariables._PrimaryX120;
+                    type[1] = GlobalVariables.GetPanelType;
 
                     return CommunicationManager.BuildCommand(type, false);//FALSE
                 }
