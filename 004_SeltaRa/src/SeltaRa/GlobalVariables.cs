@@ -22,7 +22,7 @@ namespace SeltaRa
         /// <summary>'R': first byte of every order the PC sends to a panel.</summary>
         public const byte _ManuallySendByUser = 0x52;
         /// <summary>Sets the panel date and time (bus order SEND_DATE).</summary>
-        public const byte CutDataAndTimeSetting = 0x56;
+        public const byte SetDateAndTime = 0x56;
         /// <summary>Day/night mode schedule command, followed by 0x30 (set) or GetDay_Night_WeekDays (query).</summary>
         public const byte NightDayMode = 0x2E;
         public const byte GetDay_Night_WeekDays = 0x3F;

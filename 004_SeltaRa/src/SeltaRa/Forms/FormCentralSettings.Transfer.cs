@@ -87,7 +87,7 @@ namespace SeltaRa.Forms
             GlobalVariables.upload_centrals.AddRange(new[]
             {
                 CentralConfiguration.Send.BuildWelcomeMessage(central["welcome_message"].ToString(), cid),
-                CentralConfiguration.Send.BuildDataTime(cid),
+                CentralConfiguration.Send.BuildDateTime(cid),
                 CentralConfiguration.Send.BuildActivationDayNightModeWeekDays(half("start_mode_day", 0), half("start_mode_day", 1),
                     half("start_night_mode", 0), half("start_night_mode", 1), week, cid),
                 CentralConfiguration.Send.BuildGeneralActiveSiren(half("general_active_siren", 0), half("general_active_siren", 1), cid),

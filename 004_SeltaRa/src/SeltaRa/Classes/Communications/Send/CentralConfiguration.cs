@@ -39,7 +39,7 @@ namespace SeltaRa.Classes.Communications.Send
                 }
             }
 
-            public static byte[] BuildDataTime(int cid)
+            public static byte[] BuildDateTime(int cid)
             {
                 try
                 {
@@ -62,7 +62,7 @@ namespace SeltaRa.Classes.Communications.Send
                     // digits for DDMMYYHHmm.
                     byte[] dt = new byte[12];
                     dt[0] = GlobalVariables._ManuallySendByUser;
-                    dt[1] = GlobalVariables.CutDataAndTimeSetting;
+                    dt[1] = GlobalVariables.SetDateAndTime;
                     dt[2] = kernel.CharToHexBytes(DD);
                     dt[3] = kernel.CharToHexBytes(DDL);
                     dt[4] = kernel.CharToHexBytes(MM);
