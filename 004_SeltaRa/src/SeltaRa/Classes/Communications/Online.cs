@@ -888,7 +888,7 @@ namespace SeltaRa.Classes.Communications
         {
             try
             {
-                int c = 1;
+                int class_name = GetClassName.GLB_CLASSE_AVERIES;
                 if (GlobalVariables.ReceivedData == null)
                 {
                     return;
@@ -911,7 +911,7 @@ namespace SeltaRa.Classes.Communications
                         break;
                 }
                 GlobalVariables.Form.OnlineMode.PictureBoxBatteryState.Image = img;
-                GetPointInfoAsEvent.Event = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, c, GlobalVariables.LanguageGUI);
+                GetPointInfoAsEvent.Event = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, class_name, GlobalVariables.LanguageGUI);
                 GetPointInfoAsEvent.EventType = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, GetPointInfoAsEvent.SubType, GlobalVariables.LanguageGUI);
                 GetPointInfoAsEvent.TextLabel[0] = GetPointInfoAsEvent.Event;
                 GetPointInfoAsEvent.TextLabel[1] = GetPointInfoAsEvent.EventType;
@@ -923,7 +923,7 @@ namespace SeltaRa.Classes.Communications
 
                 SeltaRa.Forms.Online.OnlineEvents.EventInfo event_info = new OnlineEvents.EventInfo()
                 {
-                    ClassName = c,
+                    ClassName = class_name,
                     CID = CID,
                     Central = kernel.ReadByteNumberAsString(CID, ""),
                     Address = address,
@@ -960,9 +960,9 @@ namespace SeltaRa.Classes.Communications
                 int ListIndex = 0;
                 foreach (OnlineEvents.EventInfo Item in GlobalVariables.Form.OnlineMode.OnlineEventsList.Items)
                 {
-                    if (Item.OpendLoop && Item.EventTypeNumber == 177 && codif == 177 && Item.CID == CID && Item.Loop == loop)//177
+                    if (Item.OpendLoop && Item.EventTypeNumber == MessagesOnline.GLB_BUS_EVENT_ALT_IMPE && codif == MessagesOnline.GLB_BUS_EVENT_ALT_IMPE && Item.CID == CID && Item.Loop == loop)//177
                     {
-                        ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                        ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                         ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, 381, GlobalVariables.LanguageGUI);
                         object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                         OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -971,9 +971,9 @@ namespace SeltaRa.Classes.Communications
                         ret = true;
                         break;
                     }
-                    else if (Item.Consum && Item.EventTypeNumber == 95 && codif == 95 && Item.CID == CID && Item.Loop == loop)//95
+                    else if (Item.Consum && Item.EventTypeNumber == MessagesOnline.GLB_BUS_EVENT_CONSUM && codif == MessagesOnline.GLB_BUS_EVENT_CONSUM && Item.CID == CID && Item.Loop == loop)//95
                     {
-                        ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                        ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                         ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, 313, GlobalVariables.LanguageGUI);
                         object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                         OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -984,9 +984,9 @@ namespace SeltaRa.Classes.Communications
                     }
                     else if (!string.IsNullOrEmpty(point) && point != "0" && Item.CID == CID && Item.Loop == loop && Item.Point == point)
                     {
-                        if (Item.EventTypeNumber == 127 && codif == 127)//127
+                        if (Item.EventTypeNumber == MessagesOnline.GLB_BUS_EVENT_NOACTRELE && codif == MessagesOnline.GLB_BUS_EVENT_NOACTRELE)//127
                         {
-                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                             ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, 343, GlobalVariables.LanguageGUI);
                             object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                             OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -997,7 +997,7 @@ namespace SeltaRa.Classes.Communications
                         }
                         else if (Item.EventTypeNumber == 83 && codif == 83)//83
                         {
-                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                             ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, 307, GlobalVariables.LanguageGUI);
                             object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                             OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -1010,7 +1010,7 @@ namespace SeltaRa.Classes.Communications
                         }
                         else if (Item.EventTypeNumber == 123 && codif == 123)//123
                         {
-                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                             ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, 321, GlobalVariables.LanguageGUI);
                             object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                             OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -1022,7 +1022,7 @@ namespace SeltaRa.Classes.Communications
                     }
                     else
                     {
-                        if (Item.EventTypeNumber == 106 && codif == 106 && Item.CID == CID)
+                        if (Item.EventTypeNumber == MessagesOnline.GLB_BUS_EVENT_AV_RED && codif == MessagesOnline.GLB_BUS_EVENT_AV_RED && Item.CID == CID)
                         {
                             int v = 0;
                             // The mains fault kind comes from markers that ShowFaults stored: 72
@@ -1036,7 +1036,7 @@ namespace SeltaRa.Classes.Communications
                             {
                                 v = 317;
                             }
-                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                             ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, v, GlobalVariables.LanguageGUI);
                             object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                             OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -1045,9 +1045,9 @@ namespace SeltaRa.Classes.Communications
                             ret = true;
                             break;
                         }
-                        else if (Item.EventTypeNumber == 110 && codif == 110 && Item.CID == CID)
+                        else if (Item.EventTypeNumber == MessagesOnline.GLB_BUS_EVENT_AV_CHARG && codif == MessagesOnline.GLB_BUS_EVENT_AV_CHARG && Item.CID == CID)
                         {
-                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                             ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, 320, GlobalVariables.LanguageGUI);
                             object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                             OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -1056,9 +1056,9 @@ namespace SeltaRa.Classes.Communications
                             ret = true;
                             break;
                         }
-                        else if (Item.EventTypeNumber == 138 && codif == 138 && Item.CID == CID)
+                        else if (Item.EventTypeNumber == MessagesOnline.GLB_BUS_EVENT_AV_30V && codif == MessagesOnline.GLB_BUS_EVENT_AV_30V && Item.CID == CID)
                         {
-                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                             ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, 324, GlobalVariables.LanguageGUI);
                             object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                             OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -1067,13 +1067,13 @@ namespace SeltaRa.Classes.Communications
                             ret = true;
                             break;
                         }
-                        else if (Item.EventTypeNumber == 108 && codif == 108 && Item.CID == CID)
+                        else if (Item.EventTypeNumber == MessagesOnline.GLB_BUS_EVENT_AV_RELE && codif == MessagesOnline.GLB_BUS_EVENT_AV_RELE && Item.CID == CID)
                         {
                             int v = 0;
                             // The clearing text id is the fault text id plus 300, for example 19
                             // gives 319.
                             v = Item.AV_RELE_TYPE + 300;
-                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, 1, GlobalVariables.LanguageGUI);
+                            ClassMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, GetClassName.GLB_CLASSE_AVERIES, GlobalVariables.LanguageGUI);
                             ViewMessage = GetLanguageValue(SQLiteDBC.Tables.Name.histtipus, v, GlobalVariables.LanguageGUI);
                             object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                             OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
@@ -1103,7 +1103,7 @@ namespace SeltaRa.Classes.Communications
             {
                 string Loop = kernel.ToINT(loop).ToString();
                 Image img = null;
-                int c = 1;
+                int class_name = GetClassName.GLB_CLASSE_AVERIES;
                 if (GlobalVariables.ReceivedData == null)
                 {
                     return;
@@ -1111,14 +1111,14 @@ namespace SeltaRa.Classes.Communications
                 
 
                 OnlineEvents.EventInfo event_info = new OnlineEvents.EventInfo();
-                event_info.ClassName = c;
+                event_info.ClassName = class_name;
                 event_info.CID = CID;
                 event_info.Central = kernel.ReadByteNumberAsString(CID, "");
                 event_info.Loop = Loop;
                 event_info.Address = address;
                 event_info.EventTypeNumber = event_type_number;
                 event_info.EventSubTypeNumber = event_sub_type_number;
-                GetPointInfoAsEvent.Event = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, c, GlobalVariables.LanguageGUI);
+                GetPointInfoAsEvent.Event = GetLanguageValue(SQLiteDBC.Tables.Name.histclasse, class_name, GlobalVariables.LanguageGUI);
                 if (event_type_number == MessagesOnline.GLB_BUS_EVENT_CONSUM)
                 {
                     event_info.Consum = true;
@@ -1214,7 +1214,7 @@ namespace SeltaRa.Classes.Communications
                 }
 
                 // Panel-wide faults show only the panel, not the loop.
-                if (histtipus == 16 || histtipus == 17 || histtipus == 18 || histtipus == 19 || histtipus == 20 || histtipus == 24 || event_type_number == 138 || event_type_number == 108)
+                if (histtipus == 16 || histtipus == 17 || histtipus == 18 || histtipus == 19 || histtipus == 20 || histtipus == 24 || event_type_number == MessagesOnline.GLB_BUS_EVENT_AV_30V || event_type_number == MessagesOnline.GLB_BUS_EVENT_AV_RELE)
                 {
 
                     event_info.JustText = ClassMessage + ": " + ViewMessage + "\nCID: " + kernel.ReadByteNumberAsString(CID, "");
@@ -1225,7 +1225,7 @@ namespace SeltaRa.Classes.Communications
                     event_info.Point = string.Empty;
                 }
 
-                if (event_type_number == 138)
+                if (event_type_number == MessagesOnline.GLB_BUS_EVENT_AV_30V)
                 {
                     event_info.Loop = string.Empty;
                     event_info.Point = string.Empty;
@@ -1762,7 +1762,7 @@ namespace SeltaRa.Classes.Communications
                         // and ListEventInfo are in the same order.
                         object ItemObject = GlobalVariables.Form.OnlineMode.OnlineEventsList.Items[ListIndex];
                         OnlineEvents.EventInfo CI = (ItemObject as OnlineEvents.EventInfo);
-                        if (Unknown == -1)
+                        if (Unknown == AddRemove.Unknown)
                         {
                             string M = "";
                             if (message_by_number == 0)
