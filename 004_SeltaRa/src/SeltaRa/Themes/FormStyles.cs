@@ -435,7 +435,7 @@ namespace SeltaRa.Themes
             {
                 Rectangle Rectangle = new Rectangle(0, 0, 29, 28);
 
-                button = new Bitmap((int)Rectangle.Width, (int)Rectangle.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                button = new Bitmap(Rectangle.Width, Rectangle.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
                 // modify the pixels
                 using (Graphics _Graphic2 = Graphics.FromImage(button))
@@ -455,12 +455,12 @@ namespace SeltaRa.Themes
                 {
                     using (Graphic = this.CreateGraphics())
                     {
-                        Graphic.DrawImage((Image)button, location);
+                        Graphic.DrawImage(button, location);
                     }
                 }
                 else
                 {
-                    Graphic.DrawImage((Image)button, location);
+                    Graphic.DrawImage(button, location);
                 }
             }
             catch (Exception ex)
@@ -553,7 +553,7 @@ namespace SeltaRa.Themes
                 // Inside the 16 x 16 square at the lower-right corner, the message is answered
                 // with 17 and base handling is skipped. Everywhere else it goes to the default
                 // handler.
-                if (pos.X >= this.ClientSize.Width - 16 && pos.Y >= this.ClientSize.Height - 16)
+                if (pos.X >= this.ClientSize.Width - cGrip && pos.Y >= this.ClientSize.Height - cGrip)
                 {
                     m.Result = new IntPtr(17);
                     return;
