@@ -105,7 +105,7 @@ namespace SeltaRa.Printer
 
             // Every list builder rejects panel numbers outside 1 to 35. Returning here leaves the
             // previous panel's lists and enabled groups as they were.
-            if (cid < 1 || cid > 35)
+            if (cid < 1 || cid > ProductsItemsList.MaxControlPanels)
             {
                 return;
             }
@@ -212,7 +212,7 @@ namespace SeltaRa.Printer
 
                 string loop_str = kernel.GetComboBoxSelected(NumberOfLoops_Input);
 
-                if (cid < 1 || cid > 35)
+                if (cid < 1 || cid > ProductsItemsList.MaxControlPanels)
                 {
                     return;
                 }
@@ -268,7 +268,7 @@ namespace SeltaRa.Printer
                     return;
                 }
 
-                if (cid < 1 || cid > 35)
+                if (cid < 1 || cid > ProductsItemsList.MaxControlPanels)
                 {
                     return;
                 }
@@ -354,7 +354,7 @@ namespace SeltaRa.Printer
 
                 string loop_str = kernel.GetComboBoxSelected(NumberOfLoops_Input);
 
-                if (cid < 1 || cid > 35)
+                if (cid < 1 || cid > ProductsItemsList.MaxControlPanels)
                 {
                     return;
                 }
@@ -431,7 +431,7 @@ namespace SeltaRa.Printer
                     return;
                 }
 
-                if (cid < 1 || cid > 35)
+                if (cid < 1 || cid > ProductsItemsList.MaxControlPanels)
                 {
                     return;
                 }
@@ -553,7 +553,7 @@ namespace SeltaRa.Printer
                     return;
                 }
 
-                if (cid < 1 || cid > 35)
+                if (cid < 1 || cid > ProductsItemsList.MaxControlPanels)
                 {
                     return;
                 }
