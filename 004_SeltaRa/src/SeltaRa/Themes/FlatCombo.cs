@@ -614,11 +614,11 @@ namespace SeltaRa.Themes
                 }
                 else if (this.IsLoop)
                 {
-                    int temp_central_name = kernel.ToINT(this.CentralName);
+                    int central_number = kernel.ToINT(this.CentralName);
                     // The C: part is shown only when CentralName converts to a number from 1 to
                     // 35, so loop 2 on central 4 gives "L:02 C:04"; outside that range only the
                     // loop part remains.
-                    result = "L:" + kernel.ToINT(this.LoopNumber).ToString("00") + " " + ((temp_central_name >= 1 && temp_central_name <= ProductsItemsList.MaxControlPanels) ? "C:" + temp_central_name.ToString("00") : "") + " " + Environment.NewLine + this.LabelName;
+                    result = "L:" + kernel.ToINT(this.LoopNumber).ToString("00") + " " + ((central_number >= 1 && central_number <= ProductsItemsList.MaxControlPanels) ? "C:" + central_number.ToString("00") : "") + " " + Environment.NewLine + this.LabelName;
                 }
                 return result;
             }
@@ -648,8 +648,8 @@ namespace SeltaRa.Themes
                 }
                 else if (this.IsLoop)
                 {
-                    int temp_central_name = kernel.ToINT(this.CentralName);
-                    result = "L:" + kernel.ToINT(this.LoopNumber).ToString("00") + " " + ((temp_central_name >= 1 && temp_central_name <= ProductsItemsList.MaxControlPanels) ? "C:" + temp_central_name.ToString("00") : "") + " " + Environment.NewLine + this.LabelName;
+                    int central_number = kernel.ToINT(this.CentralName);
+                    result = "L:" + kernel.ToINT(this.LoopNumber).ToString("00") + " " + ((central_number >= 1 && central_number <= ProductsItemsList.MaxControlPanels) ? "C:" + central_number.ToString("00") : "") + " " + Environment.NewLine + this.LabelName;
                 }
                 return result;
             }

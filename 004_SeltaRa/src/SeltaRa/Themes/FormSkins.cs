@@ -1008,10 +1008,10 @@ if(WindowState == FormWindowState.Maximized)
 
         private void DrawBottomBar()
         {
-            IntPtr hdc = this.Handle;
-            if ((int)hdc != 0)
+            IntPtr hwnd = this.Handle;
+            if ((int)hwnd != 0)
             {
-                using (Graphics g = Graphics.FromHwnd(hdc))
+                using (Graphics g = Graphics.FromHwnd(hwnd))
                 {
                     g.SmoothingMode = SmoothingMode.HighQuality;
 
@@ -1019,14 +1019,14 @@ if(WindowState == FormWindowState.Maximized)
                     {
                         // The bottom bar fills the last 30 pixels of the window height, matching
                         // the default BottomBarHeight.
-                        Rectangle topRect = new Rectangle(0, this.Height - 30, Width - 1, 30);
-                        g.FillRectangle(bColor, topRect);
+                        Rectangle bottomRect = new Rectangle(0, this.Height - 30, Width - 1, 30);
+                        g.FillRectangle(bColor, bottomRect);
                     }
 
                     g.Flush();
                 }
 
-                ReleaseDC(this.Handle, hdc);
+                ReleaseDC(this.Handle, hwnd);
             }
         }
 
