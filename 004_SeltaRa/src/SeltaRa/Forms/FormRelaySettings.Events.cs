@@ -45,10 +45,13 @@ namespace SeltaRa.Forms
                 int cell_count = ShowInDataGridView.SelectedCells.Count;
                 // The loop walks every selected cell, not only the cells of the first row. If
                 // several rows are selected, later cells overwrite the values written by earlier
-                // ones.
+                // ones. The cells are read in column order, so central_number comes before
+                // relay_number and activation_type before activation_id, whatever order the grid
+                // lists them in.
+                DataGridViewCell[] cells = ShowInDataGridView.SelectedCells.Cast<DataGridViewCell>().OrderBy(cell => cell.ColumnIndex).ToArray();
                 for (int a = 0; a < cell_count; a++)
                 {
-                    DataGridViewCell item = ShowInDataGridView.SelectedCells[a];
+                    DataGridViewCell item = cells[a];
                     string column_name = item.OwningColumn.Name;
                     // A cell holding null has no ToString, so this line throws. The exception is
                     // reported by the catch below, and any columns after that cell are not loaded.
@@ -77,14 +80,11 @@ namespace SeltaRa.Forms
                     }
                     else if (column_name == "relay_number")
                     {
-                        // The relay list is refilled for this row's central_number before the
-                        // relay text is set, whatever order the cells come in.
+                        // The relay list is refilled for this row's central_number, read from its
+                        // earlier column, before the relay text is set.
                         Upload.relay_number = kernel.ToINT(column_value);
-                        string row_central = ShowInDataGridView.Columns.Contains("central_number")
-                            ? kernel.ToINT(row.Cells["central_number"].Value.ToString()).ToString()
-                            : Upload.central_number.ToString();
                         // to populate NumberOfRelays_Input
-                        FillRelaysCombo(row_central);
+                        FillRelaysCombo(((FormRelaySettings.Upload.central_number.ToString())));
 
                         //1 => 1
                         GlobalFunctions.ChangeText_ComboBox(NumberOfRelays_Input, column_value);
@@ -321,7 +321,7 @@ namespace SeltaRa.Forms
                     else if (column_name == "activation_type")
                     {
                         // "1" checks RB1_068 and "0" checks RB3_069. The activation_id branch
-                        // below reads this column from the row itself, so the cell order does not matter.
+                        // below depends on that check; this column comes first in the table.
                         Upload.activation_type = kernel.ToINT(column_value);
                         switch (column_value)
                         {
@@ -339,14 +339,6 @@ namespace SeltaRa.Forms
                     }
                     else if (column_name == "activation_id")
                     {
-                        if (ShowInDataGridView.Columns.Contains("activation_type"))
-                        {
-                            string row_activation_type = row.Cells["activation_type"].Value.ToString();
-                            if (row_activation_type == "1")
-                                RB1_068.Checked = true;
-                            else if (row_activation_type == "0")
-                                RB3_069.Checked = true;
-                        }
                         // When RB1_068 is checked, the zone combo is always cleared and disabled,
                         // whatever activation_id holds.
                         if (RB1_068.Checked)
