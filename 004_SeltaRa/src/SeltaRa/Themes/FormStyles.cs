@@ -91,10 +91,16 @@ namespace SeltaRa.Themes
             // The border is removed here rather than in the constructor. Until this point the form
             // still has a system frame.
             this.FormBorderStyle = FormBorderStyle.None;
+            PlaceWindowButtons();
+        }
 
-            // Button rectangles are computed here and again on every resize, from the current Width. They are
-            // right-aligned 30-pixel slots, each 29 x 28 at y = 1. For a form 300 wide, minimize
-            // starts at x = 210, maximize at 240 and close at 270.
+        /// <summary>
+        /// Button rectangles are computed at load and again on every resize, from the current Width. They are
+        /// right-aligned 30-pixel slots, each 29 x 28 at y = 1. For a form 300 wide, minimize
+        /// starts at x = 210, maximize at 240 and close at 270.
+        /// </summary>
+        private void PlaceWindowButtons()
+        {
             this.minimize = new Rectangle(this.Width - 30 - (30 + 30), 1, 29, 28);
             this.maximize = new Rectangle(this.Width - 30 - 30, 1, 29, 28);
             this.close = new Rectangle(this.Width - 30, 1, 29, 28);
@@ -525,9 +531,7 @@ namespace SeltaRa.Themes
         protected override void OnResize(System.EventArgs e)
         {
             base.OnResize(e);
-            this.minimize = new Rectangle(this.Width - 30 - (30 + 30), 1, 29, 28);
-            this.maximize = new Rectangle(this.Width - 30 - 30, 1, 29, 28);
-            this.close = new Rectangle(this.Width - 30, 1, 29, 28);
+            PlaceWindowButtons();
             OnPaint();
         }
 
