@@ -47,6 +47,15 @@ namespace SeltaRa.Forms
         {
             return index.ToString();
         }
+
+        /// <summary>
+        /// True when text is a number written as INT_TO_STR writes it, so the lookups by
+        /// INT_TO_STR find its rows.
+        /// </summary>
+        bool TryReadNumber(string text, out int number)
+        {
+            return int.TryParse(text, out number) && INT_TO_STR(number) == text;
+        }
         
         /// <summary>
         /// this function Fill loop number on central number
@@ -110,7 +119,7 @@ namespace SeltaRa.Forms
                 // Loops are visited by each distinct loop_number value that reads as a number.
                 foreach (var LoopText in Datas)
                 {
-                    if (!int.TryParse(LoopText, out loop) || INT_TO_STR(loop) != LoopText) continue;
+                    if (!TryReadNumber(LoopText, out loop)) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
                     TreeNode PointsNodes = FastViewInTreeView.Nodes[key];
@@ -229,7 +238,7 @@ namespace SeltaRa.Forms
                 int loop = 1;
                 foreach (var LoopText in Datas)
                 {
-                    if (!int.TryParse(LoopText, out loop) || INT_TO_STR(loop) != LoopText) continue;
+                    if (!TryReadNumber(LoopText, out loop)) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
 
@@ -318,7 +327,7 @@ namespace SeltaRa.Forms
                 int loop = 1;
                 foreach (var ZoneText in Datas)
                 {
-                    if (!int.TryParse(ZoneText, out loop) || INT_TO_STR(loop) != ZoneText) continue;
+                    if (!TryReadNumber(ZoneText, out loop)) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
 
@@ -389,7 +398,7 @@ namespace SeltaRa.Forms
                 int loop = 1;
                 foreach (var ListText in Datas)
                 {
-                    if (!int.TryParse(ListText, out loop) || INT_TO_STR(loop) != ListText) continue;
+                    if (!TryReadNumber(ListText, out loop)) continue;
                     i++;
                     var key = "Central:" + INT_TO_STR(central);
 
@@ -558,7 +567,7 @@ namespace SeltaRa.Forms
                                 i++;
                                 var Central_Number = items["central_number"].ToString();
                                 int CentralValue;
-                                if (int.TryParse(Central_Number, out CentralValue) && INT_TO_STR(CentralValue) == Central_Number)
+                                if (TryReadNumber(Central_Number, out CentralValue))
                                 {
                                     CentralNumbers.Add(CentralValue);
                                 }
