@@ -893,12 +893,11 @@ namespace SeltaRa.Forms
                     {
                         try
                         {
-                            if (GlobalVariables.ReceivedData != null && GlobalVariables.ReceivedData.Any())
+                            // One read of the buffer, which the receiving thread may replace meanwhile.
+                            byte[] received = GlobalVariables.ReceivedData;
+                            if (received != null && received.Length > 0 && received[0] == GlobalVariables.SOH)
                             {
-                                if (GlobalVariables.ReceivedData[0] == GlobalVariables.SOH)
-                                {
-                                    CallApplicationOnlineMessageEvents();
-                                }
+                                CallApplicationOnlineMessageEvents();
                             }
                         }
                         catch (Exception ex) { GlobalFunctions.OnDebug("Exception FO-OLG 0x00000002: " + ex.Message, true); }
