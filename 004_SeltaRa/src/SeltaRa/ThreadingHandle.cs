@@ -137,32 +137,26 @@ namespace SeltaRa
                     return;
                 }
 
+                // Append applies the same way on the UI thread and from another thread.
+                MethodInvoker set_text = () =>
+                {
+                    if (append)
+                    {
+                        control.Text += input;
+                    }
+                    else
+                    {
+                        control.Text = input;
+                    }
+                };
                 if (control.InvokeRequired)
                 {
-                    control.Invoke(new MethodInvoker(() =>
-                    {
-                        // Append applies the same way here as on the UI thread below.
-                        if (append)
-                        {
-                            control.Text += input;
-                        }
-                        else
-                        {
-                            control.Text = input;
-                        }
-                    }));
+                    control.Invoke(set_text);
                     return;
                 }
 
                 // Reached only on the UI thread.
-                if (append)
-                {
-                    control.Text += input;
-                }
-                else
-                {
-                    control.Text = input;
-                }
+                set_text();
             }
             catch (Exception e)
             {
@@ -231,30 +225,8 @@ namespace SeltaRa
                     return;
                 }
 
-                if (control.InvokeRequired)
-                {
-                    // Append is honoured in this marshalled branch and in the direct branch below.
-                    control.Invoke(new Action(() =>
-                    {
-                        if (append)
-                        {
-                            control.Text += input;
-                        }
-                        else
-                        {
-                            control.Text = input;
-                        }
-
-                        if (scroll_to_caret)
-                        {
-                            // Putting the caret at the end before ScrollToCaret keeps the newest
-                            // text in view.
-                            control.SelectionStart = control.TextLength;
-                            control.ScrollToCaret();
-                        }
-                    }));
-                }
-                else
+                // Append is honoured the same way on the UI thread and from another thread.
+                Action set_text = () =>
                 {
                     if (append)
                     {
@@ -264,11 +236,22 @@ namespace SeltaRa
                     {
                         control.Text = input;
                     }
+
                     if (scroll_to_caret)
                     {
+                        // Putting the caret at the end before ScrollToCaret keeps the newest
+                        // text in view.
                         control.SelectionStart = control.TextLength;
                         control.ScrollToCaret();
                     }
+                };
+                if (control.InvokeRequired)
+                {
+                    control.Invoke(set_text);
+                }
+                else
+                {
+                    set_text();
                 }
             }
             catch (Exception e)
