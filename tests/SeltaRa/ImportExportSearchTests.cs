@@ -170,6 +170,9 @@ namespace Tests.SeltaRa
             typeof(FormImportDatabase).GetMethod("LoadFile", Any).Invoke(dialog, new object[] { file });
             var list = Get<ImportListBox>(dialog, "ImportList");
             Assert.Equal(new[] { "Hall", "Kitchen", "Garage" }, list.Items.Cast<ImportListBox.GetItems>().Select(i => i.label_name.TrimEnd(' ', '-')));
+            // Painting the rows leaves the items' numbers as the file holds them.
+            list.Refresh();
+            Assert.Equal(new[] { "1", "1", "1" }, list.Items.Cast<ImportListBox.GetItems>().Select(i => i.central_number));
             foreach (int row in rows)
                 list.SetSelected(row, true);
             Application.DoEvents();

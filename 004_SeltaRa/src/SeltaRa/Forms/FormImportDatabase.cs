@@ -114,7 +114,7 @@ namespace SeltaRa.Forms
 
                 foreach (ImportListBox.GetItems item in ImportList.SelectedItems)
                 {
-                    // The item's numbers are padded when drawn, so the row is taken from the file.
+                    // The row is taken from the file, which holds every column.
                     DataRow point = points.Rows.Cast<DataRow>().First(r => r["id"].ToString() == item.id);
                     string cid = point["central_number"].ToString();
                     string loop = point["loop_number"].ToString();

@@ -62,8 +62,8 @@ public class ImportListBox : ListBox
         }
         public string TextData()
         {
-            // Padding is written back into the fields, so calling TextData twice, or after
-            // DrawItem, pads the values again.
+            // Padding is written back into the fields, so calling TextData twice pads the values
+            // again.
             central_number = kernel.AddTabString(
                              kernel.FormatString(central_number, 2, "0", true), 5);
 
@@ -105,7 +105,10 @@ public class ImportListBox : ListBox
             int dy = e.Bounds.Top;
             try
             {
-                avatar = new Bitmap(SeltaRa.Properties.Resources.not_configured_points, 24, 24);
+                using (Bitmap icon = SeltaRa.Properties.Resources.not_configured_points)
+                {
+                    avatar = new Bitmap(icon, 24, 24);
+                }
 
                 // Padding is 5% of the row height, e.g. a 32 px row gives (int)1.6 = 1 px.
                 int padding = (int)(e.Bounds.Height * 0.05);
@@ -128,9 +131,12 @@ public class ImportListBox : ListBox
                     // drawn by the caller stays visible.
                     if (!((e.State & DrawItemState.Selected) == DrawItemState.Selected))
                     {
-                        e.Graphics.FillRectangle(new SolidBrush(BG),
+                        using (SolidBrush brush = new SolidBrush(BG))
+                        {
+                            e.Graphics.FillRectangle(brush,
                                 new Rectangle(e.Bounds.Left, dy,
                                   e.Bounds.Width, e.Bounds.Height));
+                        }
                     }
 
                 }
@@ -161,20 +167,18 @@ public class ImportListBox : ListBox
                     }
                     else
                     {
-                        // These four fields are overwritten with their padded form on every paint,
-                        // so the stored values change and padding is applied again to already
-                        // padded text on each repaint.
-                        central_number = kernel.AddTabString(
+                        // The four numbers are padded for drawing only; the item keeps its values.
+                        string central = kernel.AddTabString(
                                          kernel.FormatString(central_number, 2, "0", true), 5);
 
-                        loop_number = kernel.AddTabString(
+                        string loop = kernel.AddTabString(
                                       kernel.FormatString(loop_number, 2, "0", true), 5);
 
 
-                        point_number = kernel.AddTabString(
+                        string point = kernel.AddTabString(
                                        kernel.FormatString(point_number, 3, "0", true), 5);
 
-                        programming_number = kernel.AddTabString(
+                        string programming = kernel.AddTabString(
                                              kernel.FormatString(programming_number, 5, "0", true), 5);
 
 
@@ -182,10 +186,10 @@ public class ImportListBox : ListBox
                         // Columns begin 50 pixels apart from x, except label at +200, type at
                         // +350, comment at +400 and date at +650. Each rectangle runs to the right
                         // edge, so a long value flows under the next column.
-                        e.Graphics.DrawString(central_number, font, Brushes.Black, new Rectangle(x, dy, lenght, e.Bounds.Height), format);
-                        e.Graphics.DrawString(loop_number, font, Brushes.Black, new Rectangle(x + 50, dy, lenght, e.Bounds.Height), format);
-                        e.Graphics.DrawString(point_number, font, Brushes.Black, new Rectangle(x + 100, dy, lenght, e.Bounds.Height), format);
-                        e.Graphics.DrawString(programming_number, font, Brushes.Black, new Rectangle(x + 150, dy, lenght, e.Bounds.Height), format);
+                        e.Graphics.DrawString(central, font, Brushes.Black, new Rectangle(x, dy, lenght, e.Bounds.Height), format);
+                        e.Graphics.DrawString(loop, font, Brushes.Black, new Rectangle(x + 50, dy, lenght, e.Bounds.Height), format);
+                        e.Graphics.DrawString(point, font, Brushes.Black, new Rectangle(x + 100, dy, lenght, e.Bounds.Height), format);
+                        e.Graphics.DrawString(programming, font, Brushes.Black, new Rectangle(x + 150, dy, lenght, e.Bounds.Height), format);
                         e.Graphics.DrawString(label_name, font, Brushes.Black, new Rectangle(x + 200, dy, lenght, e.Bounds.Height), format);
                         e.Graphics.DrawString(points_type, font, Brushes.Black, new Rectangle(x + 350, dy, lenght, e.Bounds.Height), format);
                         e.Graphics.DrawString(comment, font, Brushes.Black, new Rectangle(x + 400, dy, lenght, e.Bounds.Height), format);
@@ -198,6 +202,10 @@ public class ImportListBox : ListBox
             catch (Exception ex)
             {
                 GlobalFunctions.OnDebug("Exception ON-List-DI: " + ex.Message, true);
+            }
+            finally
+            {
+                avatar?.Dispose();
             }
         }
     }
