@@ -220,6 +220,12 @@ namespace Tests.SeltaRa
             IconPoints camera = map.Controls.OfType<IconPoints>().Single(i => i.IsCamera);
             Assert.Equal(new object[] { "1", "Lobby", "127.0.0.1", "8081" }, new object[] { camera.CameraID, camera.LabelName, camera.IPCamera, camera.PortCamera });
             Assert.Equal(new Point(200 - camera.Width / 2, 150 - camera.Height), camera.Location);
+            // A right click on the camera icon opens the icon menu, without the camera feeds.
+            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(camera.ImageMaster, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            var menu = Get<ContextMenuStrip>("context_menu_strip");
+            Assert.True(menu.Visible);
+            Assert.False(menu.Items[0].Available);
+            menu.Close();
             OnlineEvents.EventInfo alarm = Rows[0];
             Assert.Equal(new object[] { 0, "Alarma", "Detector de humo", "1", "1", "5", "00005", "Hall" },
                 new object[] { alarm.ClassName, alarm.Event, alarm.EventType, alarm.Central, alarm.Loop, alarm.Point, alarm.ProgrammingNumber, alarm.Label });

@@ -578,11 +578,10 @@ namespace SeltaRa.Forms
                 int y1 = (int)(icon.OriginalLocation.Y * LastSnapShotZoomToMap.icons_zoom_factor - icon.Height);
                 icon.LastZoom = new Point(x1, y1);
                 icon.Location = icon.LastZoom;
-                // Here sender is the inner image control, not the IconPoints, so the cast in
-                // OnMouseDown gives null and the menu throws; the error is only logged.
+                // The handler passes the icon itself as sender, as for the point icons.
                 icon.ImageMaster.MouseDown += new MouseEventHandler((s, e) =>
                 {
-                    OnMouseDown(s, e);
+                    OnMouseDown(icon, e);
                 });
                 icon.BringToFront();
                 icon.CameraID = camera_id; 
