@@ -170,9 +170,11 @@ namespace Tests.SeltaRa
                 new[] { "loop_number", "point_number", "programming_number", "label_name", "points_type" }.Select(c => rows[2][c]).ToArray());
             Assert.Equal(3, Grid.Rows.Count);
 
-            // View: a grid click shows the point in the inputs.
+            // View: a grid click shows the point in the inputs, also with automatic point on.
             Mode("RadioButton_View_036");
+            Get<CheckBox>("AutoPoint_075").Checked = true;
             Click("1", "1");
+            Assert.Equal("1", Get<ComboBox>("PointNumber_Input").SelectedItem);
             Assert.Equal("Stairs", Get<TextBox>("LabelName_Input_049").Text);
             Assert.Equal("102", Get<TextBox>("ProgrammingNumber_Input").Text);
             Assert.Equal("SIRAY", Get<Label>("Label_Point_Type").Text);

@@ -585,9 +585,9 @@ namespace SeltaRa.Forms
         }
         private void NumberOfLoops_Input_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Runs in add mode and also during a row copy, unlike the other change handlers, which
-            // skip the copy.
-            if (RadioButton_ADD_033.Checked || BoolSelectedCell)
+            // Runs in add mode only, so in the other modes a row copy keeps the point and label
+            // read from the row.
+            if (RadioButton_ADD_033.Checked)
             {
                 if (AutoPoint_075.Checked)
                 {
