@@ -134,8 +134,17 @@ namespace Tests.SeltaRa
             Assert.Equal(new object[] { "SIRAY", "Sounder", "0", "1", "1", "1", "3", "2", "1", "2" },
                 new[] { "relay_type", "action_type", "activation_type", "activation_id", "loop_number_1", "start_point_number_1",
                         "end_point_number_1", "loop_number_2", "start_point_number_2", "end_point_number_2" }.Select(c => byzone[c]));
+
+            // The second activation stores type 0 and no id.
+            Check("RadioButton_ADD_033");
+            Place("1", "1", "1");
+            Pick("NumberOfRelays_Input", "3");
+            Check("RB2");
+            Act();
+            DataRow second = Relays(" AND relay_number='3'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "0", "" }, new[] { "activation_type", "activation_id" }.Select(c => second[c]));
             Assert.Empty(boxes);
-            Assert.Equal(2, Get<DataGridView>("ShowInDataGridView").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["central_number"].Value.ToString() == "1"));
+            Assert.Equal(3, Get<DataGridView>("ShowInDataGridView").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["central_number"].Value.ToString() == "1"));
         }
 
         [Fact]

@@ -220,8 +220,8 @@ namespace SeltaRa.Forms
                 #endregion
 
                 #region -- Data Validating --
-                // With activation by zone, an empty zone id is still accepted. Every other
-                // activation needs a non-empty id.
+                // With activation by zone, an empty zone id is still accepted, and "RB2" stores
+                // no id. Every other activation needs a non-empty id.
                 if (
                     !string.IsNullOrEmpty(user_id) &&
                     !string.IsNullOrEmpty(central_number) &&
@@ -235,7 +235,7 @@ namespace SeltaRa.Forms
                     !string.IsNullOrEmpty(switch_night) &&
                     !string.IsNullOrEmpty(type_action) &&
                     !string.IsNullOrEmpty(activation_type) &&
-                    ((!string.IsNullOrEmpty(activation_id)) || RB3_069.Checked)
+                    ((!string.IsNullOrEmpty(activation_id)) || RB2.Checked || RB3_069.Checked)
                     )
                 {
                     #region ------ Right Data -----
