@@ -218,7 +218,7 @@ namespace SeltaRa.Classes.Communications
                         " Respond: " + kernel.BytesAsHex(GlobalVariables.ReceivedData), true);
 
                         // The parameter hides the field of the same name. The call from
-                        // ReadCallback passes true.
+                        // ReadCallback passes the field (StopReceivePermission).
                         if (stop_receive_permission)
                         {
                             StopReceive();
@@ -441,7 +441,7 @@ namespace SeltaRa.Classes.Communications
 
                 Debug.WriteLine("----Data.Received-----: " + kernel.ByteToHexNoneNull(DataReceived));
 
-                Checker(true);
+                Checker(stop_receive_permission);
 
                 // The buffer is zeroed after each check so that BytesNoneNull does not pick up
                 // bytes left from an earlier reply.
