@@ -585,9 +585,9 @@ namespace SeltaRa.Forms
         }
         private void NumberOfLoops_Input_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Runs in add mode only, so in the other modes a row copy keeps the point and label
-            // read from the row.
-            if (RadioButton_ADD_033.Checked)
+            // Runs in add mode only, and like the other change handlers it skips a row copy, so
+            // the point and label read from the row stay.
+            if (RadioButton_ADD_033.Checked && !BoolSelectedCell)
             {
                 if (AutoPoint_075.Checked)
                 {
